@@ -1,0 +1,30 @@
+namespace QM.Models
+{
+    using System;
+    using System.Data.OleDb;
+    using LinqToDB.Mapping;
+
+    /// <summary>
+    /// Links contacts to meetings. MEETINGID alone is the key, so one row per meeting is
+    /// identifiable by key.
+    /// </summary>
+    [Table("MEETINGATTENDEES")]
+    public class MEETINGATTENDEES : QM.MutableEntity
+    {
+
+        [PrimaryKey, NotNull]
+        public System.Guid MEETINGID { get; set; }
+        [Column, NotNull]
+        public System.Guid CONTACTID { get; set; }
+        /// <summary>
+        /// Holds the in-memory change state only. It is not mapped as a column.
+        /// </summary>
+        public System.Data.Entity.EntityState ENTITYSTATE { get; set; }
+
+
+        public MEETINGATTENDEES()
+        {
+
+        }
+    }
+}

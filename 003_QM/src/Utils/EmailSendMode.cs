@@ -1,0 +1,9 @@
+namespace QM.Utils
+{
+    public enum EmailSendMode
+    {
+        SMTP = 0,
+        OFFICE365 = 1,
+        GMAIL = 2
+    }
+}
