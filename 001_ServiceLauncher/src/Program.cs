@@ -1,0 +1,14 @@
+namespace ServiceLauncher
+{
+    using System;
+    using System.Windows.Forms;
+
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.Run(new Form1(args));
+        }
+    }
+}
