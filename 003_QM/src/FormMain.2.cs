@@ -142,7 +142,7 @@ namespace QM
 			}
 
 			this.isFilterByUser = Parser.GetBoolValue(Registry.GetRegistry(AppInfo.RegPath, "FILTERBYUSER", "false"));
-			this.buttonFilter_ByType.Checked = this.isFilterByUser;
+			this.buttonFilter_ByUser.Checked = this.isFilterByUser;
 			if (this.isFilterByUser)
 			{
 				this.filterUsers = new List<Guid>();

@@ -31,7 +31,7 @@ namespace QM
         /// Sits in the tab pane's own Controls instead of a page, so it stays visible whichever tab
         /// is selected.
         /// </summary>
-        private DevExpress.XtraEditors.ButtonEdit textSearch;
+        internal DevExpress.XtraEditors.ButtonEdit textSearch;
         private DevExpress.XtraBars.Navigation.TabNavigationPage tabpageMeetings;
         private DevExpress.XtraGrid.GridControl gridControlMeetings;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewMeetings;
