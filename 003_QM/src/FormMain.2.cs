@@ -18,7 +18,6 @@ using DevExpress.XtraScheduler;
 
 using QM.Utils;
 using QM.Models;
-using QM.Forms;
 using QM.Entity;
 using DevExpress.XtraRichEdit.Model;
 

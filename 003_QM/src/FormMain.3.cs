@@ -26,8 +26,6 @@ using System.Net.Http;
 using System.Text;
 using System.ServiceProcess;
 using System.Windows.Forms;
-using Models.Data;
-using QM.Managers;
 
 namespace QM
 {

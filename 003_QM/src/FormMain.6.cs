@@ -1,7 +1,5 @@
 using DataStreams.Xlsx;
-using Keystroke.iCalNet;
 using KQC.OAuth;
-using KQC.Streaming;
 using MimeKit;
 using QM.Classes;
 using QM.Entity;

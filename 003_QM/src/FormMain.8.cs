@@ -10,7 +10,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using QM.Data;
 using QM.Utils;
 using Microsoft.Win32;
 using System.ServiceProcess;

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Version = AWAI.Framework.Version;
 using System.Drawing;
-using EVTAVIK.TormeBex;
-using EVTAVIK.TormeBex.Infrastructure;
 
 namespace QM.Menus
 {
