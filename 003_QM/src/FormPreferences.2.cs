@@ -457,7 +457,7 @@ namespace QM
 		{
 				// The service name must match the installed Windows service. Reading Status throws
 				// when the service is not installed, and that case shows the not-found label.
-				ServiceController sc = new ServiceController("TormeBexervice");
+				ServiceController sc = new ServiceController("TormeBexService");
 			try	{     
 
 				if (sc.Status == ServiceControllerStatus.Running) {

@@ -60,6 +60,36 @@ namespace QM.Maintenance
 
             return restoreSetup;
         }
+
+        /// <summary>
+        /// Writes the archive's database to RestorePath. The entry is read whole first, so a wrong
+        /// password leaves the target file untouched; any error comes back in the return.
+        /// </summary>
+        public static RestoreReturn PerformRestore(RestoreSetup restoreSetup)
+        {
+            var restoreReturn = new RestoreReturn { IsError = false, Message = "" };
+            try
+            {
+                using (ZipFile zip = ZipFile.Read(restoreSetup.BackupFile))
+                using (var ms = new MemoryStream())
+                {
+                    // The backup adds the database under the "Database" folder of the archive.
+                    var zipEntry = zip.Where(x => x.FileName.StartsWith("Database/")).First();
+                    if (restoreSetup.IsPasswordProtect)
+                        zipEntry.ExtractWithPassword(ms, restoreSetup.Password);
+                    else
+                        zipEntry.Extract(ms);
+                    File.WriteAllBytes(restoreSetup.RestorePath, ms.ToArray());
+                }
+                restoreReturn.Message = "Restore Completed";
+            }
+            catch (Exception ex)
+            {
+                restoreReturn.IsError = true;
+                restoreReturn.Message = ex.Message;
+            }
+            return restoreReturn;
+        }
     }
 
     public class RestoreReturn
