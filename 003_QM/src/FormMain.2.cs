@@ -317,7 +317,13 @@ namespace QM
 
 			if (this.ActiveTabPage == this.tabpageMeetings)
 			{
-				MessageBox.Show("DEBUG: SWITCH OUT TREENODE FOR GRID ROW");
+				// The selected meetings are marked cleared and saved, so the refresh drops them.
+				foreach (int row in this.gridViewMeetings.GetSelectedRows())
+				{
+					var meeting = (MEETINGS)this.gridViewMeetings.GetRow(row);
+					meeting.ISCLEARED = true;
+					this.uiData.db.UpdateEntity(meeting);
+				}
 
 				this.RefreshData();
 			}

@@ -497,7 +497,7 @@ namespace QM
 
         internal void EraseClearedActivities()
         {
-
+            DeleteMeeting(uiData.db.Meetings.GetMeetings().Where(x => x.ISCLEARED).ToList());
         }
 
 

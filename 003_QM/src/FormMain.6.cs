@@ -768,11 +768,12 @@ namespace QM
             }
         }
 
-        private void DeleteMeeting()
+        private void DeleteMeeting(List<MEETINGS> erase = null)
         {
-            var meetings = new List<MEETINGS>();
+            var meetings = erase ?? new List<MEETINGS>();
 
-            var selectedRows = this.gridViewMeetings.GetSelectedRows();
+            // Erase Cleared Tasks hands in the cleared meetings; otherwise the selected rows go.
+            var selectedRows = erase == null ? this.gridViewMeetings.GetSelectedRows() : new int[0];
 
             foreach (var row in selectedRows)
             {

@@ -252,6 +252,7 @@ namespace QM
 
         private void barbuttonClearMeeting_ItemClick(object sender, ItemClickEventArgs e)
         {
+            buttonClearTask_Click(sender, e);
         }
 
         private void barbuttonCloneMeeting_ItemClick(object sender, ItemClickEventArgs e)

@@ -730,10 +730,10 @@ namespace QM
 
 		private void buttonAuthorizeGmail_Click(object sender, EventArgs e)
 		{
-			var oAuthProcess = new EVLEVAN.OAuth.OAuthFramework();
+			var oAuthProcess = new KQC.OAuth.OAuthFramework();
 			this.isOAuthActive = true;
 			oAuthProcess.OnOAuthCompleted += OAuthFramework_OnOAuthCompleted;
-			oAuthProcess.StartOAuth( EVLEVAN.OAuth.Enums.OAuthType.Google );
+			oAuthProcess.StartOAuth( KQC.OAuth.Enums.OAuthType.Google );
 
 			var start = DateTime.UtcNow;
 			// Pumps the message loop until the completion handler clears isOAuthActive or five
