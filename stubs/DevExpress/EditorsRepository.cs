@@ -1,0 +1,264 @@
+// Stand-in for DevExpress (DevExpress.XtraEditors.Repository): the editor settings objects. Each editor's
+// Properties is one of these; grid columns use them as in-cell editors.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public class MaskProperties
+    {
+        public MaskType MaskType { get; set; }
+        public string EditMask { get; set; } = "";
+        public bool UseMaskAsDisplayFormat { get; set; }
+        public bool IgnoreMaskBlank { get; set; } = true;
+        public bool ShowPlaceHolders { get; set; } = true;
+        public char PlaceHolder { get; set; } = '_';
+        public bool SaveLiteral { get; set; } = true;
+        public bool BeepOnError { get; set; }
+        public System.Globalization.CultureInfo Culture { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        internal BaseEdit OwnerEdit;
+        bool readOnly, enabled = true;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public bool AutoHeight { get; set; } = true;
+        public bool ReadOnly { get => readOnly; set { readOnly = value; Changed(); } }
+        public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
+        public BorderStyles BorderStyle { get; set; }
+        public string Name { get; set; } = "";
+        public string NullText { get; set; } = "";
+        public bool AllowFocused { get; set; } = true;
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+        public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+        public event EventHandler Click;
+        internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
+        internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
+        internal bool RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); return !e.Cancel; }
+        internal string RaiseCustomDisplayText(object sender, object value, string text)
+        {
+            if (CustomDisplayText == null) return text;
+            var e = new CustomDisplayTextEventArgs(value, text);
+            CustomDisplayText(sender, e);
+            return e.DisplayText;
+        }
+        protected void Changed() => OwnerEdit?.OnPropertiesChanged();
+        public virtual void BeginInit() { }
+        public virtual void EndInit() => Changed();
+        public void BeginUpdate() { }
+        public void EndUpdate() => Changed();
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        int maxLength;
+        char passwordChar;
+        bool useSystemPasswordChar;
+        public int MaxLength { get => maxLength; set { maxLength = value; Changed(); } }
+        public char PasswordChar { get => passwordChar; set { passwordChar = value; Changed(); } }
+        public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; Changed(); } }
+        public string NullValuePrompt { get; set; } = "";
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+        public System.Windows.Forms.CharacterCasing CharacterCasing { get; set; }
+        public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
+        public DevExpress.XtraEditors.Mask.MaskProperties MaskSettings => Mask;
+        public bool ValidateOnEnterKey { get; set; }
+        public bool AllowNullInput { get; set; }
+        public DefaultBoolean ContextImageOptions { get; set; }
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        TextEditStyles textEditStyle;
+        public RepositoryItemButtonEdit()
+        {
+            Buttons.CollectionChanged += (s, e) => Changed();
+        }
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; Changed(); } }
+        public BorderStyles ButtonsStyle { get; set; }
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            ButtonPressed?.Invoke(sender, e);
+            ButtonClick?.Invoke(sender, e);
+        }
+    }
+
+    public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+    {
+        public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
+        public bool ShowPopupShadow { get; set; }
+        public Size PopupFormSize { get; set; }
+        public Size PopupFormMinSize { get; set; }
+        public event CloseUpEventHandler CloseUp;
+        public event EventHandler Popup;
+        public event CancelEventHandler QueryPopUp;
+        internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
+        internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemPopupBase
+    {
+        public RepositoryItemComboBox() { Items.CollectionChanged += (s, e) => Changed(); }
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public int DropDownRows { get; set; } = 7;
+        public bool Sorted { get; set; }
+        public bool AutoComplete { get; set; } = true;
+        public bool CycleOnDblClick { get; set; } = true;
+        public bool HighlightedItemStyle { get; set; }
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
+        internal void RaiseSelectedIndexChanged(object sender)
+        {
+            SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
+            SelectedValueChanged?.Invoke(sender, EventArgs.Empty);
+        }
+    }
+
+    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
+    {
+        public RepositoryItemCheckedComboBoxEdit() { Items.CollectionChanged += (s, e) => Changed(); }
+        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        public char SeparatorChar { get; set; } = ',';
+        public bool SelectAllItemVisible { get; set; } = true;
+        public int DropDownRows { get; set; } = 7;
+        public bool ShowButtons { get; set; } = true;
+        public event EventHandler ItemCheck;
+        internal void RaiseItemCheck(object sender) => ItemCheck?.Invoke(sender, EventArgs.Empty);
+    }
+
+    public class RepositoryItemDateEdit : RepositoryItemPopupBase
+    {
+        public DateTime MinValue { get; set; }
+        public DateTime MaxValue { get; set; }
+        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public DefaultBoolean ShowClear { get; set; }
+        public DefaultBoolean ShowToday { get; set; }
+        public DefaultBoolean ShowWeekNumbers { get; set; }
+        public object CalendarView { get; set; }
+        public object VistaDisplayMode { get; set; }
+        public object VistaEditTime { get; set; }
+        public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+    }
+
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+        public DefaultBoolean TimeEditStyle { get; set; }
+    }
+
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        public decimal MinValue { get; set; }
+        public decimal MaxValue { get; set; }
+        public decimal Increment { get; set; } = 1;
+        public bool IsFloatValue { get; set; } = true;
+        public bool AllowMouseWheel { get; set; } = true;
+        public object SpinStyle { get; set; }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        public System.Windows.Forms.ScrollBars ScrollBars { get; set; } = System.Windows.Forms.ScrollBars.Vertical;
+        public bool WordWrap { get; set; } = true;
+        public bool AcceptsTab { get; set; }
+        public bool AcceptsReturn { get; set; } = true;
+        public int LinesCount { get; set; }
+    }
+
+    public class CheckEditImageOptions
+    {
+        public DevExpress.Utils.Svg.SvgImage SvgImageChecked { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImageUnchecked { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImageGrayed { get; set; }
+        public Image ImageChecked { get; set; }
+        public Image ImageUnchecked { get; set; }
+        public Size SvgImageSize { get; set; }
+    }
+
+    public class CheckBoxOptions
+    {
+        public CheckBoxStyle Style { get; set; }
+        public Size SvgImageSize { get; set; }
+        public Color SvgColorChecked { get; set; }
+        public Color SvgColorUnchecked { get; set; }
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        string caption = "";
+        public string Caption { get => caption; set { caption = value; Changed(); } }
+        public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
+        public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
+        public CheckBoxStyle CheckStyle { get => CheckBoxOptions.Style; set => CheckBoxOptions.Style = value; }
+        public HorzAlignment GlyphAlignment { get; set; }
+        public HorzAlignment GlyphVAlignment { get; set; }
+        public object ValueChecked { get; set; } = true;
+        public object ValueUnchecked { get; set; } = false;
+        public bool AllowGrayed { get; set; }
+        public DefaultBoolean FullFocusRect { get; set; }
+        public event EventHandler CheckedChanged;
+        internal void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        public PictureSizeMode SizeMode { get; set; }
+        public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
+        public bool ShowMenu { get; set; } = true;
+        public DefaultBoolean ShowZoomSubMenu { get; set; }
+        public bool ShowEditMenuItem { get; set; }
+        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
+        public int PictureStoreMode { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+    }
+
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => Changed(); }
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        public int Columns { get; set; }
+        public bool EnableFocusRect { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
+        public event EventHandler SelectedIndexChanged;
+        internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
+    }
+
+    public class RepositoryItemColorEdit : RepositoryItemPopupBase
+    {
+        public Color AutomaticColor { get; set; }
+        public bool StoreColorAsInteger { get; set; }
+        public bool ShowSystemColors { get; set; } = true;
+        public bool ShowWebColors { get; set; } = true;
+        public bool ShowCustomColors { get; set; } = true;
+        public object ColorAlignment { get; set; }
+    }
+
+    public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
+    {
+        public bool ShowMoreColorsButton { get; set; } = true;
+        public bool ShowWebSafeColors { get; set; }
+        public bool ShowMakeWebSafeButton { get; set; }
+        public DefaultBoolean AutomaticBorderColor { get; set; }
+    }
+
+    public class RepositoryItemCollection : ChangingList<RepositoryItem> { }
+}

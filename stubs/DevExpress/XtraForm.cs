@@ -1,7 +1,0 @@
-// Stand-in for DevExpress (XtraEditors.XtraForm): a plain WinForms Form.
-namespace DevExpress.XtraEditors
-{
-    public class XtraForm : System.Windows.Forms.Form
-    {
-    }
-}
