@@ -12,25 +12,20 @@ using System.ServiceProcess;
 
 using QM.Utils;
 
-using Keystroke.Helper;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 
-using WebServices;
-using QM.Entity.Models;
 using QM.Controls;
-using QM.Updater;
+using QuickMeet.Updater;
 using System.Linq.Expressions;
 using QM.Entity.Managers;
 using QM.Entity;
 using QM.Classes;
 using DevExpress.XtraEditors.DXErrorProvider;
-using QM.Forms;
 using QM.Models;
-using QM.Shell.Utils;
 
 namespace QM
 {
@@ -730,10 +725,10 @@ namespace QM
 
 		private void buttonAuthorizeGmail_Click(object sender, EventArgs e)
 		{
-			var oAuthProcess = new EVLEVAN.OAuth.OAuthFramework();
+			var oAuthProcess = new KQC.OAuth.OAuthFramework();
 			this.isOAuthActive = true;
 			oAuthProcess.OnOAuthCompleted += OAuthFramework_OnOAuthCompleted;
-			oAuthProcess.StartOAuth( EVLEVAN.OAuth.Enums.OAuthType.Google );
+			oAuthProcess.StartOAuth( KQC.OAuth.Enums.OAuthType.Google );
 
 			var start = DateTime.UtcNow;
 			// Pumps the message loop until the completion handler clears isOAuthActive or five
