@@ -11,7 +11,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DeployLX.Licensing.v5;
 using LinqToDB;
 using LinqToDB.Data;
 using Newtonsoft.Json;

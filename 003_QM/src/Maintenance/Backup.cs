@@ -29,7 +29,7 @@ namespace QM.Maintenance
                                                     backupSetup.IsPasswordProtect,
                                                     backupSetup.DatabaseFolder,
                                                     backupSetup.DatabasePath
-                                                    )
+                                                    ), System.Text.Encoding.ASCII
                             );
                 if (backupSetup.IsPasswordProtect)
                     zip.Password = backupSetup.Password;

@@ -8,7 +8,7 @@ namespace QM.Models
     /// TABLEID and ACTIVITYID together form the key. A row is identified only by the pair.
     /// </summary>
     [Table("ACTACTIVITIES")]
-    public class ACTACTIVITIES : QM.MutableEntity
+    public class ACTACTIVITIES : MutableEntity
     {
 
         [PrimaryKey, NotNull]

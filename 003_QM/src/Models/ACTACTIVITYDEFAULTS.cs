@@ -7,7 +7,7 @@ namespace QM.Models
     /// Default priority and color for each activity type, keyed by ACTIVITYTYPEID.
     /// </summary>
     [Table("ACTACTIVITYDEFAULTS")]
-    public class ACTACTIVITYDEFAULTS : QM.MutableEntity
+    public class ACTACTIVITYDEFAULTS : MutableEntity
     {
 
         [PrimaryKey, NotNull]

@@ -8,7 +8,7 @@ namespace QM.Models
     /// Lookup of activity type ids to display names.
     /// </summary>
     [Table("ACTACTIVITYTYPES")]
-    public class ACTACTIVITYTYPES : QM.MutableEntity
+    public class ACTACTIVITYTYPES : MutableEntity
     {
 
         [PrimaryKey, NotNull]

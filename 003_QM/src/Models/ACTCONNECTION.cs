@@ -7,7 +7,7 @@ namespace QM.Models
     /// Maps a connection type number to its name. ACTCONNTYPE alone is the key.
     /// </summary>
     [Table("ACTCONNECTION")]
-    public class ACTCONNECTION : QM.MutableEntity
+    public class ACTCONNECTION : MutableEntity
     {
 
         [PrimaryKey, NotNull]

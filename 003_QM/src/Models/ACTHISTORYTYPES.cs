@@ -9,7 +9,7 @@ namespace QM.Models
     /// history id may repeat across activity types.
     /// </summary>
     [Table("ACTHISTORYTYPES")]
-    public class ACTHISTORYTYPES : QM.MutableEntity
+    public class ACTHISTORYTYPES : MutableEntity
     {
 
         [PrimaryKey, NotNull]

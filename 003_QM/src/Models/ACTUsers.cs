@@ -8,7 +8,7 @@ namespace QM.Models
     /// linq2db mapping of a user, keyed by USERID.
     /// </summary>
     [Table("ACTUSERS")]
-    public class ACTUSERS : QM.MutableEntity
+    public class ACTUSERS : MutableEntity
     {
 
         [PrimaryKey, NotNull]

@@ -9,7 +9,7 @@ namespace QM.Models
     /// CONTACTTYPE, the dates and ISUSER.
     /// </summary>
     [Table("CONTACTS")]
-    public class CONTACTS : QM.MutableEntity
+    public class CONTACTS : MutableEntity
     {
         [PrimaryKey, NotNull]
         public System.Guid CONTACTID { get; set; }

@@ -5,16 +5,15 @@ namespace QM.Models
     using LinqToDB.Mapping;
 
     /// <summary>
-    /// Links contacts to meetings. MEETINGID alone is the key, so one row per meeting is
-    /// identifiable by key.
+    /// Links contacts to meetings. MEETINGID and CONTACTID together form the key.
     /// </summary>
     [Table("MEETINGATTENDEES")]
-    public class MEETINGATTENDEES : QM.MutableEntity
+    public class MEETINGATTENDEES : MutableEntity
     {
 
         [PrimaryKey, NotNull]
         public System.Guid MEETINGID { get; set; }
-        [Column, NotNull]
+        [PrimaryKey, NotNull]
         public System.Guid CONTACTID { get; set; }
         /// <summary>
         /// Holds the in-memory change state only. It is not mapped as a column.

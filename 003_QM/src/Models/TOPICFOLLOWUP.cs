@@ -7,7 +7,7 @@ namespace QM.Models
     /// linq2db mapping for follow-up rows that belong to a topic.
     /// </summary>
     [Table("TOPICFOLLOWUP")]
-    public class TOPICFOLLOWUP : QM.MutableEntity
+    public class TOPICFOLLOWUP : MutableEntity
     {
         [PrimaryKey, NotNull]
         public System.Guid FOLLOWUPID { get; set; }

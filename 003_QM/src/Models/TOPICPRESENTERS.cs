@@ -8,10 +8,10 @@ namespace QM.Models
 	public class TOPICPRESENTERS : MutableEntity
 	{
         /// <summary>
-        /// MEETINGTOPICID alone is the key, so this mapping allows one presenter row per topic.
+        /// MEETINGTOPICID and CONTACTID together form the key.
         /// </summary>
         [PrimaryKey, NotNull] public System.Guid MEETINGTOPICID { get; set; } // uniqueidentifier
-        [Column, NotNull] public System.Guid CONTACTID { get; set; } // uniqueidentifier
+        [PrimaryKey, NotNull] public System.Guid CONTACTID { get; set; } // uniqueidentifier
 
         #region Non-SQL Code
 

@@ -1,5 +1,3 @@
-using EVTAVIK.QuickMeet.Entity;
-
 namespace QM.Entity.Managers
 {
     /// <summary>

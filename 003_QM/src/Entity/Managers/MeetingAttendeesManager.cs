@@ -1,4 +1,3 @@
-using AWAI.Framework.Entity;
 using LinqToDB;
 using QM.Models;
 using System;

@@ -92,15 +92,14 @@ namespace QM.Entity.Managers
             if (isShowCleared)
             {
                 // This branch has no OrderBy, so results with cleared meetings shown are not
-                // date-sorted, unlike the other branch. There is no "all types" sentinel here, so
-                // the type must match exactly.
-                meetings = _db.Database.Meetings.Where(x => x.MEETINGTYPE == meetingTypeName && x.NAME.Contains(search)).ToList();
+                // date-sorted, unlike the other branch. "-All Meeting Types-" matches every type.
+                meetings = _db.Database.Meetings.Where(x => (meetingTypeName == "-All Meeting Types-" || x.MEETINGTYPE == meetingTypeName) && x.NAME.Contains(search)).ToList();
             }
             else
             {
                 // Contains becomes a substring match in SQL; case sensitivity follows the
                 // database's LIKE rules.
-                meetings = _db.Database.Meetings.Where(x => x.MEETINGTYPE == meetingTypeName && x.ISCLEARED == false && x.NAME.Contains(search)).OrderBy(x => x.MEETINGDATE).ToList();
+                meetings = _db.Database.Meetings.Where(x => (meetingTypeName == "-All Meeting Types-" || x.MEETINGTYPE == meetingTypeName) && x.ISCLEARED == false && x.NAME.Contains(search)).OrderBy(x => x.MEETINGDATE).ToList();
             }
             return meetings;
         }

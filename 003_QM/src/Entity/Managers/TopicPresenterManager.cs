@@ -26,5 +26,12 @@ namespace QM.Entity.Managers
             // not present that topic.
             return _db.Database.TopicPresenters.Where(x => x.MEETINGTOPICID == meetingTopicID && x.CONTACTID == contactID).FirstOrDefault();
         }
+
+        public List<CONTACTS> GetTopicPresentersForMeetingTopic(Guid meetingTopicID)
+        {
+            // The contacts presenting the topic, by name; links to missing contacts are skipped.
+            List<Guid> contactIDs = GetTopicPresenters(meetingTopicID).Select(x => x.CONTACTID).ToList();
+            return _db.Database.Contacts.Where(x => contactIDs.Contains(x.CONTACTID)).OrderBy(x => x.NAME).ToList();
+        }
     }
 }

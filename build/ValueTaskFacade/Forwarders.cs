@@ -1,0 +1,20 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using System.Threading.Tasks.Sources;
+
+// The public types of System.Threading.Tasks.Extensions 4.5.4, forwarded to mscorlib.
+[assembly: AssemblyVersion("4.2.0.1")]
+[assembly: TypeForwardedTo(typeof(ValueTask))]
+[assembly: TypeForwardedTo(typeof(ValueTask<>))]
+[assembly: TypeForwardedTo(typeof(IValueTaskSource))]
+[assembly: TypeForwardedTo(typeof(IValueTaskSource<>))]
+[assembly: TypeForwardedTo(typeof(ValueTaskSourceStatus))]
+[assembly: TypeForwardedTo(typeof(ValueTaskSourceOnCompletedFlags))]
+[assembly: TypeForwardedTo(typeof(AsyncMethodBuilderAttribute))]
+[assembly: TypeForwardedTo(typeof(AsyncValueTaskMethodBuilder))]
+[assembly: TypeForwardedTo(typeof(AsyncValueTaskMethodBuilder<>))]
+[assembly: TypeForwardedTo(typeof(ConfiguredValueTaskAwaitable))]
+[assembly: TypeForwardedTo(typeof(ConfiguredValueTaskAwaitable<>))]
+[assembly: TypeForwardedTo(typeof(ValueTaskAwaiter))]
+[assembly: TypeForwardedTo(typeof(ValueTaskAwaiter<>))]
