@@ -12,25 +12,20 @@ using System.ServiceProcess;
 
 using QM.Utils;
 
-using Keystroke.Helper;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 
-using WebServices;
-using QM.Entity.Models;
 using QM.Controls;
-using QM.Updater;
+using QuickMeet.Updater;
 using System.Linq.Expressions;
 using QM.Entity.Managers;
 using QM.Entity;
 using QM.Classes;
 using DevExpress.XtraEditors.DXErrorProvider;
-using QM.Forms;
 using QM.Models;
-using QM.Shell.Utils;
 
 namespace QM
 {
