@@ -3,8 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Threading.Tasks.Sources;
 
-// The public types of System.Threading.Tasks.Extensions 4.5.4, forwarded to mscorlib.
-[assembly: AssemblyVersion("4.2.0.1")]
+// The public types of System.Threading.Tasks.Extensions (NuGet 4.5.4 and 4.6.3), forwarded to mscorlib.
+[assembly: AssemblyVersion("4.2.4.0")]
 [assembly: TypeForwardedTo(typeof(ValueTask))]
 [assembly: TypeForwardedTo(typeof(ValueTask<>))]
 [assembly: TypeForwardedTo(typeof(IValueTaskSource))]
