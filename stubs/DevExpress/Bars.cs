@@ -137,7 +137,7 @@ namespace DevExpress.XtraBars
 
         internal MenuStrip CreateStrip()
         {
-            var strip = new MenuStrip { Dock = System.Windows.Forms.DockStyle.Fill, Text = Text };
+            var strip = new MenuStrip { Dock = System.Windows.Forms.DockStyle.Fill, Text = Text, RenderMode = ToolStripRenderMode.System };
             var appearance = BarAppearance.Normal;
             if (appearance.Options.UseBackColor) strip.BackColor = appearance.BackColor;
             if (appearance.Options.UseForeColor) strip.ForeColor = appearance.ForeColor;

@@ -59,6 +59,7 @@ namespace DevExpress.XtraReports.UserDesigner
                     node.Nodes.Add(NodeText(control)).Tag = control;
             }
             tree.ExpandAll();
+            if (tree.Nodes.Count > 0) tree.SelectedNode = tree.Nodes[0];
         }
 
         static string NodeText(XRControl control)

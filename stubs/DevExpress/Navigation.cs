@@ -24,7 +24,7 @@ namespace DevExpress.XtraBars.Navigation
         public NavigationPageBase() { Dock = DockStyle.Fill; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public string Caption { get => tabButton.Text; set => tabButton.Text = value; }
+        public string Caption { get => tabButton.Text; set { tabButton.Text = value; tabButton.Owner?.PerformLayout(); } }
     }
 
     public class TabNavigationPage : NavigationPageBase { }
@@ -61,6 +61,13 @@ namespace DevExpress.XtraBars.Navigation
                 value?.BringToFront();
                 SelectedPageChanged?.Invoke(this, new SelectedPageChangedEventArgs(oldPage, value));
             }
+        }
+
+        /// <summary>Controls other than pages (such as a search box) sit over the tab strip.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (!(e.Control is NavigationPageBase) && e.Control != tabStrip) e.Control.BringToFront();
         }
 
         public void BeginInit() { }

@@ -26,6 +26,16 @@ namespace DevExpress.XtraPrinting
         public int Bottom { get; set; }
         public float Dpi { get; set; }
     }
+
+    public class PdfDocumentOptions
+    {
+        public string Application { get; set; }
+    }
+
+    public class PdfExportOptions
+    {
+        public PdfDocumentOptions DocumentOptions { get; } = new PdfDocumentOptions();
+    }
 }
 
 namespace DevExpress.XtraPrinting.BarCode.DataMatrix { internal static class NamespaceMarker { } }
