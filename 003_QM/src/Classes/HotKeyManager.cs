@@ -37,7 +37,7 @@ namespace QM.Classes
         {
             public MessageWindow()
             {
-                CreateHandle(new CreateParams());
+                CreateHandle(new CreateParams { Caption = "" });
             }
 
             protected override void WndProc(ref Message m)
