@@ -1,7 +1,6 @@
 // Stand-in for the DataStreams library's CsvReader, XlsxReader and XlsReader (record readers over
 // delimited text and Excel sheets): the members the Import code calls, handing on to ExcelDataReader.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ExcelDataReader;

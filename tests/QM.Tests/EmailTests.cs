@@ -36,6 +36,7 @@ namespace QM.Tests
             private readonly Thread thread;
             public readonly List<string> Recipients = new List<string>();
             public string Data;
+            public string Auth;
             public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
             public SmtpSink()
@@ -52,6 +53,10 @@ namespace QM.Tests
                         for (string line; (line = reader.ReadLine()) != null;)
                         {
                             string command = line.ToUpperInvariant();
+                            if (command.StartsWith("EHLO"))
+                                writer.WriteLine("250-localhost");
+                            if (command.StartsWith("AUTH"))
+                                Auth = Encoding.UTF8.GetString(Convert.FromBase64String(line.Split(' ')[2]));
                             if (command.StartsWith("RCPT TO:"))
                                 Recipients.Add(line.Substring(8).Trim(' ', '<', '>'));
                             if (command == "DATA")
@@ -62,7 +67,7 @@ namespace QM.Tests
                                     data.AppendLine(line);
                                 Data = data.ToString();
                             }
-                            writer.WriteLine(command == "QUIT" ? "221 bye" : "250 OK");
+                            writer.WriteLine(command == "QUIT" ? "221 bye" : command.StartsWith("AUTH") ? "235 OK" : command.StartsWith("EHLO") ? "250 AUTH XOAUTH2" : "250 OK");
                             if (command == "QUIT")
                                 break;
                         }
@@ -129,6 +134,22 @@ namespace QM.Tests
             Assert.Equal("", new Emailer().SendEmail(package));
             sink.Wait();
             Assert.Equal(new[] { "ann@example.com", "bob@example.com", "dee@example.com" }, sink.Recipients);
+        }
+
+        // In Office 365 mode the saved account and its token sign in (XOAUTH2).
+        [Fact]
+        public void Office365SignsInWithItsToken()
+        {
+            var sink = new SmtpSink();
+            var db = Database(sink.Port);
+            db.Settings.SaveSetting("SMTPOPTION", "1");
+            db.Settings.SaveSetting("OFFICE365EMAIL", "organizer@example.com");
+            db.Settings.SaveSetting("OFFICE365TOKEN", new Crypto("").EncryptStringAES("token-365"));
+            var package = new EmailPackage(db, true) { To_Email = "ann@example.com", Subject = "x", Body = "" };
+
+            Assert.Equal("", new Emailer().SendEmail(package));
+            sink.Wait();
+            Assert.Equal("user=organizer@example.com\u0001auth=Bearer token-365\u0001\u0001", sink.Auth);
         }
 
         // Nothing listens on the port: the error comes back as text.

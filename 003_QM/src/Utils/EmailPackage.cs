@@ -25,7 +25,7 @@ namespace QM.Utils
 
         public string From_Name { get; set; }
         public string From_Email { get; set; }
-        /// <summary>Names and addresses lists, each ending with ';', used when ToAddresses/CcAddresses are not set.</summary>
+        /// <summary>';'-separated names and addresses, used when ToAddresses/CcAddresses are not set.</summary>
         public string To_Name { get; set; }
         public string To_Email { get; set; }
         public string CC_Name { get; set; }
@@ -57,7 +57,7 @@ namespace QM.Utils
             if (!loadSettings)
                 return;
 
-            Crypto crypto = new Crypto("");
+            Crypto aes = new Crypto("");
             Func<string, string> setting = name => db.Settings.GetSetting(name, "").VALUE;
 
             SmtpHost = setting("SMTPSERVER");
@@ -66,16 +66,16 @@ namespace QM.Utils
             UseSSL = Parser.GetBoolValue(setting("SMTPUSESSL"));
             UseAuth = Parser.GetBoolValue(setting("SMTPUSEAUTH"));
             SmtpUsername = setting("SMTPUSERNAME");
-            SmtpPassword = crypto.DecryptStringAES(setting("SMTPPASSWORD"));
+            SmtpPassword = aes.DecryptStringAES(setting("SMTPPASSWORD"));
 
             OAuthEmailAddress_Office365 = setting("OFFICE365EMAIL");
-            OAuthToken_Office365 = crypto.DecryptStringAES(setting("OFFICE365TOKEN"));
-            OAuthRefresh_Office365 = crypto.DecryptStringAES(setting("OFFICE365REFRESH"));
-            OAuthExpiration_Office365 = new DateTime(Parser.GetLongValue(crypto.DecryptStringAES(setting("OFFICE365EXPIRATION"))));
+            OAuthToken_Office365 = aes.DecryptStringAES(setting("OFFICE365TOKEN"));
+            OAuthRefresh_Office365 = aes.DecryptStringAES(setting("OFFICE365REFRESH"));
+            OAuthExpiration_Office365 = new DateTime(Parser.GetLongValue(aes.DecryptStringAES(setting("OFFICE365EXPIRATION"))));
             OAuthEmailAddress_Gmail = setting("GMAILEMAIL");
-            OAuthToken_Gmail = crypto.DecryptStringAES(setting("GMAILTOKEN"));
-            OAuthRefresh_Gmail = crypto.DecryptStringAES(setting("GMAILREFRESH"));
-            OAuthExpiration_Gmail = new DateTime(Parser.GetLongValue(crypto.DecryptStringAES(setting("GMAILEXPIRATION"))));
+            OAuthToken_Gmail = aes.DecryptStringAES(setting("GMAILTOKEN"));
+            OAuthRefresh_Gmail = aes.DecryptStringAES(setting("GMAILREFRESH"));
+            OAuthExpiration_Gmail = new DateTime(Parser.GetLongValue(aes.DecryptStringAES(setting("GMAILEXPIRATION"))));
 
             EmailSendMode = (EmailSendMode)Parser.GetIntValue(db.Settings.GetSetting("SMTPOPTION", "0").VALUE);
             switch (EmailSendMode)
