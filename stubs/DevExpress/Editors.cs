@@ -149,7 +149,7 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public bool AllowHtmlDraw { get; set; }
-        public bool ShowFocusRect { get; set; }
+        public DefaultBoolean ShowFocusRectangle { get; set; }
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
@@ -233,7 +233,10 @@ namespace DevExpress.XtraEditors
         }
         protected virtual void UpdateInner() { }
         protected override void OnCreateControl() { base.OnCreateControl(); OnPropertiesChanged(); UpdateInner(); }
-        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); properties.RaiseKeyDown(this, e); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); properties.RaiseClick(this); }
         protected void Host(Control inner)
         {
             inner.Dock = DockStyle.Fill;
@@ -244,9 +247,6 @@ namespace DevExpress.XtraEditors
             inner.KeyUp += (s, e) => OnKeyUp(e);
             inner.MouseDown += (s, e) => OnMouseDown(e);
             inner.MouseUp += (s, e) => OnMouseUp(e);
-            inner.GotFocus += (s, e) => OnGotFocus(e);
-            inner.Enter += (s, e) => OnEnter(e);
-            inner.Leave += (s, e) => OnLeave(e);
             inner.Validating += (s, e) => OnValidating(e);
             inner.Validated += (s, e) => OnValidated(e);
             Controls.Add(inner);

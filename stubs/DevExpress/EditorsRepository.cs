@@ -20,6 +20,8 @@ namespace DevExpress.XtraEditors.Mask
         public bool SaveLiteral { get; set; } = true;
         public bool BeepOnError { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
+        /// <summary>Sets a mask setting by name ("mask" is the edit mask).</summary>
+        public void Set(string name, object value) { if (name == "mask") EditMask = value?.ToString() ?? ""; }
     }
 }
 
@@ -48,6 +50,12 @@ namespace DevExpress.XtraEditors.Repository
         public event ChangingEventHandler EditValueChanging;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event EventHandler Click;
+        public event EventHandler Enter;
+        public event EventHandler Leave;
+        public event System.Windows.Forms.KeyEventHandler KeyDown;
+        internal void RaiseEnter(object sender) => Enter?.Invoke(sender, EventArgs.Empty);
+        internal void RaiseLeave(object sender) => Leave?.Invoke(sender, EventArgs.Empty);
+        internal void RaiseKeyDown(object sender, System.Windows.Forms.KeyEventArgs e) => KeyDown?.Invoke(sender, e);
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
         internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
         internal bool RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); return !e.Cancel; }
