@@ -90,6 +90,7 @@ namespace DevExpress.XtraGrid.Views.Base
         int focused = GridControl.InvalidRowHandle;
         readonly SortedSet<int> selected = new SortedSet<int>();
         int lastRowCount;
+        object boundSource;
         bool syncing;
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
@@ -123,6 +124,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellFormatting += (s, e) => OnCellFormatting(e);
             g.CellValueNeeded += (s, e) => OnCellValueNeeded(e);
             g.DataError += (s, e) => e.ThrowException = false;
+            g.DataBindingComplete += (s, e) => { if (!syncing) Resync(); };
             Bind();
         }
 
@@ -194,22 +196,24 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
         void MirrorSelection()
         {
-            var g = Grid;
-            if (g != null && g.Rows.Count == rows.Count)
-            {
-                syncing = true;
-                try { for (int i = 0; i < g.Rows.Count; i++) g.Rows[i].Selected = selected.Contains(i); } finally { syncing = false; }
-            }
+            Resync();
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Reads the rows from the DataSource again and shows them.</summary>
         public override void RefreshData() => Bind();
+        /// <summary>
+        /// Reads the rows; a new DataSource focuses and selects the first row, as a fresh binding does.
+        /// </summary>
         internal void Bind()
         {
             var source = GridControl?.DataSource;
             var list = source == null ? null : ListBindingHelper.GetList(source, GridControl.DataMember ?? "") as IList;
+            bool newSource = !ReferenceEquals(source, boundSource);
+            boundSource = source;
             rows = list ?? new object[0];
+            int prev = focused;
+            if (newSource) { selected.Clear(); focused = GridControl.InvalidRowHandle; }
             selected.RemoveWhere(h => !IsDataRow(h));
             var g = Grid;
             if (g != null)
@@ -220,26 +224,28 @@ namespace DevExpress.XtraGrid.Views.Base
                     BuildColumns(g);
                     g.DataSource = null;
                     if (list != null) g.DataSource = list is IBindingList ? list : new BindingSource { DataSource = list };
-                    g.ClearSelection();
                 }
                 finally { syncing = false; }
             }
-            int prev = focused;
-            focused = GridControl.InvalidRowHandle;
-            SetFocused(IsDataRow(prev) ? prev : rows.Count > 0 ? 0 : GridControl.InvalidRowHandle, true);
-            if (rows.Count != lastRowCount || prev == GridControl.InvalidRowHandle)
+            int next = IsDataRow(focused) ? focused : rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
+            focused = prev;
+            SetFocused(next, true);
+            if (newSource && IsDataRow(next)) selected.Add(next);
+            Resync();
+            if (rows.Count != lastRowCount)
             {
                 lastRowCount = rows.Count;
                 RowCountChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        /// <summary>Shows the rows again, e.g. when the grid gets its handle after binding.</summary>
+        /// <summary>Shows focus and selection again, e.g. when the grid has made its rows after binding.</summary>
         internal void Resync()
         {
-            var g = Grid;
-            if (g == null) return;
             ShowFocus(focused);
-            if (OptionsSelectionMulti) MirrorSelection();
+            var g = Grid;
+            if (g == null || g.Rows.Count != rows.Count) return;
+            syncing = true;
+            try { for (int i = 0; i < g.Rows.Count; i++) g.Rows[i].Selected = GetSelectedRows().Contains(i); } finally { syncing = false; }
         }
 
         protected virtual void BuildColumns(DataGridView g)

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using QM.Models;
+using Xunit;
+
+namespace QM.Tests
+{
+    public class ContactSelectionEmailTests
+    {
+        private static T Field<T>(Form form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        // A click as the user makes it: the button's Click event, wired by the designer code.
+        private static void Click(Form form, string button) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, button), new object[] { EventArgs.Empty });
+
+        private static void Select(GridView view, params CONTACTS[] contacts)
+        {
+            view.ClearSelection();
+            for (int i = 0; i < view.RowCount; i++)
+                if (contacts.Contains(view.GetRow(i))) view.SelectRow(i);
+        }
+
+        [Fact]
+        public void ContactsMovedToToCcAndBccComeBackToTheCaller()
+        {
+            CONTACTS ann = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Ann" }, bob = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Bob" },
+                cid = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Cid" }, dan = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Dan" };
+            using (var form = new FormContactSelectionEmail(new List<CONTACTS> { dan, cid, bob, ann }, "Weekly"))
+            {
+                form.Show();
+                var all = Field<GridView>(form, "gridViewAll");
+                Assert.Equal(4, all.RowCount);
+
+                Select(all, ann, cid, dan);
+                Click(form, "buttonAddOneTo");
+                Select(Field<GridView>(form, "gridViewSelectedTo"), dan);
+                Click(form, "buttonRemoveOneTo");
+                Select(all, bob);
+                Click(form, "buttonAddOneCC");
+                Click(form, "buttonAddAllBCC");
+                Assert.Equal(0, all.RowCount);
+                Field<DevExpress.XtraEditors.ButtonEdit>(form, "textEmailSubject").Text = "Agenda";
+                Click(form, "buttonOK");
+
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(new[] { ann, cid }, form.SelectedContactsTo);
+                Assert.Equal(new[] { bob }, form.SelectedContactsCC);
+                Assert.Equal(new[] { dan }, form.SelectedContactsBCC);
+                Assert.Equal("Agenda", form.EmailSubject);
+                Assert.Equal("Weekly", form.PDFName);
+            }
+        }
+    }
+}
