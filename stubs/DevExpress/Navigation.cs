@@ -31,7 +31,7 @@ namespace DevExpress.XtraBars.Navigation
 
     public class TabPane : Panel, ISupportInitialize
     {
-        readonly ToolStrip tabStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, AutoSize = false, Height = 29 };
+        readonly ToolStrip tabStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, AutoSize = false, Height = 29, RenderMode = ToolStripRenderMode.System };
         NavigationPageBase selectedPage;
 
         public TabPane()
