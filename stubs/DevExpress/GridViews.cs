@@ -84,7 +84,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>Rows, focus and selection over the bound list; the DataGridView mirrors them.</summary>
-    public class ColumnView : BaseView
+    public partial class ColumnView : BaseView
     {
         IList rows = new object[0];
         int focused = GridControl.InvalidRowHandle;
@@ -427,7 +427,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
