@@ -226,7 +226,6 @@ namespace QM
 
 		DateTime dateExpiration;
 
-        private TreeListViewState treeListViewState;
 
         private bool isShowAllCleared = false;
 
