@@ -32,9 +32,13 @@ namespace DevExpress.XtraGrid
         object dataSource;
         BaseView mainView;
 
+        /// <summary>The auto-filter row: one text box above each column.</summary>
+        internal readonly Panel FilterPanel = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false, BackColor = SystemColors.Window };
+
         public GridControl()
         {
             Controls.Add(Grid);
+            Controls.Add(FilterPanel);
             BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
         public object DataSource

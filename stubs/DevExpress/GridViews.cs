@@ -91,6 +91,7 @@ namespace DevExpress.XtraGrid.Views.Base
         readonly SortedSet<int> selected = new SortedSet<int>();
         int lastRowCount;
         object boundSource;
+        string builtColumns;
         bool syncing;
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
@@ -100,6 +101,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler RowCountChanged;
         public event EventHandler SelectionChanged;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
+        protected void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e) => CustomDrawCell?.Invoke(this, e);
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
 
         protected DataGridView Grid => GridControl?.Grid;
@@ -211,6 +213,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var list = source == null ? null : ListBindingHelper.GetList(source, GridControl.DataMember ?? "") as IList;
             bool newSource = !ReferenceEquals(source, boundSource);
             boundSource = source;
+            if (list != null) list = Filter(list);
             rows = list ?? new object[0];
             int prev = focused;
             if (newSource) { selected.Clear(); focused = GridControl.InvalidRowHandle; }
@@ -221,7 +224,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 syncing = true;
                 try
                 {
-                    BuildColumns(g);
+                    var signature = string.Join("|", Columns.Select(c => c.FieldName + ":" + c.VisibleIndex + ":" + c.Visible));
+                    if (signature != builtColumns || g.Columns.Count == 0) { builtColumns = signature; BuildColumns(g); }
+                    ApplyOptions(g);
                     g.DataSource = null;
                     if (list != null) g.DataSource = list is IBindingList ? list : new BindingSource { DataSource = list };
                 }
@@ -277,8 +282,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (c.AppearanceCell.TextOptions.WordWrap == WordWrap.Wrap) dc.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
                 g.Columns.Add(dc);
             }
-            ApplyOptions(g);
         }
+        /// <summary>The rows that pass the view's filter; all by default.</summary>
+        protected virtual IList Filter(IList source) => source;
+        /// <summary>Binds again from the first row, as after a new DataSource.</summary>
+        protected void Rebind() { boundSource = null; Bind(); }
         protected virtual void ApplyOptions(DataGridView g) { g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly; }
         static DataGridViewContentAlignment Align(HorzAlignment a) =>
             a == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : a == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
@@ -296,12 +304,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (CustomDrawCell != null)
             {
                 var app = new AppearanceObject();
-                var args = new RowCellCustomDrawEventArgs(e.RowIndex, c, e.Value, e.Value is IFormattable f && !string.IsNullOrEmpty(e.CellStyle.Format) ? f.ToString(e.CellStyle.Format, null) : e.Value?.ToString(), app);
+                var text = e.Value is IFormattable f && !string.IsNullOrEmpty(e.CellStyle.Format) ? f.ToString(e.CellStyle.Format, null) : e.Value?.ToString();
+                var args = new RowCellCustomDrawEventArgs(e.RowIndex, c, e.Value, text, app);
                 CustomDrawCell(this, args);
                 if (app.Options.UseBackColor) e.CellStyle.BackColor = app.BackColor;
                 if (app.Options.UseForeColor) e.CellStyle.ForeColor = app.ForeColor;
                 if (app.Options.UseFont) e.CellStyle.Font = app.Font;
-                if (args.DisplayText != null) { e.Value = args.DisplayText; e.FormattingApplied = true; }
+                if (args.DisplayText != text) { e.Value = args.DisplayText; e.FormattingApplied = true; }
             }
         }
         /// <summary>A click on an in-cell button raises the column editor's ButtonClick.</summary>
