@@ -352,7 +352,7 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible || IsOwnButton(b)) continue;
-                var button = new Button { Dock = DockStyle.Right, Width = b.Width > 0 ? b.Width : 20, Text = b.ImageOptions.Image == null ? b.Glyph : "", Image = b.ImageOptions.Image, Enabled = b.Enabled, TabStop = false, FlatStyle = FlatStyle.Flat };
+                var button = new EditorButtonControl(b.Kind) { Dock = DockStyle.Right, Width = b.Width > 0 ? b.Width : 20, Text = b.ImageOptions.Image == null ? b.Glyph : "", Image = b.ImageOptions.Image, Enabled = b.Enabled, TabStop = false, FlatStyle = FlatStyle.Flat, Font = DefaultFont };
                 button.FlatAppearance.BorderSize = 0;
                 var eb = b;
                 button.Click += (s, e) => OnClickButton(eb);
@@ -360,6 +360,21 @@ namespace DevExpress.XtraEditors
                 width += button.Width;
             }
             buttonPanel.Width = width;
+        }
+    }
+
+    /// <summary>An editor button on screen; drop-down buttons draw their arrow.</summary>
+    class EditorButtonControl : Button
+    {
+        readonly bool arrow;
+        public EditorButtonControl(ButtonPredefines kind) { arrow = kind == ButtonPredefines.Combo || kind == ButtonPredefines.DropDown || kind == ButtonPredefines.Down; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (arrow) Text = "";
+            base.OnPaint(e);
+            if (!arrow) return;
+            int x = Width / 2, y = Height / 2;
+            e.Graphics.FillPolygon(Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, new[] { new Point(x - 4, y - 2), new Point(x + 4, y - 2), new Point(x, y + 2) });
         }
     }
 

@@ -107,7 +107,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A drop-down of check boxes; Properties.Items hold each item's CheckState.</summary>
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
-        public CheckedComboBoxEdit() { Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public CheckedComboBoxEdit() { inner.Click += (s, e) => { if (!IsPopupOpen) ShowPopup(); }; }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
         protected override bool IsOwnButton(EditorButton b) => false;
@@ -120,6 +120,7 @@ namespace DevExpress.XtraEditors
         {
             var list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, Width = Width, Height = Math.Min(Properties.Items.Count, Properties.DropDownRows) * 18 + 4 };
             foreach (var item in Properties.Items) list.Items.Add(item, item.CheckState);
+            if (list.Items.Count > 0) list.Height = Math.Min(list.Items.Count, Properties.DropDownRows) * list.GetItemHeight(0) + 6;
             list.ItemCheck += (s, e) => BeginInvoke((Action)(() =>
             {
                 Properties.Items[e.Index].CheckState = list.GetItemCheckState(e.Index);
@@ -156,11 +157,31 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var picker = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = " " };
-            picker.ValueChanged += (s, e) => { if (!syncing) { SetEditValueCore(picker.Value); picker.CustomFormat = Format; OnDateTimeChanged(); } };
+            picker.ValueChanged += (s, e) => { if (!syncing) { SetEditValueCore(Format.Contains("H") || Format.Contains("h") ? picker.Value : picker.Value.Date); picker.CustomFormat = Format; OnDateTimeChanged(); } };
             return picker;
         }
         DateTimePicker Picker => (DateTimePicker)inner;
-        string Format => string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? "d" : Properties.DisplayFormat.FormatString;
+        /// <summary>The display format as a picker pattern (a one-letter standard format becomes the culture's pattern).</summary>
+        string Format
+        {
+            get
+            {
+                var f = string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? "d" : Properties.DisplayFormat.FormatString;
+                var info = System.Globalization.DateTimeFormatInfo.CurrentInfo;
+                switch (f)
+                {
+                    case "d": return info.ShortDatePattern;
+                    case "D": return info.LongDatePattern;
+                    case "g": return info.ShortDatePattern + " " + info.ShortTimePattern;
+                    case "G": return info.ShortDatePattern + " " + info.LongTimePattern;
+                    case "f": return info.LongDatePattern + " " + info.ShortTimePattern;
+                    case "F": return info.FullDateTimePattern;
+                    case "t": return info.ShortTimePattern;
+                    case "T": return info.LongTimePattern;
+                    default: return f;
+                }
+            }
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         public event EventHandler DateTimeChanged;
@@ -233,7 +254,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A colour editor; Color is the value, the button opens a colour dialog.</summary>
     public class ColorEdit : PopupBaseEdit
     {
-        public ColorEdit() { Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemColorEdit();
         public new RepositoryItemColorEdit Properties => (RepositoryItemColorEdit)base.Properties;
         protected override bool IsOwnButton(EditorButton b) => false;
