@@ -41,10 +41,9 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item) : this(item, false) { }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, string keyTip, bool beginGroup, bool mostRecentlyUsed,
-            bool visible, int width, object image, BarItemPaintStyle paintStyle) : this(item, beginGroup) { Visible = visible; }
+            bool visible, int width, object image, BarItemPaintStyle paintStyle) : this(item, beginGroup) { }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
-        public bool Visible { get; } = true;
     }
 
     public class LinksInfo : List<LinkPersistInfo>
@@ -56,7 +55,6 @@ namespace DevExpress.XtraBars
             var items = new List<ToolStripItem>();
             foreach (var link in this)
             {
-                if (!link.Visible) continue;
                 if (link.BeginGroup && items.Count > 0) items.Add(new ToolStripSeparator());
                 items.Add(link.Item.CreateMenuItem());
             }
@@ -67,11 +65,9 @@ namespace DevExpress.XtraBars
     public class BarItem : Component
     {
         string caption = "";
-        bool enabled = true;
         internal readonly List<ToolStripMenuItem> menuItems = new List<ToolStripMenuItem>();
 
         public string Caption { get => caption; set { caption = value; menuItems.ForEach(m => m.Text = value); } }
-        public bool Enabled { get => enabled; set { enabled = value; menuItems.ForEach(m => m.Enabled = value); } }
         public int Id { get; set; }
         public string Name { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
@@ -86,10 +82,9 @@ namespace DevExpress.XtraBars
 
         internal ToolStripMenuItem CreateMenuItem()
         {
-            var menuItem = new ToolStripMenuItem(caption) { Enabled = enabled, Name = Name };
+            var menuItem = new ToolStripMenuItem(caption) { Name = Name };
             if (!string.IsNullOrEmpty(ShortcutKeyDisplayString)) menuItem.ShortcutKeyDisplayString = ShortcutKeyDisplayString;
-            var font = ItemInMenuAppearance.Normal.Font;
-            if (font != null) menuItem.Font = font;
+            if (ItemInMenuAppearance.Normal.Options.UseFont) menuItem.Font = ItemInMenuAppearance.Normal.Font;
             menuItems.Add(menuItem);
             FillMenuItem(menuItem);
             return menuItem;

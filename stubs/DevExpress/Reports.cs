@@ -46,7 +46,7 @@ namespace DevExpress.XtraReports.UI
     public class XRControl : Component
     {
         public string Name { get; set; } = "";
-        public virtual string Text { get; set; } = "";
+        public string Text { get; set; } = "";
         [Browsable(false)] public PointFloat LocationFloat { get; set; }
         [Browsable(false)] public SizeF SizeF { get; set; }
         [Browsable(false)] public PaddingInfo Padding { get; set; }
