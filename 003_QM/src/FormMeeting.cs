@@ -81,7 +81,6 @@ namespace QM
 				button.Location = new System.Drawing.Point(3, i * 22 + 3);
 				button.Size = new System.Drawing.Size(232, 20);
 				button.Properties.AllowFocused = false;
-				button.Properties.Buttons.Clear();
 				button.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Delete));
 				button.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
 				button.ButtonClick += AttendeeButton_ButtonClick;

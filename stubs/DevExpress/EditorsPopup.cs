@@ -160,7 +160,15 @@ namespace DevExpress.XtraEditors
             return picker;
         }
         DateTimePicker Picker => (DateTimePicker)inner;
-        string Format => string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? "d" : Properties.DisplayFormat.FormatString;
+        /// <summary>A standard format ("d", "g", "t") as the picker's custom pattern.</summary>
+        string Format
+        {
+            get
+            {
+                var f = string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? "d" : Properties.DisplayFormat.FormatString;
+                return f.Length == 1 ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(f[0])[0] : f;
+            }
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         public event EventHandler DateTimeChanged;
