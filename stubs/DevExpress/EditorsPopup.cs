@@ -161,25 +161,13 @@ namespace DevExpress.XtraEditors
             return picker;
         }
         DateTimePicker Picker => (DateTimePicker)inner;
-        /// <summary>The display format as a picker pattern (a one-letter standard format becomes the culture's pattern).</summary>
+        /// <summary>A standard format ("d", "g", "t") as the picker's custom pattern.</summary>
         string Format
         {
             get
             {
                 var f = string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? "d" : Properties.DisplayFormat.FormatString;
-                var info = System.Globalization.DateTimeFormatInfo.CurrentInfo;
-                switch (f)
-                {
-                    case "d": return info.ShortDatePattern;
-                    case "D": return info.LongDatePattern;
-                    case "g": return info.ShortDatePattern + " " + info.ShortTimePattern;
-                    case "G": return info.ShortDatePattern + " " + info.LongTimePattern;
-                    case "f": return info.LongDatePattern + " " + info.ShortTimePattern;
-                    case "F": return info.FullDateTimePattern;
-                    case "t": return info.ShortTimePattern;
-                    case "T": return info.LongTimePattern;
-                    default: return f;
-                }
+                return f.Length == 1 ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(f[0])[0] : f;
             }
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
