@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using QM.Models;
+using Xunit;
+
+namespace QM.Tests
+{
+    public class FormMainTests
+    {
+        private static MEETINGS Meeting(string name, string type) => new MEETINGS
+        {
+            MEETINGID = Guid.NewGuid(), NAME = name, MEETINGTYPE = type, MEETINGDATE = DateTime.Today,
+            CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, MANAGERID = Guid.NewGuid()
+        };
+
+        // The licensing stand-in refuses, so Load stops before any database is opened.
+        [Fact]
+        public void LoadStopsAtTheLicenceCheck()
+        {
+            using (var app = new BehindLicence())
+            {
+                app.Form = new FormMain(new string[0]);
+                app.Call("FormMain_Load", app.Form, EventArgs.Empty);
+                Assert.Null(app.Form.uiData);
+                Assert.False(File.Exists(Path.Combine(app.Dir, "QuickMeet.sqlite")));
+            }
+        }
+
+        // Behind the check: the first start creates the database from the template, the next reopens it.
+        [Fact]
+        public void FirstStartCreatesTheDatabaseAndTheNextReopensIt()
+        {
+            using (var app = new BehindLicence())
+            {
+                var form = app.Start();
+                string path = Path.Combine(app.Dir, "QuickMeet.sqlite");
+                Assert.True(File.Exists(path));
+                Guid id = form.uiData.dbData.DATABASEID;
+                var combo = (ComboBoxEdit)app.Get("comboMeetingTypes");
+                Assert.Equal(new[] { "-All Meeting Types-", "Default" }, combo.Properties.Items.Cast<MEETINGTYPES>().Select(x => x.MEETINGTYPE));
+                Assert.Equal("Default", combo.Text);
+                app.Db.InsertEntity(Meeting("Kick-off", "Default"));
+                app.Db.Dispose();
+                form.Dispose();
+
+                form = app.Start();
+                Assert.Equal(path, form.uiData.db.CurrentDatabasePath.Replace('\\', '/'));
+                Assert.Equal(id, form.uiData.dbData.DATABASEID);
+                Assert.Equal(1, ((GridView)app.Get("gridViewMeetings")).RowCount);
+            }
+        }
+
+        // Choosing a type narrows the grid, Enter in the search box finds by name, and
+        // "-All Meeting Types-" shows every type.
+        [Fact]
+        public void MeetingTypeFilterAndSearchNarrowTheGrid()
+        {
+            using (var app = new BehindLicence())
+            {
+                app.Start();
+                app.Db.InsertEntity(new MEETINGTYPES { MEETINGTYPEID = Guid.NewGuid(), MEETINGTYPE = "Board" });
+                app.Db.InsertEntity(Meeting("Budget review", "Default"));
+                app.Db.InsertEntity(Meeting("Board budget", "Board"));
+                app.Db.InsertEntity(Meeting("Planning", "Board"));
+                app.Call("InitMeetingTypes");
+
+                var combo = (ComboBoxEdit)app.Get("comboMeetingTypes");
+                var grid = (GridView)app.Get("gridViewMeetings");
+                var search = (ButtonEdit)app.Get("textSearch");
+                Func<MEETINGS[]> rows = () => Enumerable.Range(0, grid.RowCount).Select(i => (MEETINGS)grid.GetRow(i)).ToArray();
+
+                combo.SelectedItem = combo.Properties.Items.Cast<MEETINGTYPES>().Single(x => x.MEETINGTYPE == "Board");
+                Assert.Equal(new[] { "Board budget", "Planning" }, rows().Select(x => x.NAME).OrderBy(x => x));
+
+                search.Text = "budget";
+                app.Call("textSearch_KeyUp", search, new KeyEventArgs(Keys.Return));
+                Assert.Equal("Board budget", rows().Single().NAME);
+
+                combo.SelectedItem = combo.Properties.Items.Cast<MEETINGTYPES>().First();
+                Assert.Equal(3, grid.RowCount);
+                app.Call("textSearch_KeyUp", search, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new[] { "Board budget", "Budget review" }, rows().Select(x => x.NAME).OrderBy(x => x));
+            }
+        }
+    }
+}
