@@ -138,6 +138,8 @@ namespace DevExpress.XtraBars
             if (appearance.Options.UseForeColor) strip.ForeColor = appearance.ForeColor;
             if (appearance.Options.UseFont) strip.Font = appearance.Font;
             strip.Items.AddRange(LinksPersistInfo.CreateMenuItems());
+            strip.Padding = Padding.Empty;
+            foreach (ToolStripItem item in strip.Items) item.Padding = Padding.Empty;
             return strip;
         }
     }
