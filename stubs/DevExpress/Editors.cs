@@ -31,9 +31,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
-        public bool AllowMdiBar { get; set; }
-        public DefaultBoolean FormBorderEffect { get; set; }
     }
 
     public class XtraUserControl : UserControl
@@ -65,24 +62,10 @@ namespace DevExpress.XtraEditors
             get => borderStyle;
             set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-        public Image ContentImage { get; set; }
-        public ContentAlignment ContentImageAlignment { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    public class GroupControl : PanelControl
-    {
-        public GroupControl() { Padding = new Padding(2, 20, 2, 2); }
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
-        [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            if (ShowCaption) TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font, new Point(4, 3), ForeColor);
-        }
-    }
 
     public class LabelControl : Label
     {
@@ -103,15 +86,9 @@ namespace DevExpress.XtraEditors
             get => autoSizeMode;
             set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
-        public bool AllowHtmlString { get; set; }
-        public LineOrientationStub LineOrientation { get; set; }
-        public bool LineVisible { get; set; }
-        public bool ShowLineShadow { get; set; }
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public ImageAlignToText ImageAlignToText { get; set; }
-        public object LineStyle { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public enum LineOrientationStub { Default, Horizontal, Vertical }
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
@@ -129,9 +106,6 @@ namespace DevExpress.XtraEditors
         public ImageLocation Location { get; set; }
         public int ImageToTextIndent { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
-        public object ImageList { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public Color SvgImageColorizationMode { get; set; }
     }
 
     public class SimpleButton : Button
@@ -145,10 +119,8 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public PaintStyles PaintStyle { get; set; }
-        public BorderStyles ButtonStyle { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public bool AllowHtmlDraw { get; set; }
         public DefaultBoolean ShowFocusRectangle { get; set; }
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -159,11 +131,6 @@ namespace DevExpress.XtraEditors
 
     public class DropDownButton : SimpleButton
     {
-        public Control DropDownControl { get; set; }
-        public bool ShowArrowButton { get; set; } = true;
-        public bool ActAsDropDown { get; set; }
-        public bool DropDownArrowStyle { get; set; }
-        public event EventHandler ArrowButtonClick;
     }
 
     /// <summary>Base of every editor: a container that hosts the WinForms control doing the work.</summary>
@@ -212,16 +179,12 @@ namespace DevExpress.XtraEditors
         public event CustomDisplayTextEventHandler CustomDisplayText { add => properties.CustomDisplayText += value; remove => properties.CustomDisplayText -= value; }
 
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
-        public bool EnterMoveNextControl { get; set; }
         public string ToolTip { get; set; }
-        public ToolTipController ToolTipController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public UserLookAndFeel LookAndFeel => properties.LookAndFeel;
         public BorderStyles BorderStyle { get => properties.BorderStyle; set => properties.BorderStyle = value; }
-        public bool IsModified { get; set; }
         public virtual void BeginInit() { inInit = true; }
         public virtual void EndInit() { inInit = false; OnPropertiesChanged(); }
-        public void DoValidate() { }
         public virtual void Reset() { EditValue = null; }
         public virtual void SelectAll() { }
 

@@ -12,7 +12,6 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
-    public enum BaseEditViewInfoBorderStyle { Default }
 }
 
 namespace DevExpress.XtraEditors.Controls
@@ -25,7 +24,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum CameraMenuItemVisibility { Auto, Always, Never }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
-    public enum PopupFilterMode { Default, StartsWith, Contains }
 
     public class EditorButtonImageOptions
     {
@@ -162,11 +160,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
-    public class ConvertEditValueEventArgs : EventArgs
-    {
-        public object Value { get; set; }
-        public bool Handled { get; set; }
-    }
 
     public class CustomDisplayTextEventArgs : EventArgs
     {

@@ -142,7 +142,6 @@ namespace DevExpress.XtraEditors
             SetInnerText(string.Join(sep, Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString())));
         }
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
-        public void SetEditValue(object value) => EditValue = value;
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
@@ -179,7 +178,6 @@ namespace DevExpress.XtraEditors
             get => EditValue is DateTime d ? d : DateTime.MinValue;
             set => EditValue = value;
         }
-        public DateTime? DateTimeOffsetValue => EditValue as DateTime?;
         public override object EditValue
         {
             get => base.EditValue;
@@ -199,12 +197,6 @@ namespace DevExpress.XtraEditors
         protected internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); Picker.Enabled = !Properties.ReadOnly; UpdateInner(); }
     }
 
-    public class TimeEdit : ButtonEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
-        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
-        public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
-    }
 
     /// <summary>A number editor; Value takes any number (no clamping), the arrows step by Increment.</summary>
     public class SpinEdit : ButtonEdit
@@ -388,20 +380,4 @@ namespace DevExpress.XtraEditors
     }
 }
 
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1 }
-
-    public class DXErrorProvider : Component
-    {
-        readonly ErrorProvider provider = new ErrorProvider();
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) { container?.Add(this); }
-        public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
-        public void SetError(Control control, string text) => provider.SetError(control, text);
-        public void SetError(Control control, string text, ErrorType type) => provider.SetError(control, text);
-        public string GetError(Control control) => provider.GetError(control);
-        public void ClearErrors() { }
-        public bool HasErrors => false;
-    }
-}
+namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceMarker { } }

@@ -13,13 +13,6 @@ namespace DevExpress.XtraEditors.Mask
     {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool SaveLiteral { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public System.Globalization.CultureInfo Culture { get; set; }
         /// <summary>Sets a mask setting by name ("mask" is the edit mask).</summary>
         public void Set(string name, object value) { if (name == "mask") EditMask = value?.ToString() ?? ""; }
     }
@@ -35,14 +28,12 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public bool AutoHeight { get; set; } = true;
         public bool ReadOnly { get => readOnly; set { readOnly = value; Changed(); } }
         public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
         public BorderStyles BorderStyle { get; set; }
         public string Name { get; set; } = "";
-        public string NullText { get; set; } = "";
         public bool AllowFocused { get; set; } = true;
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
@@ -82,13 +73,9 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get => passwordChar; set { passwordChar = value; Changed(); } }
         public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; Changed(); } }
         public string NullValuePrompt { get; set; } = "";
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public System.Windows.Forms.CharacterCasing CharacterCasing { get; set; }
         public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
         public DevExpress.XtraEditors.Mask.MaskProperties MaskSettings => Mask;
-        public bool ValidateOnEnterKey { get; set; }
-        public bool AllowNullInput { get; set; }
-        public DefaultBoolean ContextImageOptions { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -100,7 +87,6 @@ namespace DevExpress.XtraEditors.Repository
         }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; Changed(); } }
-        public BorderStyles ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
@@ -113,12 +99,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
-        public bool ShowPopupShadow { get; set; }
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Popup;
-        public event CancelEventHandler QueryPopUp;
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
         internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
     }
@@ -129,9 +111,6 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
         public bool Sorted { get; set; }
-        public bool AutoComplete { get; set; } = true;
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool HighlightedItemStyle { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object sender)
@@ -146,9 +125,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemCheckedComboBoxEdit() { Items.CollectionChanged += (s, e) => Changed(); }
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
-        public bool ShowButtons { get; set; } = true;
         public event EventHandler ItemCheck;
         internal void RaiseItemCheck(object sender) => ItemCheck?.Invoke(sender, EventArgs.Empty);
     }
@@ -157,19 +134,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DefaultBoolean ShowClear { get; set; }
-        public DefaultBoolean ShowToday { get; set; }
-        public DefaultBoolean ShowWeekNumbers { get; set; }
-        public object CalendarView { get; set; }
-        public object VistaDisplayMode { get; set; }
-        public object VistaEditTime { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
-        public DefaultBoolean TimeEditStyle { get; set; }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -178,8 +147,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
         public bool IsFloatValue { get; set; } = true;
-        public bool AllowMouseWheel { get; set; } = true;
-        public object SpinStyle { get; set; }
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
@@ -188,16 +155,11 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public bool AcceptsTab { get; set; }
         public bool AcceptsReturn { get; set; } = true;
-        public int LinesCount { get; set; }
     }
 
     public class CheckEditImageOptions
     {
         public DevExpress.Utils.Svg.SvgImage SvgImageChecked { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImageUnchecked { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImageGrayed { get; set; }
-        public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
         public Size SvgImageSize { get; set; }
     }
 
@@ -205,8 +167,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public CheckBoxStyle Style { get; set; }
         public Size SvgImageSize { get; set; }
-        public Color SvgColorChecked { get; set; }
-        public Color SvgColorUnchecked { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -215,13 +175,10 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get => caption; set { caption = value; Changed(); } }
         public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
-        public CheckBoxStyle CheckStyle { get => CheckBoxOptions.Style; set => CheckBoxOptions.Style = value; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public bool AllowGrayed { get; set; }
-        public DefaultBoolean FullFocusRect { get; set; }
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);
     }
@@ -230,11 +187,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public PictureSizeMode SizeMode { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public bool ShowMenu { get; set; } = true;
-        public DefaultBoolean ShowZoomSubMenu { get; set; }
-        public bool ShowEditMenuItem { get; set; }
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public int PictureStoreMode { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
     }
@@ -244,7 +196,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => Changed(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
@@ -253,19 +204,10 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
         public Color AutomaticColor { get; set; }
-        public bool StoreColorAsInteger { get; set; }
-        public bool ShowSystemColors { get; set; } = true;
-        public bool ShowWebColors { get; set; } = true;
-        public bool ShowCustomColors { get; set; } = true;
-        public object ColorAlignment { get; set; }
     }
 
     public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
     {
-        public bool ShowMoreColorsButton { get; set; } = true;
-        public bool ShowWebSafeColors { get; set; }
-        public bool ShowMakeWebSafeButton { get; set; }
-        public DefaultBoolean AutomaticBorderColor { get; set; }
     }
 
     public class RepositoryItemCollection : ChangingList<RepositoryItem> { }

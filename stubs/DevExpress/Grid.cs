@@ -51,19 +51,16 @@ namespace DevExpress.XtraGrid
             get => mainView;
             set { mainView = value; if (value != null) value.GridControl = this; }
         }
-        public BaseView FocusedView { get => mainView; set { } }
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public object MenuManager { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public string DataMember { get; set; }
         public void RefreshDataSource() => (mainView as ColumnView)?.RefreshData();
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void BeginInit() { }
         public void EndInit() => (mainView as ColumnView)?.Bind();
-        public void ForceInitialize() { }
     }
 }
 
@@ -97,13 +94,11 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; } }
         public RepositoryItem ColumnEdit { get; set; }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public ColumnView View { get; internal set; }
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public bool ReadOnly => OptionsColumn.ReadOnly || !OptionsColumn.AllowEdit;
     }
 
@@ -115,6 +110,5 @@ namespace DevExpress.XtraGrid.Columns
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Caption = fieldName, Visible = true }; Add(c); return c; }
         public GridColumn this[string fieldName] => Find(c => c.FieldName == fieldName) ?? Find(c => c.Name == fieldName);
-        public GridColumn ColumnByFieldName(string fieldName) => Find(c => c.FieldName == fieldName);
     }
 }

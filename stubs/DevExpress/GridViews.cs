@@ -62,25 +62,12 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
-    public class CustomColumnDataEventArgs : EventArgs
-    {
-        public GridColumn Column { get; internal set; }
-        public int ListSourceRowIndex { get; internal set; }
-        public object Row { get; internal set; }
-        public bool IsGetData => true;
-        public bool IsSetData => false;
-        public object Value { get; set; }
-    }
-    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
     public class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
     }
 
     /// <summary>Rows, focus and selection over the bound list; the DataGridView mirrors them.</summary>
@@ -102,7 +89,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler SelectionChanged;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         protected void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e) => CustomDrawCell?.Invoke(this, e);
-        public event CustomColumnDataEventHandler CustomUnboundColumnData;
 
         protected DataGridView Grid => GridControl?.Grid;
         protected override void OnGridControlChanged()
@@ -124,17 +110,13 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MouseUp += (s, e) => { RaiseMouseUp(e); OnGridMouseUp(e); };
             g.CellContentClick += (s, e) => OnCellContentClick(e);
             g.CellFormatting += (s, e) => OnCellFormatting(e);
-            g.CellValueNeeded += (s, e) => OnCellValueNeeded(e);
             g.DataError += (s, e) => e.ThrowException = false;
             g.DataBindingComplete += (s, e) => { if (!syncing) Resync(); };
             Bind();
         }
 
         public int RowCount => rows.Count;
-        public int DataRowCount => rows.Count;
         public virtual bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
-        public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? rows[rowHandle] : null;
         public object GetFocusedRow() => GetRow(focused);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focused, column);
@@ -147,8 +129,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var prop = TypeDescriptor.GetProperties(row)[fieldName];
             return prop?.GetValue(row);
         }
-        public int GetDataSourceRowIndex(int rowHandle) => IsDataRow(rowHandle) ? rowHandle : -1;
-        public int GetRowHandle(int dataSourceIndex) => IsDataRow(dataSourceIndex) ? dataSourceIndex : GridControl.InvalidRowHandle;
         public int LocateByValue(string fieldName, object value)
         {
             for (int i = 0; i < rows.Count; i++) if (Equals(GetRowCellValue(i, fieldName), value)) return i;
@@ -156,7 +136,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public int FocusedRowHandle { get => focused; set => SetFocused(value, true); }
-        public GridColumn FocusedColumn { get; set; }
         void SetFocused(int handle, bool moveGrid)
         {
             if (!IsDataRow(handle)) handle = rows.Count > 0 && handle != GridControl.InvalidRowHandle ? Math.Max(0, Math.Min(handle, rows.Count - 1)) : GridControl.InvalidRowHandle;
@@ -190,9 +169,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!OptionsSelectionMulti) return IsDataRow(focused) ? new[] { focused } : new int[0];
             return selected.Where(IsDataRow).ToArray();
         }
-        public int SelectedRowsCount => GetSelectedRows().Length;
         public void SelectRow(int rowHandle) { if (IsDataRow(rowHandle)) { selected.Add(rowHandle); MirrorSelection(); } }
-        public void UnselectRow(int rowHandle) { selected.Remove(rowHandle); MirrorSelection(); }
         public void SelectAll() { for (int i = 0; i < rows.Count; i++) selected.Add(i); MirrorSelection(); }
         public void ClearSelection() { selected.Clear(); MirrorSelection(); }
         public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
@@ -291,16 +268,9 @@ namespace DevExpress.XtraGrid.Views.Base
         static DataGridViewContentAlignment Align(HorzAlignment a) =>
             a == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : a == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
 
-        void OnCellValueNeeded(DataGridViewCellValueEventArgs e) { }
         void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0 || !(Grid.Columns[e.ColumnIndex].Tag is GridColumn c)) return;
-            if (c.UnboundType != DevExpress.Data.UnboundColumnType.Bound && CustomUnboundColumnData != null && !(Grid.Columns[e.ColumnIndex] is DataGridViewButtonColumn))
-            {
-                var args = new CustomColumnDataEventArgs { Column = c, ListSourceRowIndex = e.RowIndex, Row = GetRow(e.RowIndex) };
-                CustomUnboundColumnData(this, args);
-                e.Value = args.Value;
-            }
             if (CustomDrawCell != null)
             {
                 var app = new AppearanceObject();
@@ -345,23 +315,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowIndicator { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowFooter { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public DefaultBoolean ShowHorizontalLines { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
     }
     public class GridOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
     }
@@ -369,10 +332,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool AllowGroup { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
     }
     public class GridOptionsMenu
     {
@@ -384,26 +344,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool AutoWidth { get; set; } = true;
         public bool UsePrintStyles { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-    }
-    public class GridOptionsFind
-    {
-        public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
     }
     public class GridViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
     }
 
     public class RowHeightEventArgs : EventArgs
@@ -414,7 +361,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
 
-    public class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu { }
 
     public class PopupMenuShowingEventArgs : EventArgs
     {
@@ -422,19 +368,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo HitInfo { get; }
         public GridMenuType MenuType { get; }
         public Point Point { get; }
-        public GridViewMenu Menu { get; set; }
-        public bool Allow { get; set; } = true;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
-    public class RowStyleEventArgs : EventArgs
-    {
-        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
-        public int RowHandle { get; }
-        public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
-    }
-    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
     public partial class GridView : ColumnView
     {
@@ -443,21 +379,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridOptionsFind OptionsFind { get; } = new GridOptionsFind();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public BorderStyles BorderStyle { get; set; }
         public int RowHeight { get; set; } = -1;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FixedLineWidth { get; set; } = 2;
-        public string GroupPanelText { get; set; } = "";
         public event RowHeightEventHandler CalcRowHeight;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
-        public event RowStyleEventHandler RowStyle;
         protected override bool OptionsSelectionMulti => OptionsSelection.MultiSelect;
 
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
-        public bool IsGroupRow(int rowHandle) => false;
 
         public GridHitInfo CalcHitInfo(Point pt)
         {
@@ -514,11 +444,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; set; }
         public Point HitPoint { get; set; }
         public bool InRow => RowHandle >= 0;
-        public bool InRowCell => InRow && Column != null;
         public bool InColumnHeader { get; set; }
-        public bool InColumn => InColumnHeader;
-        public bool InDataRow => InRow;
-        public bool IsValid => true;
     }
     public class GridRowInfo
     {
@@ -531,20 +457,4 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 }
 
-namespace DevExpress.Utils.Menu
-{
-    public class DXMenuItem
-    {
-        public DXMenuItem() { }
-        public DXMenuItem(string caption, EventHandler click = null) { Caption = caption; if (click != null) Click += click; }
-        public string Caption { get; set; }
-        public bool BeginGroup { get; set; }
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
-        public event EventHandler Click;
-    }
-    public class DXPopupMenu : DXMenuItem
-    {
-        public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
-    }
-}
+namespace DevExpress.Utils.Menu { internal static class NamespaceMarker { } }

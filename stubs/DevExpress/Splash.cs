@@ -22,24 +22,23 @@ namespace DevExpress.XtraWaitForm
         public virtual void SetDescription(string description) { }
     }
 
+
+    /// <summary>The wait form's caption and description, drawn as text.</summary>
     public class ProgressPanel : Control
     {
+        string description = "";
         public ProgressPanel() { Size = new Size(246, 66); }
         public string Caption { get => Text; set { Text = value; Invalidate(); } }
-        public string Description { get; set; } = "";
+        public string Description { get => description; set { description = value; Invalidate(); } }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject AppearanceCaption { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject AppearanceDescription { get; } = new DevExpress.Utils.AppearanceObject();
-        public bool ShowDescription { get; set; } = true;
-        public int AnimationToTextDistance { get; set; }
-        public int ImageHorzOffset { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            var f = AppearanceCaption.Options.UseFont ? AppearanceCaption.Font : Font;
-            TextRenderer.DrawText(e.Graphics, Caption, f, new Point(8, 8), ForeColor);
-            if (ShowDescription) TextRenderer.DrawText(e.Graphics, Description, Font, new Point(8, 12 + f.Height), ForeColor);
+            using (var bold = new Font(Font, FontStyle.Bold))
+            {
+                TextRenderer.DrawText(e.Graphics, Caption, bold, new Point(12, 14), ForeColor);
+                TextRenderer.DrawText(e.Graphics, Description, Font, new Point(12, 20 + bold.Height), ForeColor);
+            }
         }
     }
 }
@@ -48,7 +47,6 @@ namespace DevExpress.XtraSplashScreen
 {
     using DevExpress.XtraWaitForm;
 
-    public enum ParentFormState { Locked, Unlocked }
 
     /// <summary>Shows one wait form at a time; Default is the manager of the form on screen.</summary>
     public class SplashScreenManager
@@ -91,13 +89,11 @@ namespace DevExpress.XtraSplashScreen
         public static void CloseForm(bool throwExceptionIfAlreadyClosed, int closingDelay, Form parentForm) => CloseForm(throwExceptionIfAlreadyClosed);
 
         public bool IsSplashFormVisible => form != null && !form.IsDisposed && form.Visible;
-        public Form SplashForm => form;
         public void SendCommand(Enum cmd, object arg)
         {
             (form as WaitForm)?.ProcessCommand(cmd, arg);
             form?.Refresh();
         }
         public void SetWaitFormCaption(string caption) { (form as WaitForm)?.SetCaption(caption); form?.Refresh(); }
-        public void SetWaitFormDescription(string description) { (form as WaitForm)?.SetDescription(description); form?.Refresh(); }
     }
 }

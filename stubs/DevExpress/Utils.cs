@@ -44,7 +44,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     /// <summary>Colours, font and text options; controls copy the used values onto themselves.</summary>
@@ -59,7 +58,6 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
         public Font Font { get => font ?? System.Windows.Forms.Control.DefaultFont; set { font = value; Options.UseFont = true; OnChanged(); } }
         public Image Image { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
@@ -75,21 +73,10 @@ namespace DevExpress.Utils
 
     public class SerializableAppearanceObject : AppearanceObject { }
 
-    public class AppearanceDefault : AppearanceObject { }
 
     public class SuperToolTip { }
 
-    public class ToolTipController : Component
-    {
-        public ToolTipController() { }
-        public ToolTipController(IContainer container) { container?.Add(this); }
-    }
 
-    public class ImageCollection : Component
-    {
-        public ImageCollection() { }
-        public ImageCollection(IContainer container) { container?.Add(this); }
-    }
 
     public class FormatInfo
     {
@@ -121,29 +108,13 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; } = "";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 
-    public class DefaultLookAndFeel : Component
-    {
-        public DefaultLookAndFeel() { }
-        public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
-        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
-    }
 }
 
-namespace DevExpress.Skins
-{
-    public static class SkinManager
-    {
-        public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
-    }
-}
+namespace DevExpress.Skins { internal static class NamespaceMarker { } }
 
 namespace DevExpress.Data
 {
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-    public enum ColumnSortOrder { None, Ascending, Descending }
 }
