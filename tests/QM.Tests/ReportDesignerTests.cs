@@ -29,11 +29,21 @@ namespace QM.Tests
             Directory.Delete(folder, true);
         }
 
+        // Runs the command on a thread of its own: under Mono a quit message that an earlier Application.Exit
+        // left on a test thread would end the save dialog at once.
+        void ExecOnOwnThread(ReportCommand command, string fileName)
+        {
+            Exception error = null;
+            var thread = new System.Threading.Thread(() => { try { AnswerSaveDialog(fileName); panel.ExecCommand(command); } catch (Exception ex) { error = ex; } });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) throw error;
+        }
+
         // Answers the save dialog that the next command opens: types fileName and presses Save, or presses Cancel for null.
-        // DoEvents first takes up any quit message an earlier Application.Exit left, which would end the dialog at once.
         static void AnswerSaveDialog(string fileName)
         {
-            Application.DoEvents();
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -89,8 +99,7 @@ namespace QM.Tests
             panel.OpenReport(layoutPath);
             var chosen = Path.Combine(folder, "Copy.repx");
 
-            AnswerSaveDialog(chosen);
-            panel.ExecCommand(ReportCommand.SaveFileAs);
+            ExecOnOwnThread(ReportCommand.SaveFileAs, chosen);
             Assert.Equal(chosen, panel.FileName);
             Assert.True(File.Exists(chosen));
 
@@ -105,8 +114,7 @@ namespace QM.Tests
         {
             panel.OpenReport(layoutPath);
 
-            AnswerSaveDialog(null);
-            panel.ExecCommand(ReportCommand.SaveFileAs);
+            ExecOnOwnThread(ReportCommand.SaveFileAs, null);
 
             Assert.Equal(layoutPath, panel.FileName);
             Assert.Equal(ReportState.Opened, panel.ReportState);
