@@ -217,6 +217,8 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
         protected override void OnInnerTextChanged() { }
+        /// <summary>The up-down control draws the spin buttons.</summary>
+        protected override bool IsOwnButton(EditorButton b) => b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.SpinUp || b.Kind == ButtonPredefines.SpinDown;
         protected override void UpdateInner()
         {
             syncing = true;
@@ -366,16 +368,23 @@ namespace DevExpress.XtraEditors
             if (panel.Controls.Count != Properties.Items.Count)
             {
                 panel.Controls.Clear();
-                int cols = Properties.Columns > 0 ? Properties.Columns : Math.Max(1, Properties.Items.Count);
                 for (int i = 0; i < Properties.Items.Count; i++)
                 {
                     int index = i;
-                    var rb = new RadioButton { Text = Properties.Items[i].Description, AutoSize = false, Width = Math.Max(40, (Width - 8) / cols), Enabled = Properties.Items[i].Enabled };
+                    var rb = new RadioButton { Text = Properties.Items[i].Description, AutoSize = false, Enabled = Properties.Items[i].Enabled };
                     rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) SelectedIndex = index; };
                     panel.Controls.Add(rb);
                 }
             }
+            OnResize(EventArgs.Empty);
             UpdateInner();
+        }
+        /// <summary>The items share the width, Properties.Columns to a row (all in one row by default).</summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            int cols = Properties.Columns > 0 ? Properties.Columns : Math.Max(1, Properties.Items.Count);
+            foreach (Control rb in panel.Controls) rb.Width = Math.Max(40, (Width - 8) / cols - rb.Margin.Horizontal);
         }
     }
 }
