@@ -83,7 +83,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             readonly string placeholder;
             readonly AppearanceObject app;
-            bool showing;
+            bool showing, quiet;
             public event EventHandler FilterChanged;
             public FilterBox(string placeholder, AppearanceObject app)
             {
@@ -96,8 +96,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             void ShowPlaceholder()
             {
                 if (Text != "" || Focused || placeholder == "") return;
-                showing = true;
+                showing = quiet = true;
                 Text = placeholder;
+                quiet = false;
                 ForeColor = app.Options.UseForeColor ? app.ForeColor : SystemColors.GrayText;
                 if (app.Options.UseBackColor) BackColor = app.BackColor;
             }
@@ -106,7 +107,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 base.OnEnter(e);
                 if (!showing) return;
                 showing = false;
+                quiet = true;
                 Text = "";
+                quiet = false;
                 ForeColor = SystemColors.WindowText;
                 BackColor = SystemColors.Window;
             }
@@ -114,7 +117,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             protected override void OnTextChanged(EventArgs e)
             {
                 base.OnTextChanged(e);
-                if (!showing && IsHandleCreated && Focused) FilterChanged?.Invoke(this, e);
+                if (!showing && !quiet) FilterChanged?.Invoke(this, e);
             }
         }
     }

@@ -25,11 +25,12 @@ namespace QM.Tests
                 if (contacts.Contains(view.GetRow(i))) view.SelectRow(i);
         }
 
+        private static CONTACTS Contact(string name) => new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = name };
+
         [Fact]
         public void ContactsMovedToToCcAndBccComeBackToTheCaller()
         {
-            CONTACTS ann = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Ann" }, bob = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Bob" },
-                cid = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Cid" }, dan = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Dan" };
+            CONTACTS ann = Contact("Ann"), bob = Contact("Bob"), cid = Contact("Cid"), dan = Contact("Dan");
             using (var form = new FormContactSelectionEmail(new List<CONTACTS> { dan, cid, bob, ann }, "Weekly"))
             {
                 form.Show();
@@ -53,6 +54,25 @@ namespace QM.Tests
                 Assert.Equal(new[] { dan }, form.SelectedContactsBCC);
                 Assert.Equal("Agenda", form.EmailSubject);
                 Assert.Equal("Weekly", form.PDFName);
+            }
+        }
+
+        // Add All takes the rows the list shows: with a search typed in the list's filter row, only those move.
+        [Fact]
+        public void AddAllMovesOnlyTheContactsTheSearchShows()
+        {
+            CONTACTS ann = Contact("Ann"), bob = Contact("Bob"), dan = Contact("Dan");
+            using (var form = new FormContactSelectionEmail(new List<CONTACTS> { bob, dan, ann }, "Weekly"))
+            {
+                form.Show();
+                var search = Field<Control>(form, "gridControlAll").Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<TextBox>()).First();
+                search.Focus();
+                search.Text = "an";
+                Click(form, "buttonAddAllTo");
+                search.Text = "";
+                Assert.Equal(new[] { bob }, Enumerable.Range(0, Field<GridView>(form, "gridViewAll").RowCount).Select(Field<GridView>(form, "gridViewAll").GetRow));
+                Click(form, "buttonOK");
+                Assert.Equal(new[] { ann, dan }, form.SelectedContactsTo);
             }
         }
     }
