@@ -90,11 +90,8 @@ namespace DevExpress.Utils.Svg
     /// <summary>An SVG image kept as its bytes (nothing draws it here).</summary>
     public class SvgImage
     {
-        public SvgImage() { }
         public SvgImage(System.IO.Stream stream) { using (var ms = new System.IO.MemoryStream()) { stream.CopyTo(ms); Bytes = ms.ToArray(); } }
         public byte[] Bytes { get; private set; }
-        public static SvgImage FromStream(System.IO.Stream stream) => new SvgImage(stream);
-        public static implicit operator SvgImage(byte[] data) => data == null ? null : new SvgImage { Bytes = data };
     }
 }
 
