@@ -308,6 +308,8 @@ namespace DevExpress.XtraEditors
             if (inner is TextBox tb)
             {
                 tb.ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard;
+                // A list-only editor keeps the white box of an editable one.
+                if (!Properties.ReadOnly && !Properties.Appearance.Options.UseBackColor) tb.BackColor = SystemColors.Window;
                 tb.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
             }
             buttonPanel.Controls.Clear();

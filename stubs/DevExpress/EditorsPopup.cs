@@ -145,7 +145,7 @@ namespace DevExpress.XtraEditors
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            if (inner is TextBox tb) tb.ReadOnly = true;
+            if (inner is TextBox tb) { tb.ReadOnly = true; if (!Properties.ReadOnly && !Properties.Appearance.Options.UseBackColor) tb.BackColor = SystemColors.Window; }
         }
     }
 
