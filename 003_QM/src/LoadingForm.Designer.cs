@@ -3,7 +3,7 @@ namespace QM
 	partial class LoadingForm
 	{
 		private System.ComponentModel.IContainer components = null;
-		private DevExpress.XtraEditors.LabelControl labelCaption;
+		private DevExpress.XtraWaitForm.ProgressPanel progressPanel;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -16,24 +16,27 @@ namespace QM
 
 		private void InitializeComponent()
 		{
-			this.labelCaption = new DevExpress.XtraEditors.LabelControl();
+			this.progressPanel = new DevExpress.XtraWaitForm.ProgressPanel();
 			this.SuspendLayout();
 			// 
-			// labelCaption
+			// progressPanel
 			// 
-			this.labelCaption.Appearance.Font = new System.Drawing.Font("Calibri", 12F);
-			this.labelCaption.Appearance.Options.UseFont = true;
-			this.labelCaption.Location = new System.Drawing.Point(24, 22);
-			this.labelCaption.Name = "labelCaption";
-			this.labelCaption.TabIndex = 0;
-			this.labelCaption.Text = "Please Wait";
+			this.progressPanel.Appearance.BackColor = System.Drawing.Color.Transparent;
+			this.progressPanel.Appearance.Options.UseBackColor = true;
+			this.progressPanel.Caption = "Please Wait";
+			this.progressPanel.Description = "Loading ...";
+			this.progressPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.progressPanel.Location = new System.Drawing.Point(0, 0);
+			this.progressPanel.Name = "progressPanel";
+			this.progressPanel.Size = new System.Drawing.Size(246, 66);
+			this.progressPanel.TabIndex = 0;
 			// 
 			// LoadingForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(246, 66);
-			this.Controls.Add(this.labelCaption);
+			this.Controls.Add(this.progressPanel);
 			this.Name = "LoadingForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Please Wait";

@@ -17,7 +17,7 @@ namespace QM
 		public override void SetCaption(string caption)
 		{
 			base.SetCaption(caption);
-			labelCaption.Text = caption;
+			progressPanel.Caption = caption;
 		}
 
 		public override void ProcessCommand(Enum cmd, object arg)
