@@ -677,6 +677,7 @@ namespace QM
             gridViewMeetings.GridControl = gridControlMeetings;
             gridViewMeetings.Name = "gridViewMeetings";
             gridViewMeetings.OptionsBehavior.ReadOnly = true;
+            gridViewMeetings.OptionsSelection.MultiSelect = true;
             gridViewMeetings.OptionsView.ShowGroupPanel = false;
             gridViewMeetings.OptionsView.ShowIndicator = false;
             gridViewMeetings.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(gridViewMeetings_PopupMenuShowing);
