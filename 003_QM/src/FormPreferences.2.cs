@@ -749,6 +749,9 @@ namespace QM
 				MessageBox.Show("Authentication timed out, could not complete.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
+			// An error callback with no earlier sign-in leaves no tokens to store.
+			if (oAuthTokens == null)
+				return;
 
 			// Each token and the expiry ticks are encrypted before storage. GetSettings reads them
 			// back through DecryptStringAES under the same keys.

@@ -41,10 +41,10 @@ namespace QM
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
             }
-            else
+            else if (oAuthTokens != null)
             {
                 // Reached after an error callback as well, because that path also clears
-                // isOAuthActive; oAuthTokens then holds whatever an earlier sign-in left in it.
+                // isOAuthActive; oAuthTokens then holds what an earlier sign-in left, if any.
                 string encryptedAccessToken = crypto.EncryptStringAES(oAuthTokens.AccessToken);
                 // The expiry is kept as a tick count so the test-send code can rebuild it with new
                 // DateTime(ticks); the DateTime kind is not stored.

@@ -30,7 +30,7 @@ namespace QM.Tests
         }
 
         // A one-message SMTP server on a loopback port that keeps the recipients and the message text.
-        private class SmtpSink
+        internal class SmtpSink
         {
             private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             private readonly Thread thread;

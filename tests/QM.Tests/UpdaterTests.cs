@@ -13,7 +13,7 @@ namespace QM.Tests
     public class UpdaterTests
     {
         // Serves version.txt and the installer from a loopback port for as long as the test runs.
-        static string Serve(string versionText, byte[] installer, out HttpListener listener)
+        internal static string Serve(string versionText, byte[] installer, out HttpListener listener)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();

@@ -1,0 +1,117 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using QM.Classes;
+using QM.Models;
+using Xunit;
+
+namespace QM.Tests
+{
+	// Tools › Preferences, opened as FormMain opens it (ShowPreferences).
+	public class PreferencesTests
+	{
+		static T Get<T>(Form form, string name) { return Modal.Field<T>(form, name); }
+
+		[Fact]
+		public void OkSavesThePreferencesAndTheNextOpeningShowsThem()
+		{
+			using (var main = new MainWindow())
+			{
+				main.Db.Settings.SaveSetting("ACTCONNECTION", "1");
+				main.Db.InsertEntity(new ACTACTIVITYTYPES { ACTIVITYTYPEID = 5, NAME = "Call" });
+				main.Db.InsertEntity(new ACTACTIVITYTYPES { ACTIVITYTYPEID = 6, NAME = "Meeting" });
+				main.Db.InsertEntity(new ACTACTIVITYDEFAULTS { ACTIVITYTYPEID = 5, COLOR = Color.Black.ToArgb(), PRIORITY = 0 });
+				main.Db.Settings.SaveSetting("SMTPSERVER", "old.mail");
+
+				string shownServer = null;
+				Modal.Run(main.Form.ShowPreferences, form =>
+				{
+					shownServer = Get<TextEdit>(form, "textSMTPServer").Text;
+					Get<TextEdit>(form, "textSMTPServer").Text = "smtp.local";
+					Get<TextEdit>(form, "textSMTPPassword").Text = "secret";
+					Get<SpinEdit>(form, "spinSMTPPort").Value = 2525;
+					Get<ComboBoxEdit>(form, "comboDefaultActivityType").SelectedIndex = 1;
+					Get<ColorPickEdit>(form, "colorPicker").Color = Color.Red;
+					Modal.Click(form, "buttonOK_Click");
+				});
+				Assert.Equal("old.mail", shownServer);
+				Assert.Equal("smtp.local", main.Db.Settings.GetSetting("SMTPSERVER", "").VALUE);
+				Assert.NotEqual("secret", main.Db.Settings.GetSetting("SMTPPASSWORD", "").VALUE);
+				Assert.Equal("6", main.Db.Settings.GetSetting("DEFAULTTYPE", "").VALUE);
+				Assert.Equal(Color.Red.ToArgb(), main.Db.ActActivityDefaults.GetActivityTypeDefault(5).COLOR);
+
+				object[] shown = null;
+				Modal.Run(main.Form.ShowPreferences, form =>
+				{
+					shown = new object[] { Get<TextEdit>(form, "textSMTPServer").Text, Get<TextEdit>(form, "textSMTPPassword").Text, Get<SpinEdit>(form, "spinSMTPPort").Value,
+						Get<ComboBoxEdit>(form, "comboDefaultActivityType").Text, Get<ColorPickEdit>(form, "colorPicker").Color.ToArgb() };
+					Get<TextEdit>(form, "textSMTPServer").Text = "not.saved";
+					Modal.Click(form, "buttonCancel_Click");
+				});
+				Assert.Equal(new object[] { "smtp.local", "secret", 2525m, "Meeting", Color.Red.ToArgb() }, shown);
+				Assert.Equal("smtp.local", main.Db.Settings.GetSetting("SMTPSERVER", "").VALUE);
+			}
+		}
+
+		[Fact]
+		public void HotKeyChosenInPreferencesIsSavedAndHandedToTheWindowsApi()
+		{
+			using (var main = new MainWindow())
+			{
+				var error = Record.Exception(() => Modal.Run(main.Form.ShowPreferences, form =>
+				{
+					Get<ComboBoxEdit>(form, "comboHotKey").SelectedItem = Keys.F9;
+					Get<ComboBoxEdit>(form, "comboHotKeyModifier").SelectedItem = KeyModifiers.Control;
+					Modal.Click(form, "buttonOK_Click");
+				}));
+				Assert.Equal(((int)Keys.F9).ToString(), main.Db.Settings.GetSetting("HOTKEY", "").VALUE);
+				Assert.Equal(((int)KeyModifiers.Control).ToString(), main.Db.Settings.GetSetting("HOTKEYMODIFIER", "").VALUE);
+				// After OK the key is registered again through user32's RegisterHotKey, which Mono lacks.
+				Assert.IsType<EntryPointNotFoundException>(error);
+			}
+		}
+
+		[Fact]
+		public void TestEmailReachesTheLocalServerAndAWrongPortReportsTheError()
+		{
+			using (var main = new MainWindow())
+			{
+				var sink = new EmailTests.SmtpSink();
+				var messages = Modal.Run(main.Form.ShowPreferences, form =>
+				{
+					Get<TextEdit>(form, "textSMTPServer").Text = "127.0.0.1";
+					Get<SpinEdit>(form, "spinSMTPPort").Value = sink.Port;
+					Get<TextEdit>(form, "textFromName").Text = "Ann";
+					Get<TextEdit>(form, "textFromEmail").Text = "ann@example.com";
+					Modal.Click(form, "buttonTestSMTPConnection_Click");
+					sink.Wait();
+					// The sink took its one message and no longer listens on that port.
+					Modal.Click(form, "buttonTestSMTPConnection_Click");
+					Modal.Click(form, "buttonCancel_Click");
+				});
+				Assert.Equal(new[] { "ann@example.com" }, sink.Recipients);
+				Assert.Equal("No errors received sending a test E-mail.", messages[0]);
+				Assert.StartsWith("Error sending test E-mail:", messages[1]);
+			}
+		}
+
+		[Fact]
+		public void AuthorizingOffice365OrGmailEndsWithTheSignInErrorAndSavesNothing()
+		{
+			using (var main = new MainWindow())
+			{
+				var messages = Modal.Run(main.Form.ShowPreferences, form =>
+				{
+					Modal.Click(form, "buttonAuthorizeOffice365_Click");
+					Modal.Click(form, "buttonAuthorizeGmail_Click");
+					Modal.Click(form, "buttonCancel_Click");
+				});
+				Assert.Equal(2, messages.Count(m => m.StartsWith("Error authenticating: ")));
+				Assert.Equal("", main.Db.Settings.GetSetting("OFFICE365TOKEN", "").VALUE);
+				Assert.Equal("", main.Db.Settings.GetSetting("GMAILTOKEN", "").VALUE);
+			}
+		}
+	}
+}
