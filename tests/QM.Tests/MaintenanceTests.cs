@@ -11,112 +11,22 @@ using Xunit;
 
 namespace QM.Tests
 {
-	/// <summary>
-	/// Answers the modal dialogs a job opens: a WinForms timer ticks inside ShowDialog's loop and
-	/// hands each new modal form to answer; message boxes are recorded and answered Yes or OK.
-	/// </summary>
-	static class Modal
-	{
-		internal static List<string> Run(Action job, Action<Form> answer = null)
-		{
-			var messages = new List<string>();
-			var seen = new HashSet<Form>();
-			Exception error = null;
-			ThreadExceptionEventHandler onError = (s, e) => error = error ?? e.Exception;
-			var timer = new System.Windows.Forms.Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList())
-				{
-					if (form.GetType().Name == "MessageBoxForm")
-					{
-						messages.Add((string)Field(form, "msgbox_text"));
-						form.Controls.OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick();
-						continue;
-					}
-					// Answered from the message loop, not inside Tick, so a dialog it opens is seen too.
-					form.BeginInvoke(new Action(() =>
-					{
-						try { answer(form); }
-						catch (Exception ex) { error = error ?? ex; form.DialogResult = DialogResult.Cancel; }
-					}));
-				}
-			};
-			Application.ThreadException += onError;
-			timer.Start();
-			try { job(); }
-			finally { timer.Dispose(); Application.ThreadException -= onError; }
-			if (error != null) throw new Exception("In a dialog: " + error.Message, error);
-			return messages;
-		}
-
-		internal static object Field(object o, string name)
-		{
-			for (var t = o.GetType(); t != null; t = t.BaseType)
-			{
-				var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (f != null) return f.GetValue(o);
-			}
-			throw new MissingFieldException(name);
-		}
-
-		internal static T Field<T>(object o, string name) { return (T)Field(o, name); }
-
-		internal static object Call(object o, string name, params object[] args)
-		{
-			try { return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args); }
-			catch (TargetInvocationException ex) { throw ex.InnerException; }
-		}
-
-		internal static void Click(object form, string handler) { Call(form, handler, null, EventArgs.Empty); }
-	}
-
-	/// <summary>
-	/// The main window as the Load leaves it after a licence, on a database made from the template
-	/// in its own folder and registry key.
-	/// </summary>
-	class MainWindow : IDisposable
-	{
-		internal readonly string Dir = Path.Combine(Path.GetTempPath(), "qmtest-" + Guid.NewGuid().ToString("N"));
-		internal readonly FormMain Form;
-		internal DB Db { get { return Form.uiData.db; } }
-
-		internal MainWindow()
-		{
-			Directory.CreateDirectory(Dir);
-			AppInfo.RegPath = "SOFTWARE\\" + Path.GetFileName(Dir);
-			new DB().CreateNewDatabase("QuickMeet", Dir);
-			QM.Utils.Registry.SetRegistry(AppInfo.RegPath, "ISSETUP", "true");
-			Form = new FormMain(new string[0]);
-			foreach (var step in new[] { "SetMenuLength", "InitialLoad", "LoadIcons", "LoadWindowSettings", "RegisterHotKey" })
-				Modal.Call(Form, step);
-		}
-
-		internal MEETINGS AddMeeting(string name)
-		{
-			var meeting = new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = name, MEETINGTYPE = "Default", MEETINGDATE = DateTime.Today, CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, MANAGERID = Guid.NewGuid() };
-			Db.InsertEntity(meeting);
-			return meeting;
-		}
-
-		public void Dispose()
-		{
-			Form.Close();
-			Form.Dispose();
-			Db.Dispose();
-			Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(AppInfo.RegPath, false);
-			Directory.Delete(Dir, true);
-		}
-	}
-
 	// Tools and Help menu jobs, run through FormMain as its menu runs them.
 	public class MaintenanceTests
 	{
+		internal static MEETINGS AddMeeting(DB db, string name)
+		{
+			var meeting = new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = name, MEETINGTYPE = "Default", MEETINGDATE = DateTime.Today, CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, MANAGERID = Guid.NewGuid() };
+			db.InsertEntity(meeting);
+			return meeting;
+		}
+
 		[Fact]
 		public void CheckCompressAndReindexRunOnTheOpenDatabase()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
+				main.Start();
 				var messages = Modal.Run(() => { main.Form.QuickCheck(); main.Form.Compress(); main.Form.Reindex(); });
 				Assert.Equal(new[] { "No errors found with the TormeBex database.", "The TormeBex database has been compressed.", "The TormeBex database has been reindexed." }, messages);
 			}
@@ -125,9 +35,10 @@ namespace QM.Tests
 		[Fact]
 		public void PasswordBackupIsRestoredOverTheOpenDatabaseAfterAsking()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
-				var kept = main.AddMeeting("Kept");
+				main.Start();
+				var kept = AddMeeting(main.Db, "Kept");
 				string backups = Path.Combine(main.Dir, "backups");
 				Directory.CreateDirectory(backups);
 				var messages = Modal.Run(main.Form.BackupDatabase, form =>
@@ -141,7 +52,7 @@ namespace QM.Tests
 				Assert.Equal("Backup completed successfully.", messages.Single());
 				string archive = Directory.GetFiles(backups).Single();
 
-				main.AddMeeting("Added after the backup");
+				AddMeeting(main.Db, "Added after the backup");
 				bool asked = false;
 				messages = Modal.Run(main.Form.RestoreDatabase, form =>
 				{
@@ -160,13 +71,14 @@ namespace QM.Tests
 		[Fact]
 		public void RestoreWithAWrongPasswordReportsTheErrorAndKeepsTheDatabase()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
-				main.AddMeeting("Kept");
+				main.Start();
+				AddMeeting(main.Db, "Kept");
 				var backupSetup = new QM.Maintenance.BackupSetup { DatabasePath = main.Db.CurrentDatabasePath, DatabaseFolder = main.Dir, BackupPath = main.Dir, IsPasswordProtect = true, Password = "right" };
 				QM.Maintenance.Backup.PerformBackup(backupSetup);
 				string archive = Directory.GetFiles(main.Dir, "*.zip").Single();
-				main.AddMeeting("Added after the backup");
+				AddMeeting(main.Db, "Added after the backup");
 
 				var messages = Modal.Run(main.Form.RestoreDatabase, form =>
 				{
@@ -186,8 +98,9 @@ namespace QM.Tests
 		[Fact]
 		public void AboutShowsTheVersionAndTheDatabase()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
+				main.Start();
 				string version = null, database = null, license = null;
 				Modal.Run(main.Form.About, form =>
 				{
@@ -205,11 +118,12 @@ namespace QM.Tests
 		[Fact]
 		public void ClearMeetingRemovesTheSelectedMeetingsAndEraseClearedDeletesThem()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
-				var first = main.AddMeeting("First");
-				var second = main.AddMeeting("Second");
-				var other = main.AddMeeting("Other");
+				main.Start();
+				var first = AddMeeting(main.Db, "First");
+				var second = AddMeeting(main.Db, "Second");
+				var other = AddMeeting(main.Db, "Other");
 				main.Form.RefreshData(null);
 				var grid = Modal.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main.Form, "gridViewMeetings");
 				grid.OptionsSelection.MultiSelect = true;
@@ -231,8 +145,9 @@ namespace QM.Tests
 		[Fact]
 		public void CheckForUpdatesOffersTheNewerVersionAndSaysWhenUpToDate()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
+				main.Start();
 				string url = AppInfo.UpdaterURL, installer = Path.Combine(Path.GetTempPath(), "QMSetup.msi");
 				var shown = new List<string>();
 				Action<Form> update = form =>

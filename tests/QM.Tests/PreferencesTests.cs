@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using QM.Classes;
@@ -17,8 +18,9 @@ namespace QM.Tests
 		[Fact]
 		public void OkSavesThePreferencesAndTheNextOpeningShowsThem()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
+				main.Start();
 				main.Db.Settings.SaveSetting("ACTCONNECTION", "1");
 				main.Db.InsertEntity(new ACTACTIVITYTYPES { ACTIVITYTYPEID = 5, NAME = "Call" });
 				main.Db.InsertEntity(new ACTACTIVITYTYPES { ACTIVITYTYPEID = 6, NAME = "Meeting" });
@@ -58,8 +60,9 @@ namespace QM.Tests
 		[Fact]
 		public void HotKeyChosenInPreferencesIsSavedAndHandedToTheWindowsApi()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
+				main.Start();
 				var error = Record.Exception(() => Modal.Run(main.Form.ShowPreferences, form =>
 				{
 					Get<ComboBoxEdit>(form, "comboHotKey").SelectedItem = Keys.F9;
@@ -70,14 +73,17 @@ namespace QM.Tests
 				Assert.Equal(((int)KeyModifiers.Control).ToString(), main.Db.Settings.GetSetting("HOTKEYMODIFIER", "").VALUE);
 				// After OK the key is registered again through user32's RegisterHotKey, which Mono lacks.
 				Assert.IsType<EntryPointNotFoundException>(error);
+				// The hot-key window lives on in the process; the other tests expect none.
+				typeof(HotKeyManager).GetField("window", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			}
 		}
 
 		[Fact]
 		public void TestEmailReachesTheLocalServerAndAWrongPortReportsTheError()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
+				main.Start();
 				var sink = new EmailTests.SmtpSink();
 				var messages = Modal.Run(main.Form.ShowPreferences, form =>
 				{
@@ -100,8 +106,9 @@ namespace QM.Tests
 		[Fact]
 		public void AuthorizingOffice365OrGmailEndsWithTheSignInErrorAndSavesNothing()
 		{
-			using (var main = new MainWindow())
+			using (var main = new BehindLicence())
 			{
+				main.Start();
 				var messages = Modal.Run(main.Form.ShowPreferences, form =>
 				{
 					Modal.Click(form, "buttonAuthorizeOffice365_Click");
