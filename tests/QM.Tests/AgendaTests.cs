@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using DocumentFormat.OpenXml.Packaging;
 using MimeKit;
@@ -30,50 +30,12 @@ namespace QM.Tests
             if (error != null) throw error;
         }
 
-        // Answers the dialogs the job opens on this thread: a message box is noted and closed with OK,
-        // the other dialogs go in turn to the answers given (or are cancelled).
-        sealed class Dialogs : IDisposable
-        {
-            internal readonly List<string> Messages = new List<string>();
-            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-
-            internal Dialogs(params Action<Form>[] answers)
-            {
-                var queue = new Queue<Action<Form>>(answers);
-                timer.Tick += (s, e) =>
-                {
-                    var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    if (dialog == null) return;
-                    var text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null)
-                    {
-                        Messages.Add((string)text.GetValue(dialog));
-                        dialog.Controls.OfType<Button>().First().PerformClick();
-                    }
-                    else if (queue.Count > 0)
-                        queue.Dequeue()(dialog);
-                    else
-                        dialog.DialogResult = DialogResult.Cancel;
-                };
-                timer.Start();
-            }
-
-            public void Dispose() => timer.Dispose();
-        }
-
         // The save dialog: types the path and presses Save.
         static Action<Form> SaveAs(string path) => dialog =>
         {
             dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
             dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
         };
-
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
-        // A click as the user makes it: the control's Click event.
-        static void Click(object owner, string button) =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(owner, button), new object[] { EventArgs.Empty });
 
         static void Select(GridView view, CONTACTS contact)
         {
@@ -165,8 +127,7 @@ namespace QM.Tests
                 Meeting(app);
                 string folder = Directory.CreateDirectory(Path.Combine(app.Dir, "picked")).FullName, path = Path.Combine(folder, file);
                 // The written file is then opened with Process.Start, which Mono refuses for documents (README).
-                using (new Dialogs(SaveAs(path)))
-                    Click(app.Form, button);
+                Modal.Run(() => Modal.Click(app.Form, button + "_Click"), SaveAs(path));
                 Assert.Equal(folder, QM.Utils.Registry.GetRegistry(AppInfo.RegPath, "LastPDFSavePath", ""));
                 if (file.EndsWith(".pdf"))
                     AssertAgenda(PdfText(path));
@@ -185,7 +146,7 @@ namespace QM.Tests
             using (var app = new BehindLicence())
             {
                 Meeting(app);
-                Click(app.Form, "buttonExportPreview");
+                Modal.Click(app.Form, "buttonExportPreview_Click");
                 var preview = Application.OpenForms.Cast<Form>().Last();
                 try { AssertAgenda(preview.Controls.OfType<TextBox>().Single().Text); }
                 finally { preview.Close(); }
@@ -203,20 +164,16 @@ namespace QM.Tests
                 SmtpSettings(app, "127.0.0.1", sink.Port);
                 Action<Form> pick = form =>
                 {
-                    var all = Field<GridView>(form, "gridViewAll");
+                    var all = Modal.Field<GridView>(form, "gridViewAll");
                     Select(all, bob);
-                    Click(form, "buttonAddOneTo");
+                    Modal.Click(form, "buttonAddOneTo_Click");
                     Select(all, ann);
-                    Click(form, "buttonAddOneCC");
-                    Click(form, "buttonAddAllBCC");
-                    Field<Control>(form, "textEmailSubject").Text = "Planning agenda";
-                    Click(form, "buttonOK");
+                    Modal.Click(form, "buttonAddOneCC_Click");
+                    Modal.Click(form, "buttonAddAllBCC_Click");
+                    Modal.Field<Control>(form, "textEmailSubject").Text = "Planning agenda";
+                    Modal.Click(form, "buttonOK_Click");
                 };
-                using (var dialogs = new Dialogs(pick))
-                {
-                    Click(app.Form, "buttonEmailPDF");
-                    Assert.Equal(new[] { "Email sent successfully." }, dialogs.Messages);
-                }
+                Assert.Equal(new[] { "Email sent successfully." }, Modal.Run(() => Modal.Click(app.Form, "buttonEmailPDF_Click"), pick));
                 var message = Received(sink);
                 Assert.Equal(new[] { "bob@example.com", "ann@example.com", "cy@example.com" }, sink.Recipients);
                 Assert.Equal("Planning agenda", message.Subject);
@@ -236,11 +193,8 @@ namespace QM.Tests
             {
                 Meeting(app);
                 SmtpSettings(app, "", 25);
-                using (var dialogs = new Dialogs(form => { Click(form, "buttonAddAllTo"); Click(form, "buttonOK"); }))
-                {
-                    Click(app.Form, "buttonEmailPDF");
-                    Assert.Equal(new[] { "SMTP server does not appear to be setup correctly.\r\nPlease check SMTP server settings before emailing." }, dialogs.Messages);
-                }
+                var messages = Modal.Run(() => Modal.Click(app.Form, "buttonEmailPDF_Click"), form => { Modal.Click(form, "buttonAddAllTo_Click"); Modal.Click(form, "buttonOK_Click"); });
+                Assert.Equal(new[] { "SMTP server does not appear to be setup correctly.\r\nPlease check SMTP server settings before emailing." }, messages);
             }
         });
 
@@ -256,11 +210,7 @@ namespace QM.Tests
                 app.Db.InsertEntity(new CONTACTS(true) { CONTACTID = userId, NAME = "Dee Fox", EMAIL = "dee@example.com", CREATEDATE = DateTime.Today, EDITDATE = DateTime.Today });
                 var sink = new EmailTests.SmtpSink();
                 SmtpSettings(app, "127.0.0.1", sink.Port);
-                using (var dialogs = new Dialogs())
-                {
-                    ((DevExpress.XtraBars.BarItem)app.Get("barButtonSendOutlookInvite")).PerformClick();
-                    Assert.Equal(new[] { "Outlook invitations sent successfully." }, dialogs.Messages);
-                }
+                Assert.Equal(new[] { "Outlook invitations sent successfully." }, Modal.Run(((BarItem)app.Get("barButtonSendOutlookInvite")).PerformClick));
                 var message = Received(sink);
                 Assert.Equal(new[] { "dee@example.com" }, sink.Recipients);
                 Assert.Equal("Quarterly planning", message.Subject);
@@ -279,11 +229,8 @@ namespace QM.Tests
             using (var app = new BehindLicence())
             {
                 Meeting(app, Guid.NewGuid());
-                using (var dialogs = new Dialogs())
-                {
-                    ((DevExpress.XtraBars.BarItem)app.Get("barButtonSendOutlookInvite")).PerformClick();
-                    Assert.Equal(new[] { "The scheduled for user of the meeting does not have an email address.\r\nMeeting: Quarterly planning" }, dialogs.Messages);
-                }
+                Assert.Equal(new[] { "The scheduled for user of the meeting does not have an email address.\r\nMeeting: Quarterly planning" },
+                    Modal.Run(((BarItem)app.Get("barButtonSendOutlookInvite")).PerformClick));
             }
         });
     }
