@@ -98,7 +98,7 @@ namespace DevExpress.XtraEditors
             Combo.Enabled = !Properties.ReadOnly;
             Combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
             FillCombo();
-            CheckIndex();
+            lastIndex = SelectedIndex; // a change of the items raises no SelectedIndexChanged
         }
         public override void ShowPopup() => Combo.DroppedDown = true;
         public override void ClosePopup() => Combo.DroppedDown = false;

@@ -543,6 +543,9 @@ namespace QM.Entity
 						var ACTACTIVITYTYPES = mutableEntities.ConvertAll(x => { return (ACTACTIVITYTYPES)x; });
 						rtn.RowsAffected = (int)Database.BulkCopy(ACTACTIVITYTYPES).RowsCopied;
 						break;
+					case "ACTHISTORYTYPES":
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (ACTHISTORYTYPES)x; })).RowsCopied;
+						break;
 					case "ACTCONNECTION":
 						var ACTCONNECTION = mutableEntities.ConvertAll(x => { return (ACTCONNECTION)x; });
 						rtn.RowsAffected = (int)Database.BulkCopy(ACTCONNECTION).RowsCopied;
