@@ -39,6 +39,7 @@ namespace QM
 
             // open the meeting
             FormMeeting frm = new FormMeeting(uiData, meeting);
+            frm.listAttendees.AddRange(contacts);
             // On Cancel the dialog is disposed and nothing is saved, tab switched or refreshed.
             if (DialogResult.Cancel == frm.ShowDialog())
             {

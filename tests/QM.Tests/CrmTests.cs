@@ -51,7 +51,7 @@ namespace QM.Tests
                 Contacts = new[] { new { ID = Ann, Name = "Ann Lee", Company = "", Email = "ann@example.com" },
                                    new { ID = Bob, Name = "Bob Hill", Company = "Hill Ltd", Email = "bob@example.com" },
                                    new { ID = Cy, Name = "Cy Dale", Company = "Dale Inc", Email = "cy@example.com" },
-                                   new { ID = Dee, Name = "Dee Hill", Company = "Moss plc", Email = "dee@example.com" } }
+                                   new { ID = Dee, Name = "Dee Moss", Company = "Moss plc", Email = "dee@example.com" } }
             }));
         }
 
@@ -73,7 +73,9 @@ namespace QM.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToList())
+                    // A dialog is handed over once shown (Mono's shown_raised), so its Load has filled it.
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && (f.GetType().Name == "MessageBoxForm"
+                        || (bool)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)) && seen.Add(f)).ToList())
                     {
                         if (form.GetType().Name != "MessageBoxForm")
                             form.BeginInvoke(new Action(() =>
@@ -144,6 +146,130 @@ namespace QM.Tests
             Assert.Equal(route.ToString(), db.Settings.GetSetting("ACTCONNECTION", "").VALUE);
 
             Assert.StartsWith("Error connecting to the Act!", Preferences(route, "wrong").Single());
+        }
+
+        // An SMTP server on a loopback port that takes any number of messages and keeps their recipients.
+        private sealed class SmtpSink
+        {
+            private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            public readonly List<string> Recipients = new List<string>();
+            public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
+
+            public SmtpSink()
+            {
+                listener.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                            using (var client = listener.AcceptTcpClient())
+                            {
+                                var reader = new StreamReader(client.GetStream(), Encoding.ASCII);
+                                var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
+                                writer.WriteLine("220 localhost");
+                                for (string line; (line = reader.ReadLine()) != null && line.ToUpperInvariant() != "QUIT";)
+                                {
+                                    if (line.ToUpperInvariant().StartsWith("RCPT TO:"))
+                                        Recipients.Add(line.Substring(8).Trim(' ', '<', '>'));
+                                    if (line.ToUpperInvariant() == "DATA")
+                                    {
+                                        writer.WriteLine("354 end with .");
+                                        while (reader.ReadLine() != ".") { }
+                                    }
+                                    writer.WriteLine("250 OK");
+                                }
+                                writer.WriteLine("221 bye");
+                            }
+                    }
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
+            }
+        }
+
+        // Send to CRM with e-mails on: the meeting becomes an activity for the user with the attendee and the
+        // user's own record, keeps the activity id, and each of them gets the task e-mail.
+        [Theory, InlineData(1), InlineData(2), InlineData(3)]
+        public void SendToCrmMakesTheMeetingAnActivity(int route)
+        {
+            Connect(route);
+            var db = main.uiData.db;
+            var sink = new SmtpSink();
+            foreach (var setting in new Dictionary<string, string> { ["EMAILWITHUSERS"] = "True", ["SMTPOPTION"] = "0", ["SMTPSERVER"] = "127.0.0.1", ["SMTPPORT"] = sink.Port.ToString(),
+                ["SMTPTIMEOUT"] = "10", ["SMTPUSESSL"] = "False", ["SMTPUSEAUTH"] = "False", ["SMTPFROMNAME"] = "Ann", ["SMTPFROMEMAIL"] = "ann@example.com" })
+                db.Settings.SaveSetting(setting.Key, setting.Value);
+            db.InsertEntity(new CONTACTS(false) { CONTACTID = Bob, NAME = "Bob Hill", EMAIL = "bob@example.com", CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now });
+            var meeting = new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = "Review", MEETINGTYPE = "Default", MEETINGDATE = DateTime.Today.AddDays(1).AddHours(9), DURATION = 30,
+                CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, ACTACTIVITYTYPEID = 1, ACTACTIVITYTYPENAME = "Call" };
+            db.InsertEntity(meeting);
+            db.InsertEntity(new MEETINGATTENDEES { MEETINGID = meeting.MEETINGID, CONTACTID = Bob });
+            main.RefreshData();
+            Get<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewMeetings").FocusedRowHandle = 0;
+
+            Dialogs(() => Call(main, "SendToAct"));
+
+            var activity = Crm().Activities.Single();
+            Assert.Equal(new[] { "Review", Ann.ToString(), meeting.MEETINGDATE.ToString() }, new[] { activity.Subject, activity.ScheduledForID.ToString(), activity.Start.ToString() });
+            Assert.Equal(new[] { Ann, Bob }.OrderBy(x => x), activity.ContactIDs.OrderBy(x => x));
+            var sent = db.Meetings.GetMeeting(meeting.MEETINGID);
+            Assert.Equal(activity.ID, sent.ACTACTIVITYID);
+            Assert.Equal(ActStatus.Linked, sent.ACTACTIVITYSTATUS);
+            Assert.Equal(new[] { "ann@example.com", "bob@example.com" }, sink.Recipients.OrderBy(x => x));
+        }
+
+        // The CRM contacts tab: Refresh brings the linked group's contacts; "Create Meeting" on two of them opens
+        // the meeting dialog with both as attendees.
+        [Theory, InlineData(1), InlineData(2), InlineData(3)]
+        public void ContactsTabListsTheGroupAndMakesAMeetingWithTwo(int route)
+        {
+            Connect(route);
+            var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewActContacts");
+            Dialogs(() => Call(main, "buttonRefreshData_ActContacts_Click", null, EventArgs.Empty));
+            var rows = Enumerable.Range(0, grid.RowCount).ToDictionary(i => ((CONTACTS)grid.GetRow(i)).NAME);
+            Assert.Contains("Bob Hill", rows.Keys);
+            Assert.Contains("Cy Dale", rows.Keys);
+            Assert.DoesNotContain("Dee Moss", rows.Keys);
+
+            grid.ClearSelection();
+            grid.SelectRow(rows["Bob Hill"]);
+            grid.SelectRow(rows["Cy Dale"]);
+            var attendees = new List<string>();
+            Dialogs(() => Call(main, "barbuttonActContactCreateMeeting_ItemClick", null, null), form =>
+            {
+                attendees.AddRange(((FormMeeting)form).listAttendees.Select(x => x.NAME));
+                form.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal(new[] { "Bob Hill", "Cy Dale" }, attendees.OrderBy(x => x));
+        }
+
+        // From the meeting dialog: a search finds the CRM contact by name and Apply keeps it; Create adds a new
+        // contact to the CRM and to the local database.
+        [Theory, InlineData(1), InlineData(2), InlineData(3)]
+        public void ContactSearchFindsAndCreatesContacts(int route)
+        {
+            Connect(route);
+            var db = main.uiData.db;
+            var search = new FormContactSearch(main.uiData);
+            Get<ButtonEdit>(search, "buttonSearch").Text = "Hill";
+            Dialogs(() => Call(search, "Search"));
+            var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridViewContacts");
+            var rows = Enumerable.Range(0, grid.RowCount).Select(i => (QM.Classes.ContactDataSearch)grid.GetRow(i)).ToList();
+            Assert.Equal(new[] { Bob }, rows.Select(x => x.CONTACTID));
+            grid.FocusedRowHandle = rows.FindIndex(x => x.CONTACTID == Bob);
+            Call(search, "buttonApply_Click", null, EventArgs.Empty);
+            Assert.Equal("Hill Ltd", search.SelectedContact.COMPANY);
+            Assert.Equal("Bob Hill", db.Contacts.GetContactByID(Bob).NAME);
+
+            var create = new FormContactSearch(main.uiData);
+            Call(create, "buttonCreateNewContact_Click", null, EventArgs.Empty);
+            Get<TextEdit>(create, "textFullname").Text = "Eve Stone";
+            Get<TextEdit>(create, "textCompany").Text = "Stone & Co";
+            Get<TextEdit>(create, "textEmail").Text = "eve@example.com";
+            Dialogs(() => Call(create, "buttonApply_Click", null, EventArgs.Empty));
+            var eve = Crm().Contacts.Single(x => x.Name == "Eve Stone");
+            Assert.Equal(new[] { "Stone & Co", "eve@example.com" }, new[] { eve.Company, eve.Email });
+            Assert.Equal(eve.ID, create.SelectedContact.CONTACTID);
+            Assert.Equal("Eve Stone", db.Contacts.GetContactByID(eve.ID).NAME);
         }
     }
 }
