@@ -234,11 +234,12 @@ namespace QM
 			labelLink_OfflineMode.Text = "Offline Mode:";
 			labelInfo_OnlyChange_Linktivity.Text = "Only change this date to sync again from an earlier date.";
 			labelLastRefresh_Link.Text = "Last Sync:";
+			buttonSetSync_Linktivity.Text = "Reset Date";
 			buttonWebsite.Text = "Linktivity Website";
 			buttonTestLinktivityLogin.Text = "Test Login";
 			labelPassword_Link.Text = "Password:";
 			labelUsername_Link.Text = "Username:";
-			labelLink_BuildSuite.Text = "No Linktivity account yet?";
+			labelLink_BuildSuite.Text = "Keep your meetings in sync with Linktivity";
 			buttonCancel.Text = "Cancel";
 			buttonOK.Text = "OK";
 			labelSMTPServer.Text = "SMTP Server:";

@@ -344,22 +344,40 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
         public event EventHandler SelectedIndexChanged { add => Properties.SelectedIndexChanged += value; remove => Properties.SelectedIndexChanged -= value; }
-        int lastIndex = -1;
+        int lastIndex = -1, chosen = -1;
+        /// <summary>The chosen item while its Value is the EditValue (items may share a Value, e.g. null), else the first match.</summary>
         public int SelectedIndex
         {
-            get => Properties.Items.FindIndex(i => Equals(i.Value, EditValue));
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+            get => chosen >= 0 && chosen < Properties.Items.Count && Equals(Properties.Items[chosen].Value, EditValue) ? chosen : Properties.Items.FindIndex(i => Equals(i.Value, EditValue));
+            set
+            {
+                chosen = value;
+                object v = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+                if (!Equals(EditValue, v)) EditValue = v; else OnSelectedIndexChanged();
+            }
         }
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            OnSelectedIndexChanged();
+        }
+        void OnSelectedIndexChanged()
+        {
+            UpdateInner();
             int i = SelectedIndex;
             if (i != lastIndex) { lastIndex = i; Properties.RaiseSelectedIndexChanged(this); }
         }
         protected override void UpdateInner()
         {
             syncing = true;
-            try { for (int i = 0; i < panel.Controls.Count; i++) ((RadioButton)panel.Controls[i]).Checked = i == SelectedIndex; }
+            try
+            {
+                for (int i = 0; i < panel.Controls.Count; i++)
+                {
+                    panel.Controls[i].Text = Properties.Items[i].Description;
+                    ((RadioButton)panel.Controls[i]).Checked = i == SelectedIndex;
+                }
+            }
             finally { syncing = false; }
         }
         protected internal override void OnPropertiesChanged()

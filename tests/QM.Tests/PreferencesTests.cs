@@ -36,6 +36,7 @@ namespace QM.Tests
 					Get<SpinEdit>(form, "spinSMTPPort").Value = 2525;
 					Get<ComboBoxEdit>(form, "comboDefaultActivityType").SelectedIndex = 1;
 					Get<ColorPickEdit>(form, "colorPicker").Color = Color.Red;
+					Get<RadioGroup>(form, "radioGroupEmail").SelectedIndex = 2;
 					Modal.Click(form, "buttonOK_Click");
 				});
 				Assert.Equal("old.mail", shownServer);
@@ -48,11 +49,12 @@ namespace QM.Tests
 				Modal.Run(main.Form.ShowPreferences, form =>
 				{
 					shown = new object[] { Get<TextEdit>(form, "textSMTPServer").Text, Get<TextEdit>(form, "textSMTPPassword").Text, Get<SpinEdit>(form, "spinSMTPPort").Value,
-						Get<ComboBoxEdit>(form, "comboDefaultActivityType").Text, Get<ColorPickEdit>(form, "colorPicker").Color.ToArgb() };
+						Get<ComboBoxEdit>(form, "comboDefaultActivityType").Text, Get<ColorPickEdit>(form, "colorPicker").Color.ToArgb(),
+						Get<TabControl>(form, "tablessControl").SelectedTab.Name };
 					Get<TextEdit>(form, "textSMTPServer").Text = "not.saved";
 					Modal.Click(form, "buttonCancel_Click");
 				});
-				Assert.Equal(new object[] { "smtp.local", "secret", 2525m, "Meeting", Color.Red.ToArgb() }, shown);
+				Assert.Equal(new object[] { "smtp.local", "secret", 2525m, "Meeting", Color.Red.ToArgb(), "tabPageGmail" }, shown);
 				Assert.Equal("smtp.local", main.Db.Settings.GetSetting("SMTPSERVER", "").VALUE);
 			}
 		}
