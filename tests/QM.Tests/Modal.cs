@@ -9,11 +9,11 @@ namespace QM.Tests
 {
 	/// <summary>
 	/// Answers the modal dialogs a job opens: a WinForms timer ticks inside ShowDialog's loop and
-	/// hands each new modal form to answer; message boxes are recorded and answered Yes or OK.
+	/// hands each new modal form to answer; message boxes are recorded and answered Yes (or reply) or OK.
 	/// </summary>
 	static class Modal
 	{
-		internal static List<string> Run(Action job, Action<Form> answer = null)
+		internal static List<string> Run(Action job, Action<Form> answer = null, string reply = "Yes")
 		{
 			var messages = new List<string>();
 			var seen = new HashSet<Form>();
@@ -27,7 +27,7 @@ namespace QM.Tests
 					if (form.GetType().Name == "MessageBoxForm")
 					{
 						messages.Add((string)Field(form, "msgbox_text"));
-						form.Controls.OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick();
+						form.Controls.OfType<Button>().First(b => b.Text == reply || b.Text == "OK").PerformClick();
 						continue;
 					}
 					// Answered from the message loop, not inside Tick, so a dialog it opens is seen too.
