@@ -148,7 +148,8 @@ namespace QM.Tests
 			using (var main = new BehindLicence())
 			{
 				main.Start();
-				string url = AppInfo.UpdaterURL, installer = Path.Combine(Path.GetTempPath(), "QMSetup.msi");
+				// A name of its own in the shared temp folder ("...QMSetup.msi" is what the server serves).
+				string url = AppInfo.UpdaterURL, name = Guid.NewGuid().ToString("N") + "QMSetup.msi", installer = Path.Combine(Path.GetTempPath(), name);
 				var shown = new List<string>();
 				Action<Form> update = form =>
 				{
@@ -157,7 +158,7 @@ namespace QM.Tests
 				};
 				try
 				{
-					AppInfo.UpdaterURL = UpdaterTests.Serve("99.0.0.0\r\nQMSetup.msi\r\n", new byte[] { 1, 2, 3 }, out var newer);
+					AppInfo.UpdaterURL = UpdaterTests.Serve("99.0.0.0\r\n" + name + "\r\n", new byte[] { 1, 2, 3 }, out var newer);
 					using (newer as IDisposable)
 						Modal.Run(main.Form.CheckForUpdates, update);
 					Assert.Contains("Current Version: " + AppInfo.AppVersionMinimumSchema, shown);
