@@ -38,8 +38,12 @@ namespace QM.Tests
 					}));
 				}
 			};
-			// A quit left by an earlier Application.Exit would end the first dialog at once.
-			Application.DoEvents();
+			// A quit left by an earlier Application.Exit ends the first modal loop at once: a blank one takes it.
+			using (var blank = new Form { ShowInTaskbar = false })
+			{
+				blank.Load += (s, e) => blank.BeginInvoke(new Action(blank.Close));
+				blank.ShowDialog();
+			}
 			Application.ThreadException += onError;
 			timer.Start();
 			try { job(); }
