@@ -332,12 +332,19 @@ namespace DevExpress.XtraEditors
     class EditorButtonControl : Button
     {
         readonly bool arrow;
+        string glyph;
         public EditorButtonControl(ButtonPredefines kind) { arrow = kind == ButtonPredefines.Combo || kind == ButtonPredefines.DropDown || kind == ButtonPredefines.Down; }
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (arrow) Text = "";
+            // Mono draws no text on a button as low as an editor, so the glyph is drawn here.
+            if (!arrow && Text != "") glyph = Text;
+            Text = "";
             base.OnPaint(e);
-            if (!arrow) return;
+            if (!arrow)
+            {
+                TextRenderer.DrawText(e.Graphics, glyph, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                return;
+            }
             int x = Width / 2, y = Height / 2;
             e.Graphics.FillPolygon(Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, new[] { new Point(x - 4, y - 2), new Point(x + 4, y - 2), new Point(x, y + 2) });
         }
