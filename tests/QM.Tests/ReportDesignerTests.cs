@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Windows.Forms;
 using DevExpress.XtraReports.UserDesigner;
 using TormeBex.ReportDesigner;
 using Xunit;
@@ -27,24 +25,6 @@ namespace QM.Tests
         {
             panel.Dispose();
             Directory.Delete(folder, true);
-        }
-
-        // Answers the save dialog that the next command opens: types fileName and presses Save, or presses Cancel for null.
-        // DoEvents first takes up any quit message an earlier Application.Exit left, which would end the dialog at once.
-        static void AnswerSaveDialog(string fileName)
-        {
-            Application.DoEvents();
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.OfType<Button>().Any(b => b.Text == "Save"));
-                if (dialog == null) return;
-                timer.Dispose();
-                var buttons = dialog.Controls.OfType<Button>().ToList();
-                if (fileName != null) dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = fileName;
-                buttons.First(b => b.Text == (fileName == null ? "Cancel" : "Save")).PerformClick();
-            };
-            timer.Start();
         }
 
         [Fact]
@@ -89,8 +69,8 @@ namespace QM.Tests
             panel.OpenReport(layoutPath);
             var chosen = Path.Combine(folder, "Copy.repx");
 
-            AnswerSaveDialog(chosen);
-            panel.ExecCommand(ReportCommand.SaveFileAs);
+            using (new Dialogs(chosen))
+                panel.ExecCommand(ReportCommand.SaveFileAs);
             Assert.Equal(chosen, panel.FileName);
             Assert.True(File.Exists(chosen));
 
@@ -105,8 +85,8 @@ namespace QM.Tests
         {
             panel.OpenReport(layoutPath);
 
-            AnswerSaveDialog(null);
-            panel.ExecCommand(ReportCommand.SaveFileAs);
+            using (new Dialogs(null))
+                panel.ExecCommand(ReportCommand.SaveFileAs);
 
             Assert.Equal(layoutPath, panel.FileName);
             Assert.Equal(ReportState.Opened, panel.ReportState);

@@ -1,22 +1,41 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
+using QM.Models;
 using QM.Reports;
 using UglyToad.PdfPig;
 using Xunit;
 
 namespace QM.Tests
 {
-    // ReportForm with the layout QM ships, bound to a data set shaped as FormMain.InitReportDataTables builds it.
+    // FormMain's agenda exports of the focused meeting: the layout written from resources to Documents\TormeBex Reports,
+    // the save dialog answered with a file in another folder, the file read back.
     public class ReportExportTests : IDisposable
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "TormeBex Reports " + Guid.NewGuid().ToString("N"));
+        static readonly string layoutPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TormeBex Reports", "TormeBex.repx");
+        readonly byte[] userLayout = File.Exists(layoutPath) ? File.ReadAllBytes(layoutPath) : null;
+        readonly BehindLicence app = new BehindLicence();
+        readonly DateTime start = new DateTime(2027, 3, 14, 9, 0, 0);
 
-        public ReportExportTests() { Directory.CreateDirectory(folder); }
-        public void Dispose() { Directory.Delete(folder, true); }
+        public ReportExportTests()
+        {
+            File.Delete(layoutPath);
+            app.Start();
+            var meeting = new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = "Quarterly planning", MEETINGTYPE = "Default", MEETINGDATE = start,
+                LOCATION = "Room 4", CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, MANAGERID = Guid.NewGuid() };
+            app.Db.InsertEntity(meeting);
+            app.Db.InsertEntity(new MEETINGTOPICS { MEETINGTOPICID = Guid.NewGuid(), MEETINGID = meeting.MEETINGID, TOPICTITLE = "Budget review", TOPICORDER = 1, DURATION = 30 });
+            app.Db.InsertEntity(new MEETINGTOPICS { MEETINGTOPICID = Guid.NewGuid(), MEETINGID = meeting.MEETINGID, TOPICTITLE = "Hiring plan", TOPICORDER = 2, DURATION = 15, TOPICNOTES = "Two roles" });
+            app.Form.RefreshData("");
+        }
+
+        public void Dispose()
+        {
+            app.Dispose();
+            if (userLayout != null) File.WriteAllBytes(layoutPath, userLayout); else File.Delete(layoutPath);
+        }
 
         internal static byte[] Layout()
         {
@@ -28,67 +47,49 @@ namespace QM.Tests
             }
         }
 
-        static DataSet MeetingDataSet()
+        void AssertAgenda(string text)
         {
-            var meetings = new DataTable("Meetings");
-            foreach (var column in new[] { "Meeting Name", "Meeting DateTime", "Meeting Date", "Meeting Time", "Location", "Presenter", "Presenters", "Attendees" })
-                meetings.Columns.Add(column);
-            meetings.Rows.Add("Quarterly planning", "3/14/2027 9:00 AM", "3/14/2027", "9:00 AM", "Room 4", "Ann Lee", "Ann Lee, Bob Ray", "Cy Dale");
-            var topics = new DataTable("Topics");
-            foreach (var column in new[] { "Topic Title", "Topic Time", "Topic Presenters", "Topic Followups", "Topic Notes" })
-                topics.Columns.Add(column);
-            topics.Rows.Add("Budget review", "9:00 AM - 9:30 AM", "Ann Lee", "3/20/2027 - Bob Ray : send figures\n", "Costs up");
-            topics.Rows.Add("Hiring plan", "9:30 AM - 9:45 AM", "Bob Ray", null, "");
-            var dataSet = new DataSet();
-            dataSet.Tables.Add(meetings);
-            dataSet.Tables.Add(topics);
-            return dataSet;
-        }
-
-        ReportForm NewReport()
-        {
-            var reportPath = Path.Combine(folder, "TormeBex.repx");
-            File.WriteAllBytes(reportPath, Layout());
-            return new ReportForm(new ReportExData { ReportPath = reportPath, MeetingDataSet = MeetingDataSet() });
-        }
-
-        static void AssertAgenda(string text)
-        {
-            foreach (var expected in new[] { "Quarterly planning", "3/14/2027", "Room 4", "9:00 AM - 9:30 AM", "Budget review", "send figures", "Hiring plan" })
+            var nineThirty = start.AddMinutes(30).ToShortTimeString();
+            foreach (var expected in new[] { "Quarterly planning", start.ToShortDateString(), "Room 4", start.ToShortTimeString() + " - " + nineThirty,
+                "Budget review", nineThirty + " - " + start.AddMinutes(45).ToShortTimeString(), "Hiring plan", "Two roles" })
                 Assert.Contains(expected, text);
+            Assert.True(File.Exists(layoutPath));
+        }
+
+        // Exports through the button's handler, answering the save dialog with a file in the test's folder.
+        string Export(string handler, string fileName)
+        {
+            var path = Path.Combine(app.Dir, fileName);
+            using (new Dialogs(path))
+                app.Call(handler, null, EventArgs.Empty);
+            return path;
         }
 
         [Fact]
         public void ExportToPdfWritesTheAgenda()
         {
-            var path = Path.Combine(folder, "agenda.pdf");
-            NewReport().ExportToPdf(path);
-            using (var pdf = PdfDocument.Open(path))
+            using (var pdf = PdfDocument.Open(Export("buttonExportToPDF_Click", "agenda.pdf")))
                 AssertAgenda(string.Join("\n", pdf.GetPages().Select(p => p.Text)));
         }
 
         [Fact]
-        public void ExportToDocxWritesTheAgenda()
+        public void ExportToWordWritesTheAgenda()
         {
-            var path = Path.Combine(folder, "agenda.docx");
-            NewReport().ExportToDocx(path);
-            using (var document = WordprocessingDocument.Open(path, false))
+            using (var document = WordprocessingDocument.Open(Export("buttonExportToDoc_Click", "agenda.docx"), false))
                 AssertAgenda(document.MainDocumentPart.Document.Body.InnerText);
         }
 
         [Fact]
-        public void ExportToXlsxWritesTheAgenda()
+        public void ExportToExcelWritesTheAgenda()
         {
-            var path = Path.Combine(folder, "agenda.xlsx");
-            NewReport().ExportToXlsx(path);
-            using (var document = SpreadsheetDocument.Open(path, false))
+            using (var document = SpreadsheetDocument.Open(Export("buttonExportToExcel_Click", "agenda.xlsx"), false))
                 AssertAgenda(document.WorkbookPart.WorksheetParts.Single().Worksheet.InnerText);
         }
 
         [Fact]
-        public void ShowPreviewOpensAWindowWithTheAgenda()
+        public void PreviewOpensAWindowWithTheAgenda()
         {
-            NewReport().ShowPreview();
+            app.Call("buttonExportPreview_Click", null, EventArgs.Empty);
             var preview = Application.OpenForms.Cast<Form>().Last();
             try { AssertAgenda(preview.Controls.OfType<TextBox>().Single().Text); }
             finally { preview.Close(); }
@@ -97,8 +98,8 @@ namespace QM.Tests
         [Fact]
         public void AMissingLayoutFailsWithItsPath()
         {
-            var missing = Path.Combine(folder, "missing.repx");
-            var ex = Assert.Throws<Exception>(() => new ReportForm(new ReportExData { ReportPath = missing, MeetingDataSet = MeetingDataSet() }));
+            var missing = Path.Combine(app.Dir, "missing.repx");
+            var ex = Assert.Throws<Exception>(() => new ReportForm(new ReportExData { ReportPath = missing }));
             Assert.Equal("report path: " + missing, ex.Message);
         }
     }
