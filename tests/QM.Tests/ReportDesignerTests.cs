@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Windows.Forms;
 using DevExpress.XtraReports.UserDesigner;
 using TormeBex.ReportDesigner;
 using Xunit;
@@ -27,34 +25,6 @@ namespace QM.Tests
         {
             panel.Dispose();
             Directory.Delete(folder, true);
-        }
-
-        // Runs the command on a thread of its own: under Mono a quit message that an earlier Application.Exit
-        // left on a test thread would end the save dialog at once.
-        void ExecOnOwnThread(ReportCommand command, string fileName)
-        {
-            Exception error = null;
-            var thread = new System.Threading.Thread(() => { try { AnswerSaveDialog(fileName); panel.ExecCommand(command); } catch (Exception ex) { error = ex; } });
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) throw error;
-        }
-
-        // Answers the save dialog that the next command opens: types fileName and presses Save, or presses Cancel for null.
-        static void AnswerSaveDialog(string fileName)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.OfType<Button>().Any(b => b.Text == "Save"));
-                if (dialog == null) return;
-                timer.Dispose();
-                var buttons = dialog.Controls.OfType<Button>().ToList();
-                if (fileName != null) dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = fileName;
-                buttons.First(b => b.Text == (fileName == null ? "Cancel" : "Save")).PerformClick();
-            };
-            timer.Start();
         }
 
         [Fact]
@@ -99,7 +69,8 @@ namespace QM.Tests
             panel.OpenReport(layoutPath);
             var chosen = Path.Combine(folder, "Copy.repx");
 
-            ExecOnOwnThread(ReportCommand.SaveFileAs, chosen);
+            using (new Dialogs(chosen))
+                panel.ExecCommand(ReportCommand.SaveFileAs);
             Assert.Equal(chosen, panel.FileName);
             Assert.True(File.Exists(chosen));
 
@@ -114,7 +85,8 @@ namespace QM.Tests
         {
             panel.OpenReport(layoutPath);
 
-            ExecOnOwnThread(ReportCommand.SaveFileAs, null);
+            using (new Dialogs(null))
+                panel.ExecCommand(ReportCommand.SaveFileAs);
 
             Assert.Equal(layoutPath, panel.FileName);
             Assert.Equal(ReportState.Opened, panel.ReportState);
