@@ -142,11 +142,10 @@ namespace DevExpress.XtraEditors
             SetInnerText(string.Join(sep, Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString())));
         }
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
-        public void SetEditValue(object value) => EditValue = value;
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            if (inner is TextBox tb) tb.ReadOnly = true;
+            if (inner is TextBox tb) { tb.ReadOnly = true; if (!Properties.ReadOnly && !Properties.Appearance.Options.UseBackColor) tb.BackColor = SystemColors.Window; }
         }
     }
 
@@ -179,7 +178,6 @@ namespace DevExpress.XtraEditors
             get => EditValue is DateTime d ? d : DateTime.MinValue;
             set => EditValue = value;
         }
-        public DateTime? DateTimeOffsetValue => EditValue as DateTime?;
         public override object EditValue
         {
             get => base.EditValue;
@@ -199,12 +197,6 @@ namespace DevExpress.XtraEditors
         protected internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); Picker.Enabled = !Properties.ReadOnly; UpdateInner(); }
     }
 
-    public class TimeEdit : ButtonEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
-        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
-        public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
-    }
 
     /// <summary>A number editor; Value takes any number (no clamping), the arrows step by Increment.</summary>
     public class SpinEdit : ButtonEdit
@@ -225,6 +217,8 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
         protected override void OnInnerTextChanged() { }
+        /// <summary>The up-down control draws the spin buttons.</summary>
+        protected override bool IsOwnButton(EditorButton b) => b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.SpinUp || b.Kind == ButtonPredefines.SpinDown;
         protected override void UpdateInner()
         {
             syncing = true;
@@ -350,22 +344,40 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
         public event EventHandler SelectedIndexChanged { add => Properties.SelectedIndexChanged += value; remove => Properties.SelectedIndexChanged -= value; }
-        int lastIndex = -1;
+        int lastIndex = -1, chosen = -1;
+        /// <summary>The chosen item while its Value is the EditValue (items may share a Value, e.g. null), else the first match.</summary>
         public int SelectedIndex
         {
-            get => Properties.Items.FindIndex(i => Equals(i.Value, EditValue));
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+            get => chosen >= 0 && chosen < Properties.Items.Count && Equals(Properties.Items[chosen].Value, EditValue) ? chosen : Properties.Items.FindIndex(i => Equals(i.Value, EditValue));
+            set
+            {
+                chosen = value;
+                object v = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+                if (!Equals(EditValue, v)) EditValue = v; else OnSelectedIndexChanged();
+            }
         }
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            OnSelectedIndexChanged();
+        }
+        void OnSelectedIndexChanged()
+        {
+            UpdateInner();
             int i = SelectedIndex;
             if (i != lastIndex) { lastIndex = i; Properties.RaiseSelectedIndexChanged(this); }
         }
         protected override void UpdateInner()
         {
             syncing = true;
-            try { for (int i = 0; i < panel.Controls.Count; i++) ((RadioButton)panel.Controls[i]).Checked = i == SelectedIndex; }
+            try
+            {
+                for (int i = 0; i < panel.Controls.Count; i++)
+                {
+                    panel.Controls[i].Text = Properties.Items[i].Description;
+                    ((RadioButton)panel.Controls[i]).Checked = i == SelectedIndex;
+                }
+            }
             finally { syncing = false; }
         }
         protected internal override void OnPropertiesChanged()
@@ -374,34 +386,25 @@ namespace DevExpress.XtraEditors
             if (panel.Controls.Count != Properties.Items.Count)
             {
                 panel.Controls.Clear();
-                int cols = Properties.Columns > 0 ? Properties.Columns : Math.Max(1, Properties.Items.Count);
                 for (int i = 0; i < Properties.Items.Count; i++)
                 {
                     int index = i;
-                    var rb = new RadioButton { Text = Properties.Items[i].Description, AutoSize = false, Width = Math.Max(40, (Width - 8) / cols), Enabled = Properties.Items[i].Enabled };
+                    var rb = new RadioButton { Text = Properties.Items[i].Description, AutoSize = false, Enabled = Properties.Items[i].Enabled };
                     rb.CheckedChanged += (s, e) => { if (!syncing && rb.Checked) SelectedIndex = index; };
                     panel.Controls.Add(rb);
                 }
             }
+            OnResize(EventArgs.Empty);
             UpdateInner();
+        }
+        /// <summary>The items share the width, Properties.Columns to a row (all in one row by default).</summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            int cols = Properties.Columns > 0 ? Properties.Columns : Math.Max(1, Properties.Items.Count);
+            foreach (Control rb in panel.Controls) rb.Width = Math.Max(40, (Width - 8) / cols - rb.Margin.Horizontal);
         }
     }
 }
 
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1 }
-
-    public class DXErrorProvider : Component
-    {
-        readonly ErrorProvider provider = new ErrorProvider();
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) { container?.Add(this); }
-        public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
-        public void SetError(Control control, string text) => provider.SetError(control, text);
-        public void SetError(Control control, string text, ErrorType type) => provider.SetError(control, text);
-        public string GetError(Control control) => provider.GetError(control);
-        public void ClearErrors() { }
-        public bool HasErrors => false;
-    }
-}
+namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceMarker { } }
