@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -57,61 +56,20 @@ namespace QM.Tests
 
         private CrmData Crm() => JsonConvert.DeserializeObject<CrmData>(File.ReadAllText(crmFile));
 
-        private static T Get<T>(object form, string field) => (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        private static void Call(object form, string method, params object[] args) =>
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-
-        // Runs the action; each message box it opens is answered Yes and its text kept, each other dialog is handed to
-        // work (from the dialog's own message loop, so the timer goes on answering the message boxes work opens).
-        private static List<string> Dialogs(Action action, Action<Form> work = null)
-        {
-            var texts = new List<string>();
-            var seen = new HashSet<Form>();
-            Exception error = null;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    // A dialog is handed over once shown (Mono's shown_raised), so its Load has filled it.
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && (f.GetType().Name == "MessageBoxForm"
-                        || (bool)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)) && seen.Add(f)).ToList())
-                    {
-                        if (form.GetType().Name != "MessageBoxForm")
-                            form.BeginInvoke(new Action(() =>
-                            {
-                                try { work?.Invoke(form); }
-                                catch (Exception ex) { error = ex; form.Close(); }
-                            }));
-                        else
-                        {
-                            texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                            form.DialogResult = DialogResult.Yes;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            if (error != null)
-                throw error;
-            return texts;
-        }
-
         // Tools › Preferences, CRM page: the route and logon, Test Connection, the group list's download button, OK.
         private List<string> Preferences(int route, string password, Action<FormPreferences> work = null)
         {
-            return Dialogs(main.ShowPreferences, form =>
+            return Modal.Run(main.ShowPreferences, form =>
             {
-                Get<ComboBoxEdit>(form, "comboConnectVia").SelectedIndex = route;
-                Get<TextEdit>(form, "textWebURL").Text = "http://127.0.0.1/";
-                Get<TextEdit>(form, "textDatabaseName").Text = Path.Combine(dir, "crm");
-                Get<ButtonEdit>(form, "textSDKPad").Text = Path.Combine(dir, "crm.pad");
-                Get<TextEdit>(form, "textUsername").Text = "ann";
-                Get<TextEdit>(form, "textPassword").Text = password;
-                Call(form, "buttonTestConnectionACT_Click", null, EventArgs.Empty);
+                Modal.Field<ComboBoxEdit>(form, "comboConnectVia").SelectedIndex = route;
+                Modal.Field<TextEdit>(form, "textWebURL").Text = "http://127.0.0.1/";
+                Modal.Field<TextEdit>(form, "textDatabaseName").Text = Path.Combine(dir, "crm");
+                Modal.Field<ButtonEdit>(form, "textSDKPad").Text = Path.Combine(dir, "crm.pad");
+                Modal.Field<TextEdit>(form, "textUsername").Text = "ann";
+                Modal.Field<TextEdit>(form, "textPassword").Text = password;
+                Modal.Click(form, "buttonTestConnectionACT_Click");
                 work?.Invoke((FormPreferences)form);
-                Call(form, "buttonOK_Click", null, EventArgs.Empty);
+                Modal.Click(form, "buttonOK_Click");
             });
         }
 
@@ -120,8 +78,8 @@ namespace QM.Tests
             WriteCrm(route);
             Preferences(route, "secret", form =>
             {
-                Call(form, "comboGroupName_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Glyph)));
-                Get<ComboBoxEdit>(form, "comboGroupName").SelectedIndex = 0;
+                Modal.Call(form, "comboGroupName_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Glyph)));
+                Modal.Field<ComboBoxEdit>(form, "comboGroupName").SelectedIndex = 0;
             });
         }
 
@@ -132,8 +90,8 @@ namespace QM.Tests
             var groups = new List<string>();
             var texts = Preferences(route, "secret", form =>
             {
-                Call(form, "comboGroupName_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Glyph)));
-                groups.AddRange(Get<ComboBoxEdit>(form, "comboGroupName").Properties.Items.Cast<object>().Select(x => x.ToString()));
+                Modal.Call(form, "comboGroupName_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Glyph)));
+                groups.AddRange(Modal.Field<ComboBoxEdit>(form, "comboGroupName").Properties.Items.Cast<object>().Select(x => x.ToString()));
             });
 
             var db = main.uiData.db;
@@ -204,9 +162,9 @@ namespace QM.Tests
             db.InsertEntity(meeting);
             db.InsertEntity(new MEETINGATTENDEES { MEETINGID = meeting.MEETINGID, CONTACTID = Bob });
             main.RefreshData();
-            Get<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewMeetings").FocusedRowHandle = 0;
+            Modal.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewMeetings").FocusedRowHandle = 0;
 
-            Dialogs(() => Call(main, "SendToAct"));
+            Modal.Run(() => Modal.Call(main, "SendToAct"));
 
             var activity = Crm().Activities.Single();
             Assert.Equal(new[] { "Review", Ann.ToString(), meeting.MEETINGDATE.ToString() }, new[] { activity.Subject, activity.ScheduledForID.ToString(), activity.Start.ToString() });
@@ -223,8 +181,8 @@ namespace QM.Tests
         public void ContactsTabListsTheGroupAndMakesAMeetingWithTwo(int route)
         {
             Connect(route);
-            var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewActContacts");
-            Dialogs(() => Call(main, "buttonRefreshData_ActContacts_Click", null, EventArgs.Empty));
+            var grid = Modal.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewActContacts");
+            Modal.Run(() => Modal.Click(main, "buttonRefreshData_ActContacts_Click"));
             var rows = Enumerable.Range(0, grid.RowCount).ToDictionary(i => ((CONTACTS)grid.GetRow(i)).NAME);
             Assert.Contains("Bob Hill", rows.Keys);
             Assert.Contains("Cy Dale", rows.Keys);
@@ -234,7 +192,7 @@ namespace QM.Tests
             grid.SelectRow(rows["Bob Hill"]);
             grid.SelectRow(rows["Cy Dale"]);
             var attendees = new List<string>();
-            Dialogs(() => Call(main, "barbuttonActContactCreateMeeting_ItemClick", null, null), form =>
+            Modal.Run(() => Modal.Call(main, "barbuttonActContactCreateMeeting_ItemClick", null, null), form =>
             {
                 attendees.AddRange(((FormMeeting)form).listAttendees.Select(x => x.NAME));
                 form.DialogResult = DialogResult.Cancel;
@@ -250,22 +208,22 @@ namespace QM.Tests
             Connect(route);
             var db = main.uiData.db;
             var search = new FormContactSearch(main.uiData);
-            Get<ButtonEdit>(search, "buttonSearch").Text = "Hill";
-            Dialogs(() => Call(search, "Search"));
-            var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridViewContacts");
+            Modal.Field<ButtonEdit>(search, "buttonSearch").Text = "Hill";
+            Modal.Run(() => Modal.Call(search, "Search"));
+            var grid = Modal.Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridViewContacts");
             var rows = Enumerable.Range(0, grid.RowCount).Select(i => (QM.Classes.ContactDataSearch)grid.GetRow(i)).ToList();
             Assert.Equal(new[] { Bob }, rows.Select(x => x.CONTACTID));
             grid.FocusedRowHandle = rows.FindIndex(x => x.CONTACTID == Bob);
-            Call(search, "buttonApply_Click", null, EventArgs.Empty);
+            Modal.Click(search, "buttonApply_Click");
             Assert.Equal("Hill Ltd", search.SelectedContact.COMPANY);
             Assert.Equal("Bob Hill", db.Contacts.GetContactByID(Bob).NAME);
 
             var create = new FormContactSearch(main.uiData);
-            Call(create, "buttonCreateNewContact_Click", null, EventArgs.Empty);
-            Get<TextEdit>(create, "textFullname").Text = "Eve Stone";
-            Get<TextEdit>(create, "textCompany").Text = "Stone & Co";
-            Get<TextEdit>(create, "textEmail").Text = "eve@example.com";
-            Dialogs(() => Call(create, "buttonApply_Click", null, EventArgs.Empty));
+            Modal.Click(create, "buttonCreateNewContact_Click");
+            Modal.Field<TextEdit>(create, "textFullname").Text = "Eve Stone";
+            Modal.Field<TextEdit>(create, "textCompany").Text = "Stone & Co";
+            Modal.Field<TextEdit>(create, "textEmail").Text = "eve@example.com";
+            Modal.Run(() => Modal.Click(create, "buttonApply_Click"));
             var eve = Crm().Contacts.Single(x => x.Name == "Eve Stone");
             Assert.Equal(new[] { "Stone & Co", "eve@example.com" }, new[] { eve.Company, eve.Email });
             Assert.Equal(eve.ID, create.SelectedContact.CONTACTID);
