@@ -10,16 +10,21 @@ namespace QM.Tests
     {
         readonly Timer timer = new Timer { Interval = 200 };
 
-        internal Dialogs(string fileName)
+        // Each Application.Exit an earlier test ran leaves a quit on this thread that would end the next modal
+        // loop at once: throwaway modal windows take them up until one closes by its own hand.
+        internal static void TakeQuits()
         {
-            // Each Application.Exit an earlier test ran leaves a quit on this thread that would end the next modal
-            // loop at once: throwaway modal windows take them up until one closes by its own hand.
             for (bool closedByItself = false; !closedByItself;)
                 using (var drain = new Form { ShowInTaskbar = false, Opacity = 0, Size = new System.Drawing.Size(1, 1) })
                 {
                     drain.Shown += (s, e) => drain.BeginInvoke(new Action(() => { if (drain.IsDisposed) return; closedByItself = true; drain.Close(); }));
                     drain.ShowDialog();
                 }
+        }
+
+        internal Dialogs(string fileName)
+        {
+            TakeQuits();
             bool answered = false;
             timer.Tick += (s, e) =>
             {

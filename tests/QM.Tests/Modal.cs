@@ -38,12 +38,7 @@ namespace QM.Tests
 					}));
 				}
 			};
-			// A quit left by an earlier Application.Exit ends the first modal loop at once: a blank one takes it.
-			using (var blank = new Form { ShowInTaskbar = false })
-			{
-				blank.Load += (s, e) => blank.BeginInvoke(new Action(blank.Close));
-				blank.ShowDialog();
-			}
+			Dialogs.TakeQuits();
 			Application.ThreadException += onError;
 			timer.Start();
 			try { job(); }
