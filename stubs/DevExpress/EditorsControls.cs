@@ -121,7 +121,9 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description, CheckState checkState) { Value = value; Description = description; CheckState = checkState; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        CheckState checkState;
+        public CheckState CheckState { get => checkState; set { checkState = value; CheckStateChanged?.Invoke(this, EventArgs.Empty); } }
+        internal event EventHandler CheckStateChanged;
         public bool Enabled { get; set; } = true;
         public override string ToString() => Description ?? Value?.ToString() ?? "";
     }

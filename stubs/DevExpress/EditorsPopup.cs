@@ -139,8 +139,9 @@ namespace DevExpress.XtraEditors
         {
             var sep = Properties.SeparatorChar + " ";
             EditValue = string.Join(sep, Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value?.ToString()));
-            SetInnerText(string.Join(sep, Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString())));
+            ShowChecked();
         }
+        internal void ShowChecked() => SetInnerText(string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString())));
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
         protected internal override void OnPropertiesChanged()
         {

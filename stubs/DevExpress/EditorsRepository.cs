@@ -122,7 +122,16 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
-        public RepositoryItemCheckedComboBoxEdit() { Items.CollectionChanged += (s, e) => Changed(); }
+        public RepositoryItemCheckedComboBoxEdit()
+        {
+            // An item checked in code shows in the editor's text, as the real editor keeps the two in step.
+            Items.CollectionChanged += (s, e) =>
+            {
+                foreach (var i in Items) { i.CheckStateChanged -= ItemChecked; i.CheckStateChanged += ItemChecked; }
+                Changed();
+            };
+        }
+        void ItemChecked(object sender, EventArgs e) => (OwnerEdit as CheckedComboBoxEdit)?.ShowChecked();
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public int DropDownRows { get; set; } = 7;
