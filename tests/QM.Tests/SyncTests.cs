@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using QM.Classes;
@@ -37,6 +40,8 @@ namespace QM.Tests
 
         public void Dispose()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            SynchronizationContext.SetSynchronizationContext(context);
             server.Stop();
             Directory.Delete(dir, true);
         }
@@ -46,6 +51,11 @@ namespace QM.Tests
         {
             var db = new DB();
             Assert.False(db.ConnectToDatabase(true, true, Path.Combine(dir, name)).IsError);
+            return SignIn(db, offline);
+        }
+
+        static DB SignIn(DB db, bool offline)
+        {
             db.Settings.SaveSetting("LINKTIVITY_USERNAME", "ann@example.com");
             db.Settings.SaveSetting("LINKTIVITY_PASSWORD", new Crypto("").EncryptStringAES("secret"));
             db.Settings.SaveSetting("LINKTIVITY_ISVALID", "True");
@@ -70,33 +80,126 @@ namespace QM.Tests
         JObject ServerMeeting(Guid id) =>
             ServerMeetings()?.OfType<JObject>().FirstOrDefault(x => (Guid)x["TormeBex"]["MEETINGID"] == id);
 
-        // The pushes run as async void calls; the test pumps messages until the condition holds.
-        static void WaitFor(Func<bool> done)
+        // Runs await continuations on the test thread, as the program's message loop does (Mono's
+        // WindowsFormsSynchronizationContext posts to the thread that first used it, and a new
+        // control installs it unless AutoInstall is off).
+        sealed class Pump : SynchronizationContext
+        {
+            internal readonly ConcurrentQueue<Action> Queue = new ConcurrentQueue<Action>();
+            public override void Post(SendOrPostCallback d, object state) => Queue.Enqueue(() => d(state));
+        }
+
+        readonly Pump pump = new Pump();
+        readonly SynchronizationContext context = SynchronizationContext.Current;
+
+        void UsePump()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(pump);
+        }
+
+        // The pushes run as async void calls; the test runs their continuations until the condition holds.
+        void WaitFor(Func<bool> done)
         {
             var end = DateTime.Now.AddSeconds(30);
             while (!done())
             {
                 Assert.True(DateTime.Now < end, "timed out");
                 Application.DoEvents();
+                while (pump.Queue.TryDequeue(out Action next))
+                    next();
                 Thread.Sleep(50);
             }
         }
 
+        // Sync with no account set: the not-set-up dialog leads to Preferences on the sync page, where
+        // the login is entered; the sync then runs with it.
         [Fact]
-        public void LoginTestAnswersRightAndWrongPassword()
+        public void SyncWithoutAccountLeadsToPreferencesSyncPage()
         {
-            LoginReturn right = LoginHelper.CheckLogin("ann@example.com", "secret").Result;
+            UsePump();
+            using (var app = new BehindLicence())
+            {
+                app.Start();
+                MEETINGS meeting = NewMeeting("Kick-off");
+                app.Db.InsertEntity(meeting);
+                string page = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is FormLinktivityNotSetup)
+                            Click(f, "buttonSetup");
+                        if (f is FormPreferences && f.Visible && page == null)
+                        {
+                            var pane = (DevExpress.XtraBars.Navigation.TabPane)typeof(FormPreferences).GetField("tabPane", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                            page = pane.SelectedPage.Name;
+                            f.Controls.Find("textLinktivityUsername", true)[0].Text = "ann@example.com";
+                            f.Controls.Find("textLinktivityPassword", true)[0].Text = "secret";
+                            Click(f, "buttonOK");
+                        }
+                    }
+                };
+                timer.Start();
+                app.Form.LinktivitySync(true);
+                timer.Stop();
+                Assert.Equal("tabpageLinktivity", page);
+                WaitFor(() => ServerMeeting(meeting.MEETINGID) != null);
+            }
+        }
+
+        static void Click(Form form, string button) =>
+            form.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        [Fact]
+        public async Task LoginTestAnswersRightAndWrongPassword()
+        {
+            LoginReturn right = await LoginHelper.CheckLogin("ann@example.com", "secret");
             Assert.True(right.IsLoggedIn);
             Assert.Equal((string)JObject.Parse(File.ReadAllText(dataFile))["Accounts"][0]["UserID"], right.UserID);
 
-            LoginReturn wrong = LoginHelper.CheckLogin("ann@example.com", "wrong").Result;
+            LoginReturn wrong = await LoginHelper.CheckLogin("ann@example.com", "wrong");
             Assert.False(wrong.IsLoggedIn);
             Assert.NotEqual("", wrong.ErrorMessage);
+        }
+
+        // As the Sync button does, in two program instances with their own databases: the first
+        // sends its meeting, the second gets it and sends its own, the first then gets that one.
+        [Fact]
+        public void SyncButtonExchangesMeetingsBetweenTwoDatabases()
+        {
+            UsePump();
+            using (var first = new BehindLicence())
+            {
+                first.Start();
+                using (var second = new BehindLicence())
+                {
+                    second.Start();
+                    MEETINGS one = NewMeeting("Kick-off"), two = NewMeeting("Review");
+                    SignIn(first.Db, true).InsertEntity(one);
+                    SignIn(second.Db, true).InsertEntity(two);
+                    var topic = new MEETINGTOPICS { MEETINGTOPICID = Guid.NewGuid(), MEETINGID = one.MEETINGID, TOPICTITLE = "Scope", TOPICORDER = 1 };
+                    first.Db.InsertEntity(topic);
+
+                    first.Form.LinktivitySync(true);
+                    WaitFor(() => ServerMeeting(one.MEETINGID) != null);
+
+                    second.Form.LinktivitySync(true);
+                    WaitFor(() => ServerMeeting(two.MEETINGID) != null);
+                    Assert.Contains(one.MEETINGID, second.Db.Meetings.GetMeetingIDs());
+                    Assert.Equal("Scope", second.Db.MeetingTopics.GetMeetingTopicByMeetingTopicID(topic.MEETINGTOPICID).TOPICTITLE);
+
+                    first.Form.LinktivitySync(true);
+                    WaitFor(() => first.Db.Meetings.GetMeetingIDs().Contains(two.MEETINGID));
+                }
+            }
         }
 
         [Fact]
         public void OnlineAddEditDeleteUpdatesServerCopy()
         {
+            UsePump();
             DB db = NewDB("online.sqlite", false);
             MEETINGS meeting = NewMeeting("Budget");
             db.InsertEntity(meeting);
