@@ -124,29 +124,37 @@ namespace QM.Tests
                 MEETINGS meeting = NewMeeting("Kick-off");
                 app.Db.InsertEntity(meeting);
                 string page = null;
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                var timer = Answer(f =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f is FormLinktivityNotSetup)
+                        Click(f, "buttonSetup");
+                    if (f is FormPreferences && f.Visible && page == null)
                     {
-                        if (f is FormLinktivityNotSetup)
-                            Click(f, "buttonSetup");
-                        if (f is FormPreferences && f.Visible && page == null)
-                        {
-                            var pane = (DevExpress.XtraBars.Navigation.TabPane)typeof(FormPreferences).GetField("tabPane", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                            page = pane.SelectedPage.Name;
-                            f.Controls.Find("textLinktivityUsername", true)[0].Text = "ann@example.com";
-                            f.Controls.Find("textLinktivityPassword", true)[0].Text = "secret";
-                            Click(f, "buttonOK");
-                        }
+                        var pane = (DevExpress.XtraBars.Navigation.TabPane)typeof(FormPreferences).GetField("tabPane", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        page = pane.SelectedPage.Name;
+                        f.Controls.Find("textLinktivityUsername", true)[0].Text = "ann@example.com";
+                        f.Controls.Find("textLinktivityPassword", true)[0].Text = "secret";
+                        Click(f, "buttonOK");
                     }
-                };
-                timer.Start();
+                });
                 app.Form.LinktivitySync(true);
                 timer.Stop();
                 Assert.Equal("tabpageLinktivity", page);
                 WaitFor(() => ServerMeeting(meeting.MEETINGID) != null);
             }
+        }
+
+        // Answers the dialogs a job opens, as the user would, from a timer that ticks in their modal loops.
+        static System.Windows.Forms.Timer Answer(Action<Form> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    answer(f);
+            };
+            timer.Start();
+            return timer;
         }
 
         static void Click(Form form, string button) =>
@@ -193,6 +201,28 @@ namespace QM.Tests
                     first.Form.LinktivitySync(true);
                     WaitFor(() => first.Db.Meetings.GetMeetingIDs().Contains(two.MEETINGID));
                 }
+            }
+        }
+
+        // Reset all: after the caution (yes) and the backup dialog (cancelled) the local meetings are
+        // removed and the sync brings back those the server holds.
+        [Fact]
+        public void ResetAllReplacesLocalMeetingsWithTheServers()
+        {
+            UsePump();
+            using (var app = new BehindLicence())
+            {
+                app.Start();
+                MEETINGS synced = NewMeeting("Kick-off"), local = NewMeeting("Draft");
+                SignIn(app.Db, true).InsertEntity(synced);
+                app.Form.LinktivitySync(true);
+                WaitFor(() => ServerMeeting(synced.MEETINGID) != null);
+                app.Db.InsertEntity(local);
+
+                var timer = Answer(f => { if (f.Modal) f.DialogResult = f is FormBackup ? DialogResult.Cancel : DialogResult.Yes; });
+                Click(new FormPreferences(app.Form, app.Db, SettingsTab.Linktivity), "buttonResetAll");
+                timer.Stop();
+                WaitFor(() => app.Db.Meetings.GetMeetingIDs().SequenceEqual(new[] { synced.MEETINGID }));
             }
         }
 
