@@ -98,7 +98,7 @@ namespace DevExpress.XtraEditors
             Combo.Enabled = !Properties.ReadOnly;
             Combo.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
             FillCombo();
-            CheckIndex();
+            lastIndex = SelectedIndex; // a change of the items raises no SelectedIndexChanged
         }
         public override void ShowPopup() => Combo.DroppedDown = true;
         public override void ClosePopup() => Combo.DroppedDown = false;
@@ -139,8 +139,9 @@ namespace DevExpress.XtraEditors
         {
             var sep = Properties.SeparatorChar + " ";
             EditValue = string.Join(sep, Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value?.ToString()));
-            SetInnerText(string.Join(sep, Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString())));
+            ShowChecked();
         }
+        internal void ShowChecked() => SetInnerText(string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString())));
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
         protected internal override void OnPropertiesChanged()
         {
@@ -344,22 +345,40 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
         public event EventHandler SelectedIndexChanged { add => Properties.SelectedIndexChanged += value; remove => Properties.SelectedIndexChanged -= value; }
-        int lastIndex = -1;
+        int lastIndex = -1, chosen = -1;
+        /// <summary>The chosen item while its Value is the EditValue (items may share a Value, e.g. null), else the first match.</summary>
         public int SelectedIndex
         {
-            get => Properties.Items.FindIndex(i => Equals(i.Value, EditValue));
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+            get => chosen >= 0 && chosen < Properties.Items.Count && Equals(Properties.Items[chosen].Value, EditValue) ? chosen : Properties.Items.FindIndex(i => Equals(i.Value, EditValue));
+            set
+            {
+                chosen = value;
+                object v = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+                if (!Equals(EditValue, v)) EditValue = v; else OnSelectedIndexChanged();
+            }
         }
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            OnSelectedIndexChanged();
+        }
+        void OnSelectedIndexChanged()
+        {
+            UpdateInner();
             int i = SelectedIndex;
             if (i != lastIndex) { lastIndex = i; Properties.RaiseSelectedIndexChanged(this); }
         }
         protected override void UpdateInner()
         {
             syncing = true;
-            try { for (int i = 0; i < panel.Controls.Count; i++) ((RadioButton)panel.Controls[i]).Checked = i == SelectedIndex; }
+            try
+            {
+                for (int i = 0; i < panel.Controls.Count; i++)
+                {
+                    panel.Controls[i].Text = Properties.Items[i].Description;
+                    ((RadioButton)panel.Controls[i]).Checked = i == SelectedIndex;
+                }
+            }
             finally { syncing = false; }
         }
         protected internal override void OnPropertiesChanged()
