@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
-using DocumentFormat.OpenXml.Packaging;
 using MimeKit;
 using QM.Models;
 using QM.Utils;
@@ -16,7 +15,8 @@ using Xunit;
 
 namespace QM.Tests
 {
-    // The agenda jobs of FormMain's toolbar and meeting menu: export, preview, e-mail, calendar invite.
+    // The agenda jobs of FormMain's toolbar and meeting menu that send mail: e-mail the agenda, calendar invite
+    // (export and preview: ReportExportTests).
     public class AgendaTests
     {
         // Runs a job on an STA thread of its own (a quit message an earlier test left would end its dialogs at once).
@@ -29,13 +29,6 @@ namespace QM.Tests
             thread.Join();
             if (error != null) throw error;
         }
-
-        // The save dialog: types the path and presses Save.
-        static Action<Form> SaveAs(string path) => dialog =>
-        {
-            dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
-            dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-        };
 
         static void Select(GridView view, CONTACTS contact)
         {
@@ -115,44 +108,6 @@ namespace QM.Tests
             return memory.ToArray();
         }
 
-        // Each export button asks where to save, writes the agenda there and remembers the folder.
-        [Theory]
-        [InlineData("buttonExportToPDF", "agenda.pdf")]
-        [InlineData("buttonExportToDoc", "agenda.docx")]
-        [InlineData("buttonExportToExcel", "agenda.xlsx")]
-        public void ExportWritesTheAgendaWhereTheUserSaves(string button, string file) => OnOwnThread(() =>
-        {
-            using (var app = new BehindLicence())
-            {
-                Meeting(app);
-                string folder = Directory.CreateDirectory(Path.Combine(app.Dir, "picked")).FullName, path = Path.Combine(folder, file);
-                // The written file is then opened with Process.Start, which Mono refuses for documents (README).
-                Modal.Run(() => Modal.Click(app.Form, button + "_Click"), SaveAs(path));
-                Assert.Equal(folder, QM.Utils.Registry.GetRegistry(AppInfo.RegPath, "LastPDFSavePath", ""));
-                if (file.EndsWith(".pdf"))
-                    AssertAgenda(PdfText(path));
-                else if (file.EndsWith(".docx"))
-                    using (var document = WordprocessingDocument.Open(path, false))
-                        AssertAgenda(document.MainDocumentPart.Document.Body.InnerText);
-                else
-                    using (var document = SpreadsheetDocument.Open(path, false))
-                        AssertAgenda(document.WorkbookPart.WorksheetParts.Single().Worksheet.InnerText);
-            }
-        });
-
-        [Fact]
-        public void PreviewOpensAWindowWithTheAgenda() => OnOwnThread(() =>
-        {
-            using (var app = new BehindLicence())
-            {
-                Meeting(app);
-                Modal.Click(app.Form, "buttonExportPreview_Click");
-                var preview = Application.OpenForms.Cast<Form>().Last();
-                try { AssertAgenda(preview.Controls.OfType<TextBox>().Single().Text); }
-                finally { preview.Close(); }
-            }
-        });
-
         // The contacts picked for To, CC and BCC get the message with the agenda PDF attached.
         [Fact]
         public void EmailAgendaSendsThePdfToThePickedContacts() => OnOwnThread(() =>
@@ -205,7 +160,7 @@ namespace QM.Tests
             using (var app = new BehindLicence())
             {
                 Guid userId = Guid.NewGuid();
-                var meeting = Meeting(app, userId);
+                Meeting(app, userId);
                 app.Db.InsertEntity(new ACTUSERS { USERID = userId, USERNAME = "dee", USEREMAIL = "dee@example.com", DISPLAYNAME = "Dee Fox" });
                 app.Db.InsertEntity(new CONTACTS(true) { CONTACTID = userId, NAME = "Dee Fox", EMAIL = "dee@example.com", CREATEDATE = DateTime.Today, EDITDATE = DateTime.Today });
                 var sink = new EmailTests.SmtpSink();
