@@ -22,12 +22,13 @@ namespace QM.Tests
         public void LoadStopsAtTheLicenceCheck()
         {
             using (var app = new BehindLicence())
-            {
-                app.Form = new FormMain(new string[0]);
-                app.Call("FormMain_Load", app.Form, EventArgs.Empty);
-                Assert.Null(app.Form.uiData);
-                Assert.False(File.Exists(Path.Combine(app.Dir, "QuickMeet.sqlite")));
-            }
+                OwnThread.Run(() =>
+                {
+                    app.Form = new FormMain(new string[0]);
+                    app.Call("FormMain_Load", app.Form, EventArgs.Empty);
+                    Assert.Null(app.Form.uiData);
+                    Assert.False(File.Exists(Path.Combine(app.Dir, "QuickMeet.sqlite")));
+                });
         }
 
         // Behind the check: the first start creates the database from the template, the next reopens it.
