@@ -46,14 +46,7 @@ namespace QM.Tests
             Directory.Delete(dir, true);
         }
 
-        // A database whose sync page was saved with the account's login.
-        DB NewDB(string name, bool offline)
-        {
-            var db = new DB();
-            Assert.False(db.ConnectToDatabase(true, true, Path.Combine(dir, name)).IsError);
-            return SignIn(db, offline);
-        }
-
+        // The sync page saved with the account's login.
         static DB SignIn(DB db, bool offline)
         {
             db.Settings.SaveSetting("LINKTIVITY_USERNAME", "ann@example.com");
@@ -124,41 +117,22 @@ namespace QM.Tests
                 MEETINGS meeting = NewMeeting("Kick-off");
                 app.Db.InsertEntity(meeting);
                 string page = null;
-                var timer = Answer(f =>
+                Modal.Run(() => app.Form.LinktivitySync(true), f =>
                 {
                     if (f is FormLinktivityNotSetup)
-                        Click(f, "buttonSetup");
-                    if (f is FormPreferences && f.Visible && page == null)
+                        Modal.Click(f, "buttonSetup_Click");
+                    else
                     {
-                        var pane = (DevExpress.XtraBars.Navigation.TabPane)typeof(FormPreferences).GetField("tabPane", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                        page = pane.SelectedPage.Name;
-                        f.Controls.Find("textLinktivityUsername", true)[0].Text = "ann@example.com";
-                        f.Controls.Find("textLinktivityPassword", true)[0].Text = "secret";
-                        Click(f, "buttonOK");
+                        page = Modal.Field<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane").SelectedPage.Name;
+                        Modal.Field<Control>(f, "textLinktivityUsername").Text = "ann@example.com";
+                        Modal.Field<Control>(f, "textLinktivityPassword").Text = "secret";
+                        Modal.Click(f, "buttonOK_Click");
                     }
                 });
-                app.Form.LinktivitySync(true);
-                timer.Stop();
                 Assert.Equal("tabpageLinktivity", page);
                 WaitFor(() => ServerMeeting(meeting.MEETINGID) != null);
             }
         }
-
-        // Answers the dialogs a job opens, as the user would, from a timer that ticks in their modal loops.
-        static System.Windows.Forms.Timer Answer(Action<Form> answer)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    answer(f);
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static void Click(Form form, string button) =>
-            form.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
 
         [Fact]
         public async Task LoginTestAnswersRightAndWrongPassword()
@@ -219,31 +193,40 @@ namespace QM.Tests
                 WaitFor(() => ServerMeeting(synced.MEETINGID) != null);
                 app.Db.InsertEntity(local);
 
-                var timer = Answer(f => { if (f.Modal) f.DialogResult = f is FormBackup ? DialogResult.Cancel : DialogResult.Yes; });
-                Click(new FormPreferences(app.Form, app.Db, SettingsTab.Linktivity), "buttonResetAll");
-                timer.Stop();
+                var messages = Modal.Run(() => Modal.Click(new FormPreferences(app.Form, app.Db, SettingsTab.Linktivity), "buttonResetAll_Click"), f => f.DialogResult = DialogResult.Cancel);
+                Assert.Equal("Reset all has completed.", messages.Last());
                 WaitFor(() => app.Db.Meetings.GetMeetingIDs().SequenceEqual(new[] { synced.MEETINGID }));
             }
         }
 
+        // With offline mode off, adding, editing and deleting a meeting in the main window updates the server's copy.
         [Fact]
         public void OnlineAddEditDeleteUpdatesServerCopy()
         {
             UsePump();
-            DB db = NewDB("online.sqlite", false);
-            MEETINGS meeting = NewMeeting("Budget");
-            db.InsertEntity(meeting);
-            WaitFor(() => ServerMeeting(meeting.MEETINGID) != null);
+            using (var app = new BehindLicence())
+            {
+                app.Start();
+                SignIn(app.Db, false);
+                Modal.Run(() => app.Call("AddMeeting"), f => Rename(f, "Budget"));
+                MEETINGS meeting = app.Db.Meetings.GetMeeting(app.Db.Meetings.GetMeetingIDs().Single());
+                WaitFor(() => (string)ServerMeeting(meeting.MEETINGID)?["TormeBex"]["NAME"] == "Budget");
 
-            db.InsertEntity(new MEETINGTOPICS { MEETINGTOPICID = Guid.NewGuid(), MEETINGID = meeting.MEETINGID, TOPICTITLE = "Costs", TOPICORDER = 1 });
-            meeting.NAME = "Budget 2027";
-            db.UpdateEntity(meeting);
-            WaitFor(() => (string)ServerMeeting(meeting.MEETINGID)?["TormeBex"]["NAME"] == "Budget 2027");
-            Assert.Equal("Costs", (string)ServerMeeting(meeting.MEETINGID)["TormeBexTopics"][0]["TOPICTITLE"]);
+                Modal.Run(() => app.Call("EditMeeting", meeting), f => Rename(f, "Budget 2027"));
+                WaitFor(() => (string)ServerMeeting(meeting.MEETINGID)?["TormeBex"]["NAME"] == "Budget 2027");
 
-            db.DeleteEntity(meeting, true);
-            WaitFor(() => ServerMeetings()?.Count == 0);
-            db.Dispose();
+                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)app.Get("gridViewMeetings");
+                grid.FocusedRowHandle = 0;
+                grid.SelectRow(0);
+                Modal.Run(() => app.Call("DeleteMeeting", new object[] { null }));
+                WaitFor(() => ServerMeetings()?.Count == 0);
+            }
+        }
+
+        static void Rename(Form meetingForm, string name)
+        {
+            Modal.Field<Control>(meetingForm, "textName").Text = name;
+            Modal.Click(meetingForm, "buttonOK_Click");
         }
     }
 }
