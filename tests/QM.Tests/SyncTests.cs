@@ -117,7 +117,7 @@ namespace QM.Tests
                 MEETINGS meeting = NewMeeting("Kick-off");
                 app.Db.InsertEntity(meeting);
                 string page = null;
-                Modal.Run(() => app.Form.LinktivitySync(true), f =>
+                Modal.Run(() => Modal.Click(app.Form, "buttonLinktivitySync_Click"), f =>
                 {
                     if (f is FormLinktivityNotSetup)
                         Modal.Click(f, "buttonSetup_Click");
@@ -164,15 +164,15 @@ namespace QM.Tests
                     var topic = new MEETINGTOPICS { MEETINGTOPICID = Guid.NewGuid(), MEETINGID = one.MEETINGID, TOPICTITLE = "Scope", TOPICORDER = 1 };
                     first.Db.InsertEntity(topic);
 
-                    first.Form.LinktivitySync(true);
+                    Modal.Click(first.Form, "buttonLinktivitySync_Click");
                     WaitFor(() => ServerMeeting(one.MEETINGID) != null);
 
-                    second.Form.LinktivitySync(true);
+                    Modal.Click(second.Form, "buttonLinktivitySync_Click");
                     WaitFor(() => ServerMeeting(two.MEETINGID) != null);
                     Assert.Contains(one.MEETINGID, second.Db.Meetings.GetMeetingIDs());
                     Assert.Equal("Scope", second.Db.MeetingTopics.GetMeetingTopicByMeetingTopicID(topic.MEETINGTOPICID).TOPICTITLE);
 
-                    first.Form.LinktivitySync(true);
+                    Modal.Click(first.Form, "buttonLinktivitySync_Click");
                     WaitFor(() => first.Db.Meetings.GetMeetingIDs().Contains(two.MEETINGID));
                 }
             }
@@ -189,7 +189,7 @@ namespace QM.Tests
                 app.Start();
                 MEETINGS synced = NewMeeting("Kick-off"), local = NewMeeting("Draft");
                 SignIn(app.Db, true).InsertEntity(synced);
-                app.Form.LinktivitySync(true);
+                Modal.Click(app.Form, "buttonLinktivitySync_Click");
                 WaitFor(() => ServerMeeting(synced.MEETINGID) != null);
                 app.Db.InsertEntity(local);
 
