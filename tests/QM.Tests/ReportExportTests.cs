@@ -60,8 +60,11 @@ namespace QM.Tests
         string Export(string handler, string fileName)
         {
             var path = Path.Combine(app.Dir, fileName);
-            using (new Dialogs(path))
-                app.Call(handler, null, EventArgs.Empty);
+            OwnThread.Run(() =>
+            {
+                using (new Dialogs(path))
+                    app.Call(handler, null, EventArgs.Empty);
+            });
             return path;
         }
 
