@@ -539,7 +539,7 @@ namespace QM
             //send emails if selected
             if (emailWithUsers)
             {
-                SplashScreenManager.Default.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Sending E-mails");
+                SplashScreenManager.Default?.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Sending E-mails");
                 SendTaskEmails(emailPackages);
             }
 

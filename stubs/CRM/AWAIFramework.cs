@@ -109,7 +109,7 @@ namespace AWAI.Framework
         public List<FieldDescriptor> GetFields(string entity)
         {
             var type = typeof(Contact).Assembly.GetType("AWAI.Framework.Classes." + entity, true);
-            return type.GetProperties().Select(p => new FieldDescriptor { Name = p.Name, DisplayName = p.Name }).ToList();
+            return type.GetProperties().Select(p => new FieldDescriptor { DisplayName = p.Name }).ToList();
         }
 
         public Contact CreateContact(Contact contact)
@@ -250,7 +250,6 @@ namespace AWAI.Framework.Classes
 
     public class FieldDescriptor
     {
-        public string Name { get; set; }
         public string DisplayName { get; set; }
     }
 }

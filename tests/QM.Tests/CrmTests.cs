@@ -145,6 +145,20 @@ namespace QM.Tests
             }
         }
 
+        // A meeting with Bob as its attendee, the one row of the meetings grid.
+        private MEETINGS MeetingWithBob()
+        {
+            var db = main.uiData.db;
+            db.InsertEntity(new CONTACTS(false) { CONTACTID = Bob, NAME = "Bob Hill", EMAIL = "bob@example.com", CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now });
+            var meeting = new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = "Review", MEETINGTYPE = "Default", MEETINGDATE = DateTime.Today.AddDays(1).AddHours(9), DURATION = 30,
+                CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, ACTACTIVITYTYPEID = 1, ACTACTIVITYTYPENAME = "Call" };
+            db.InsertEntity(meeting);
+            db.InsertEntity(new MEETINGATTENDEES { MEETINGID = meeting.MEETINGID, CONTACTID = Bob });
+            main.RefreshData();
+            Modal.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewMeetings").FocusedRowHandle = 0;
+            return meeting;
+        }
+
         // Send to CRM with e-mails on: the meeting becomes an activity for the user with the attendee and the
         // user's own record, keeps the activity id, and each of them gets the task e-mail.
         [Theory, InlineData(1), InlineData(2), InlineData(3)]
@@ -156,14 +170,7 @@ namespace QM.Tests
             foreach (var setting in new Dictionary<string, string> { ["EMAILWITHUSERS"] = "True", ["SMTPOPTION"] = "0", ["SMTPSERVER"] = "127.0.0.1", ["SMTPPORT"] = sink.Port.ToString(),
                 ["SMTPTIMEOUT"] = "10", ["SMTPUSESSL"] = "False", ["SMTPUSEAUTH"] = "False", ["SMTPFROMNAME"] = "Ann", ["SMTPFROMEMAIL"] = "ann@example.com" })
                 db.Settings.SaveSetting(setting.Key, setting.Value);
-            db.InsertEntity(new CONTACTS(false) { CONTACTID = Bob, NAME = "Bob Hill", EMAIL = "bob@example.com", CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now });
-            var meeting = new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = "Review", MEETINGTYPE = "Default", MEETINGDATE = DateTime.Today.AddDays(1).AddHours(9), DURATION = 30,
-                CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, ACTACTIVITYTYPEID = 1, ACTACTIVITYTYPENAME = "Call" };
-            db.InsertEntity(meeting);
-            db.InsertEntity(new MEETINGATTENDEES { MEETINGID = meeting.MEETINGID, CONTACTID = Bob });
-            main.RefreshData();
-            Modal.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewMeetings").FocusedRowHandle = 0;
-
+            var meeting = MeetingWithBob();
             Modal.Run(() => Modal.Call(main, "SendToAct"));
 
             var activity = Crm().Activities.Single();
@@ -173,6 +180,19 @@ namespace QM.Tests
             Assert.Equal(activity.ID, sent.ACTACTIVITYID);
             Assert.Equal(ActStatus.Linked, sent.ACTACTIVITYSTATUS);
             Assert.Equal(new[] { "ann@example.com", "bob@example.com" }, sink.Recipients.OrderBy(x => x));
+        }
+
+        // On the SDK route a refused logon is shown and the meeting stays unsent.
+        [Fact]
+        public void SendToCrmShowsTheSdkErrorAndLeavesTheMeetingUnlinked()
+        {
+            Connect(2);
+            File.WriteAllText(crmFile, File.ReadAllText(crmFile).Replace("\"secret\"", "\"changed\""));
+            var meeting = MeetingWithBob();
+
+            Assert.Contains("Error sending to Act!:\r\n\r\nInvalid user name or password.", Modal.Run(() => Modal.Call(main, "SendToAct")));
+            Assert.Empty(Crm().Activities);
+            Assert.Equal(ActStatus.None, main.uiData.db.Meetings.GetMeeting(meeting.MEETINGID).ACTACTIVITYSTATUS);
         }
 
         // The CRM contacts tab: Refresh brings the linked group's contacts; "Create Meeting" on two of them opens
