@@ -11,10 +11,8 @@ using AWAI.Framework.Entity;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Newtonsoft.Json;
-using QM.Entity;
 using QM.Enums;
 using QM.Models;
-using QM.Utils;
 using Xunit;
 
 namespace QM.Tests
@@ -56,7 +54,7 @@ namespace QM.Tests
 
         private CrmData Crm() => JsonConvert.DeserializeObject<CrmData>(File.ReadAllText(crmFile));
 
-        // Tools › Preferences, CRM page: the route and logon, Test Connection, the group list's download button, OK.
+        // Tools › Preferences, CRM page: the route and the logon, Test Connection, then work, then OK.
         private List<string> Preferences(int route, string password, Action<FormPreferences> work = null)
         {
             return Modal.Run(main.ShowPreferences, form =>
