@@ -148,7 +148,7 @@ namespace QM
             foreach (MEETINGS mt in selectedMeetings)
             {
                 //get attendees
-                List<MEETINGATTENDEES> attendees = uiData.db.MeetingAttendees.GetAttendeesForMeeting(mtg.MEETINGID);
+                List<MEETINGATTENDEES> attendees = uiData.db.MeetingAttendees.GetAttendeesForMeeting(mt.MEETINGID);
                 List<CONTACTS> contactList = uiData.db.Contacts.GetContactListByID(attendees.Select(x => x.CONTACTID).ToList());
                 var currentact = uiData.db.ActUsers.GetActUserByName(uiData.ActUsername);
                 var actcontact = uiData.db.Contacts.GetContactByID(currentact.USERID);

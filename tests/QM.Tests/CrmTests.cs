@@ -180,6 +180,25 @@ namespace QM.Tests
             Assert.Equal(new[] { "ann@example.com", "bob@example.com" }, sink.Recipients.OrderBy(x => x));
         }
 
+        // Several selected meetings: each is sent with its own attendees.
+        [Fact]
+        public void SendToCrmGivesEachSelectedMeetingItsOwnAttendees()
+        {
+            Connect(1);
+            MeetingWithBob();
+            main.uiData.db.InsertEntity(new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = "Standup", MEETINGTYPE = "Default", MEETINGDATE = DateTime.Today.AddDays(2), DURATION = 15,
+                CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, ACTACTIVITYTYPEID = 1, ACTACTIVITYTYPENAME = "Call" });
+            main.RefreshData();
+            var grid = Modal.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewMeetings");
+            grid.SelectRow(0);
+            grid.SelectRow(1);
+            Modal.Run(() => Modal.Call(main, "SendToAct"));
+
+            var activities = Crm().Activities;
+            Assert.Equal(new[] { Ann, Bob }.OrderBy(x => x), activities.Single(a => a.Subject == "Review").ContactIDs.OrderBy(x => x));
+            Assert.Equal(new[] { Ann }, activities.Single(a => a.Subject == "Standup").ContactIDs);
+        }
+
         // On the SDK route a refused logon is shown and the meeting stays unsent.
         [Fact]
         public void SendToCrmShowsTheSdkErrorAndLeavesTheMeetingUnlinked()
