@@ -22,7 +22,7 @@ namespace QM.Tests
 			var timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList())
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && IsShown(f) && seen.Add(f)).ToList())
 				{
 					if (form.GetType().Name == "MessageBoxForm")
 					{
@@ -45,6 +45,13 @@ namespace QM.Tests
 			finally { timer.Dispose(); Application.ThreadException -= onError; }
 			if (error != null) throw new Exception("In a dialog: " + error.Message, error);
 			return messages;
+		}
+
+		// Under Mono a dialog is Visible before its Load has ended; it is up once Shown was raised.
+		static bool IsShown(Form form)
+		{
+			var shown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+			return shown == null || (bool)shown.GetValue(form);
 		}
 
 		internal static object Field(object o, string name)
