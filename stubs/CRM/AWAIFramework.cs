@@ -18,41 +18,13 @@ namespace AWAI.Framework
     {
     }
 
-    public class AWAIFramework
+    public class AWAIFramework : CrmWebSession
     {
-        readonly string file, userName, password;
-        CrmUser user;
-
-        public Guid CurrentUserID { get { return user == null ? Guid.Empty : user.ID; } }
         public List<FieldSelection> ContactFieldsToSelect { get; set; }
 
         public AWAIFramework(string url, string database, string userName, string password, object options = null)
+            : base(database, userName, password)
         {
-            file = CrmData.DatabaseFile(database);
-            this.userName = userName;
-            this.password = password;
-        }
-
-        /// <summary>False when the database is missing, the user unknown or the password wrong.</summary>
-        public bool LogIn()
-        {
-            try
-            {
-                CrmData.Logon(file, userName, password, out user);
-                return true;
-            }
-            catch (Exception)
-            {
-                user = null;
-                return false;
-            }
-        }
-
-        CrmData Open()
-        {
-            if (user == null)
-                throw new InvalidOperationException("Not logged in to the Act! web API.");
-            return CrmData.Load(file);
         }
 
         public List<User> GetUsers()

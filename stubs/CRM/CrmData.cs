@@ -67,6 +67,44 @@ namespace AWAI.Framework.Entity
         public bool IsCleared { get; set; }
     }
 
+    /// <summary>A logon to the data file on one of the two web routes.</summary>
+    public abstract class CrmWebSession
+    {
+        protected readonly string file, userName, password;
+        protected CrmUser user;
+
+        protected CrmWebSession(string database, string userName, string password)
+        {
+            file = CrmData.DatabaseFile(database);
+            this.userName = userName;
+            this.password = password;
+        }
+
+        public Guid CurrentUserID { get { return user == null ? Guid.Empty : user.ID; } }
+
+        /// <summary>False when the database is missing, the user unknown or the password wrong.</summary>
+        public bool LogIn()
+        {
+            try
+            {
+                CrmData.Logon(file, userName, password, out user);
+                return true;
+            }
+            catch (Exception)
+            {
+                user = null;
+                return false;
+            }
+        }
+
+        protected CrmData Open()
+        {
+            if (user == null)
+                throw new InvalidOperationException("Not logged in to the Act! web API.");
+            return CrmData.Load(file);
+        }
+    }
+
     public class CrmData
     {
         public List<CrmUser> Users { get; set; } = new List<CrmUser>();

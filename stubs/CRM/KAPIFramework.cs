@@ -13,44 +13,16 @@ using KAPI.Classes.Users;
 
 namespace AWAI.Framework
 {
-    public class KAPIFramework
+    public class KAPIFramework : CrmWebSession
     {
-        readonly string file, userName, password;
-        CrmUser user;
-
-        public Guid CurrentUserID { get { return user == null ? Guid.Empty : user.ID; } }
         /// <summary>The contact fields to return; null or empty returns them all.</summary>
         public List<string> FieldsToSelect { get; set; }
         /// <summary>GetContacts' filter: <c>[FIELD] like 'pattern'</c> terms (% is any text) joined by AND / OR.</summary>
         public string Filter { get; set; }
 
         public KAPIFramework(string url, string database, string userName, string password, object options = null)
+            : base(database, userName, password)
         {
-            file = CrmData.DatabaseFile(database);
-            this.userName = userName;
-            this.password = password;
-        }
-
-        /// <summary>False when the database is missing, the user unknown or the password wrong.</summary>
-        public bool LogIn()
-        {
-            try
-            {
-                CrmData.Logon(file, userName, password, out user);
-                return true;
-            }
-            catch (Exception)
-            {
-                user = null;
-                return false;
-            }
-        }
-
-        CrmData Open()
-        {
-            if (user == null)
-                throw new InvalidOperationException("Not logged in to the Act! web API.");
-            return CrmData.Load(file);
         }
 
         public List<User> GetUsers()
