@@ -104,45 +104,6 @@ namespace QM.Tests
             Assert.StartsWith("Error connecting to the Act!", Preferences(route, "wrong").Single());
         }
 
-        // An SMTP server on a loopback port that takes any number of messages and keeps their recipients.
-        private sealed class SmtpSink
-        {
-            private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            public readonly List<string> Recipients = new List<string>();
-            public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
-
-            public SmtpSink()
-            {
-                listener.Start();
-                new Thread(() =>
-                {
-                    try
-                    {
-                        while (true)
-                            using (var client = listener.AcceptTcpClient())
-                            {
-                                var reader = new StreamReader(client.GetStream(), Encoding.ASCII);
-                                var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
-                                writer.WriteLine("220 localhost");
-                                for (string line; (line = reader.ReadLine()) != null && line.ToUpperInvariant() != "QUIT";)
-                                {
-                                    if (line.ToUpperInvariant().StartsWith("RCPT TO:"))
-                                        Recipients.Add(line.Substring(8).Trim(' ', '<', '>'));
-                                    if (line.ToUpperInvariant() == "DATA")
-                                    {
-                                        writer.WriteLine("354 end with .");
-                                        while (reader.ReadLine() != ".") { }
-                                    }
-                                    writer.WriteLine("250 OK");
-                                }
-                                writer.WriteLine("221 bye");
-                            }
-                    }
-                    catch (Exception) { }
-                }) { IsBackground = true }.Start();
-            }
-        }
-
         // A meeting with Bob as its attendee, the one row of the meetings grid.
         private MEETINGS MeetingWithBob()
         {
@@ -164,7 +125,7 @@ namespace QM.Tests
         {
             Connect(route);
             var db = main.uiData.db;
-            var sink = new SmtpSink();
+            var sink = new EmailTests.SmtpSink();
             foreach (var setting in new Dictionary<string, string> { ["EMAILWITHUSERS"] = "True", ["SMTPOPTION"] = "0", ["SMTPSERVER"] = "127.0.0.1", ["SMTPPORT"] = sink.Port.ToString(),
                 ["SMTPTIMEOUT"] = "10", ["SMTPUSESSL"] = "False", ["SMTPUSEAUTH"] = "False", ["SMTPFROMNAME"] = "Ann", ["SMTPFROMEMAIL"] = "ann@example.com" })
                 db.Settings.SaveSetting(setting.Key, setting.Value);

@@ -29,11 +29,10 @@ namespace QM.Tests
             Directory.Delete(dir, true);
         }
 
-        // A one-message SMTP server on a loopback port that keeps the recipients and the message text.
+        // An SMTP server on a loopback port that keeps the recipients of all its messages and the last message's text.
         internal class SmtpSink
         {
             private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            private readonly Thread thread;
             public readonly List<string> Recipients = new List<string>();
             public string Data;
             public string Auth;
@@ -42,42 +41,47 @@ namespace QM.Tests
             public SmtpSink()
             {
                 listener.Start();
-                thread = new Thread(() =>
+                new Thread(() =>
                 {
-                    using (var client = listener.AcceptTcpClient())
-                    using (var stream = client.GetStream())
+                    try
                     {
-                        var reader = new StreamReader(stream, Encoding.ASCII);
-                        var writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
-                        writer.WriteLine("220 localhost ESMTP");
-                        for (string line; (line = reader.ReadLine()) != null;)
+                        while (true)
+                        using (var client = listener.AcceptTcpClient())
+                        using (var stream = client.GetStream())
                         {
-                            string command = line.ToUpperInvariant();
-                            if (command.StartsWith("EHLO"))
-                                writer.WriteLine("250-localhost");
-                            if (command.StartsWith("AUTH"))
-                                Auth = Encoding.UTF8.GetString(Convert.FromBase64String(line.Split(' ')[2]));
-                            if (command.StartsWith("RCPT TO:"))
-                                Recipients.Add(line.Substring(8).Trim(' ', '<', '>'));
-                            if (command == "DATA")
+                            var reader = new StreamReader(stream, Encoding.ASCII);
+                            var writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
+                            writer.WriteLine("220 localhost ESMTP");
+                            for (string line; (line = reader.ReadLine()) != null;)
                             {
-                                writer.WriteLine("354 end with .");
-                                var data = new StringBuilder();
-                                while ((line = reader.ReadLine()) != ".")
-                                    data.AppendLine(line);
-                                Data = data.ToString();
+                                string command = line.ToUpperInvariant();
+                                if (command.StartsWith("EHLO"))
+                                    writer.WriteLine("250-localhost");
+                                if (command.StartsWith("AUTH"))
+                                    Auth = Encoding.UTF8.GetString(Convert.FromBase64String(line.Split(' ')[2]));
+                                if (command.StartsWith("RCPT TO:"))
+                                    Recipients.Add(line.Substring(8).Trim(' ', '<', '>'));
+                                if (command == "DATA")
+                                {
+                                    writer.WriteLine("354 end with .");
+                                    var data = new StringBuilder();
+                                    while ((line = reader.ReadLine()) != ".")
+                                        data.AppendLine(line);
+                                    Data = data.ToString();
+                                }
+                                writer.WriteLine(command == "QUIT" ? "221 bye" : command.StartsWith("AUTH") ? "235 OK" : command.StartsWith("EHLO") ? "250 AUTH XOAUTH2" : "250 OK");
+                                if (command == "QUIT")
+                                    break;
                             }
-                            writer.WriteLine(command == "QUIT" ? "221 bye" : command.StartsWith("AUTH") ? "235 OK" : command.StartsWith("EHLO") ? "250 AUTH XOAUTH2" : "250 OK");
-                            if (command == "QUIT")
-                                break;
                         }
                     }
-                    listener.Stop();
-                }) { IsBackground = true };
-                thread.Start();
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
             }
 
-            public void Wait() => thread.Join(10000);
+            public void Wait() => SpinWait.SpinUntil(() => Data != null, 10000);
+
+            public void Stop() => listener.Stop();
         }
 
         private DB Database(int port)

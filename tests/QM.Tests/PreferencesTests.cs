@@ -95,7 +95,8 @@ namespace QM.Tests
 					Get<TextEdit>(form, "textFromEmail").Text = "ann@example.com";
 					Modal.Click(form, "buttonTestSMTPConnection_Click");
 					sink.Wait();
-					// The sink took its one message and no longer listens on that port.
+					// The sink no longer listens on that port.
+					sink.Stop();
 					Modal.Click(form, "buttonTestSMTPConnection_Click");
 					Modal.Click(form, "buttonCancel_Click");
 				});
