@@ -17,7 +17,8 @@ namespace QM.Tests
             CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, MANAGERID = Guid.NewGuid()
         };
 
-        // The licensing stand-in refuses, so Load stops before any database is opened.
+        // The licensing stand-in refuses, so Load stops before any database is opened, and closing then
+        // unregisters hot key id 0, which was never registered.
         [Fact]
         public void LoadStopsAtTheLicenceCheck()
         {
@@ -28,6 +29,7 @@ namespace QM.Tests
                     app.Call("FormMain_Load", app.Form, EventArgs.Empty);
                     Assert.Null(app.Form.uiData);
                     Assert.False(File.Exists(Path.Combine(app.Dir, "QuickMeet.sqlite")));
+                    app.Call("FormMain_FormClosing", app.Form, new FormClosingEventArgs(CloseReason.ApplicationExitCall, false));
                 });
         }
 

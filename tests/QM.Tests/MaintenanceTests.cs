@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using QM.Entity;
@@ -14,6 +17,35 @@ namespace QM.Tests
 	// Tools and Help menu jobs, run through FormMain as its menu runs them.
 	public class MaintenanceTests
 	{
+		// Serves version.txt and the installer from a loopback port for as long as the test runs.
+		static string Serve(string versionText, byte[] installer, out HttpListener listener)
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			string url = "http://127.0.0.1:" + port + "/updates/";
+			var server = new HttpListener();
+			server.Prefixes.Add(url);
+			server.Start();
+			listener = server;
+			new Thread(() =>
+			{
+				while (server.IsListening)
+				{
+					HttpListenerContext context;
+					try { context = server.GetContext(); } catch { return; }
+					byte[] body = context.Request.Url.AbsolutePath.EndsWith("version.txt") ? Encoding.ASCII.GetBytes(versionText)
+						: context.Request.Url.AbsolutePath.EndsWith("QMSetup.msi") ? installer : null;
+					context.Response.StatusCode = body == null ? 404 : 200;
+					if (body != null)
+						context.Response.OutputStream.Write(body, 0, body.Length);
+					context.Response.Close();
+				}
+			}) { IsBackground = true }.Start();
+			return url;
+		}
+
 		internal static MEETINGS AddMeeting(DB db, string name)
 		{
 			var meeting = new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = name, MEETINGTYPE = "Default", MEETINGDATE = DateTime.Today, CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, MANAGERID = Guid.NewGuid() };
@@ -158,7 +190,7 @@ namespace QM.Tests
 				};
 				try
 				{
-					AppInfo.UpdaterURL = UpdaterTests.Serve("99.0.0.0\r\n" + name + "\r\n", new byte[] { 1, 2, 3 }, out var newer);
+					AppInfo.UpdaterURL = Serve("99.0.0.0\r\n" + name + "\r\n", new byte[] { 1, 2, 3 }, out var newer);
 					using (newer as IDisposable)
 						Modal.Run(main.Form.CheckForUpdates, update);
 					Assert.Contains("Current Version: " + AppInfo.AppVersionMinimumSchema, shown);
@@ -166,7 +198,7 @@ namespace QM.Tests
 					Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(installer));
 
 					shown.Clear();
-					AppInfo.UpdaterURL = UpdaterTests.Serve(AppInfo.AppVersionMinimumSchema, null, out var same);
+					AppInfo.UpdaterURL = Serve(AppInfo.AppVersionMinimumSchema, null, out var same);
 					using (same as IDisposable)
 						Modal.Run(main.Form.CheckForUpdates, update);
 					Assert.Contains("Your version is up to date!", shown);
