@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             double y = 0;
             void Line(IList<string> texts, bool header)
             {
-                var cells = texts.Select((t, i) => Wrap(t, (int)Math.Max(4, (x[i + 1] - x[i] - 4) / (fontSize * 0.5)))).ToList();
+                var cells = texts.Select((t, i) => DevExpress.XtraReports.UI.XtraReport.Wrap(t, (int)Math.Max(4, (x[i + 1] - x[i] - 4) / (fontSize * 0.5)))).ToList();
                 int height = Math.Max(1, cells.Count == 0 ? 1 : cells.Max(c => c.Count));
                 for (int row = 0; row < height; row++)
                 {
@@ -62,26 +62,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Line(columns.Select(c => c.Caption).ToList(), true);
             for (int r = 0; r < RowCount; r++) Line(columns.Select(c => GetRowCellDisplayText(r, c)).ToList(), false);
             File.WriteAllBytes(filePath, builder.Build());
-        }
-
-        /// <summary>Splits text at line breaks and spaces so no line passes maxChars; the font writes Latin-1 only.</summary>
-        static List<string> Wrap(string text, int maxChars)
-        {
-            var lines = new List<string>();
-            var clean = new string((text ?? "").Replace("\r\n", "\n").Select(c => c == '\n' || (c >= ' ' && c < 256) ? c : c == '\t' ? ' ' : '?').ToArray());
-            foreach (var paragraph in clean.Split('\n'))
-            {
-                var rest = paragraph;
-                while (rest.Length > maxChars)
-                {
-                    int cut = rest.LastIndexOf(' ', maxChars);
-                    if (cut <= 0) cut = maxChars;
-                    lines.Add(rest.Substring(0, cut));
-                    rest = rest.Substring(cut).TrimStart(' ');
-                }
-                lines.Add(rest);
-            }
-            return lines;
         }
     }
 }

@@ -48,11 +48,12 @@ namespace DevExpress.XtraReports.UI
             File.WriteAllBytes(path, builder.Build());
         }
 
-        /// <summary>Splits a cell's text at its line breaks and at spaces so no line passes maxChars; the PDF font writes Latin-1 only.</summary>
-        static List<string> Wrap(string text, int maxChars)
+        /// <summary>Splits text at its line breaks and at spaces so no line passes maxChars; the PDF font writes Latin-1 only.</summary>
+        internal static List<string> Wrap(string text, int maxChars)
         {
             var lines = new List<string>();
-            foreach (var paragraph in new string((text ?? "").Select(c => c == '\n' || (c >= ' ' && c < 256) ? c : c == '\t' ? ' ' : c == '\r' ? '\n' : '?').ToArray()).Split('\n'))
+            var clean = new string((text ?? "").Replace("\r\n", "\n").Select(c => c == '\n' || (c >= ' ' && c < 256) ? c : c == '\t' ? ' ' : c == '\r' ? '\n' : '?').ToArray());
+            foreach (var paragraph in clean.Split('\n'))
             {
                 var rest = paragraph;
                 while (rest.Length > maxChars)
