@@ -110,7 +110,7 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
-        public SimpleButton() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); UseVisualStyleBackColor = true; }
+        public SimpleButton() { Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); if (Appearance.BackColor == Color.Transparent) BackColor = Color.Transparent; }; UseVisualStyleBackColor = true; }
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();

@@ -118,7 +118,7 @@ namespace DevExpress.XtraEditors
         }
         public override void ShowPopup()
         {
-            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, Width = Width, Height = Math.Min(Properties.Items.Count, Properties.DropDownRows) * 18 + 4 };
+            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, Font = Font, Width = Width, Height = Math.Min(Properties.Items.Count, Properties.DropDownRows) * 18 + 4 };
             foreach (var item in Properties.Items) list.Items.Add(item, item.CheckState);
             if (list.Items.Count > 0) list.Height = Math.Min(list.Items.Count, Properties.DropDownRows) * list.GetItemHeight(0) + 6;
             list.ItemCheck += (s, e) => BeginInvoke((Action)(() =>

@@ -40,6 +40,20 @@ namespace DevExpress.XtraGrid
             Controls.Add(Grid);
             Controls.Add(FilterPanel);
             BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            Grid.CellPainting += (s, e) => PaintText(e);
+        }
+        /// <summary>Draws data text as it is: the WinForms text cell (under Mono) takes "&amp;" for a mnemonic.</summary>
+        void PaintText(DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || !(e.FormattedValue is string text) || text.IndexOf('&') < 0 || (e.PaintParts & DataGridViewPaintParts.ContentForeground) == 0
+                || !(Grid[e.ColumnIndex, e.RowIndex] is DataGridViewTextBoxCell cell) || cell.IsInEditMode) return;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            var a = e.CellStyle.Alignment.ToString();
+            var flags = TextFormatFlags.TextBoxControl | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter
+                | (a.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : a.EndsWith("Right") ? TextFormatFlags.Right : TextFormatFlags.Left);
+            var color = (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 2, e.CellBounds.Height - 2), color, flags);
+            e.Handled = true;
         }
         public object DataSource
         {
