@@ -106,14 +106,14 @@ namespace QM
 
         private void textSearch_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // The Delete button clears the search text and reloads everything, while the Plus
+            // The Clear button clears the search text and reloads everything, while the Search
             // button searches with the current text.
-            if ((e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Delete) && (ActiveTabPage == tabpageMeetings))
+            if ((e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Clear) && (ActiveTabPage == tabpageMeetings))
             {
                 textSearch.Text = null;
                 RefreshData(null);
             }
-            else if ((e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus) && (ActiveTabPage == tabpageMeetings))
+            else if ((e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Search) && (ActiveTabPage == tabpageMeetings))
             {
                 RefreshData(textSearch.Text);
             }

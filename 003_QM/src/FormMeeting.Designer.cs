@@ -18,6 +18,8 @@ namespace QM
 		private DevExpress.XtraEditors.ComboBoxEdit comboPriority;
 		private DevExpress.XtraEditors.LabelControl labelScheduledFor;
 		private DevExpress.XtraEditors.ComboBoxEdit comboScheduledFor;
+		private DevExpress.XtraEditors.LabelControl labelPresenter;
+		private DevExpress.XtraEditors.ComboBoxEdit comboPresenter;
 		private DevExpress.XtraEditors.LabelControl labelTopics;
 		private DevExpress.XtraEditors.SimpleButton buttonAddTopic;
 		private DevExpress.XtraEditors.XtraScrollableControl panelTopics;
@@ -60,6 +62,8 @@ namespace QM
 			this.comboPriority = new DevExpress.XtraEditors.ComboBoxEdit();
 			this.labelScheduledFor = new DevExpress.XtraEditors.LabelControl();
 			this.comboScheduledFor = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.labelPresenter = new DevExpress.XtraEditors.LabelControl();
+			this.comboPresenter = new DevExpress.XtraEditors.ComboBoxEdit();
 			this.labelTopics = new DevExpress.XtraEditors.LabelControl();
 			this.buttonAddTopic = new DevExpress.XtraEditors.SimpleButton();
 			this.panelTopics = new DevExpress.XtraEditors.XtraScrollableControl();
@@ -74,6 +78,7 @@ namespace QM
 			((System.ComponentModel.ISupportInitialize)(this.comboMeetingType.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.comboPriority.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.comboScheduledFor.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.comboPresenter.Properties)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// labelName
@@ -205,6 +210,28 @@ namespace QM
 			this.comboScheduledFor.Size = new System.Drawing.Size(160, 20);
 			this.comboScheduledFor.TabIndex = 11;
 			// 
+			// labelPresenter
+			// 
+			this.labelPresenter.Appearance.Font = new System.Drawing.Font("Calibri", 9F);
+			this.labelPresenter.Appearance.Options.UseFont = true;
+			this.labelPresenter.Location = new System.Drawing.Point(290, 142);
+			this.labelPresenter.Name = "labelPresenter";
+			this.labelPresenter.Size = new System.Drawing.Size(52, 14);
+			this.labelPresenter.TabIndex = 12;
+			this.labelPresenter.Text = "Presenter:";
+			// 
+			// comboPresenter
+			// 
+			this.comboPresenter.Location = new System.Drawing.Point(364, 139);
+			this.comboPresenter.Name = "comboPresenter";
+			this.comboPresenter.Properties.Appearance.Font = new System.Drawing.Font("Calibri", 9F);
+			this.comboPresenter.Properties.Appearance.Options.UseFont = true;
+			this.comboPresenter.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+			this.comboPresenter.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.comboPresenter.Size = new System.Drawing.Size(120, 20);
+			this.comboPresenter.TabIndex = 13;
+			// 
 			// labelTopics
 			// 
 			this.labelTopics.Appearance.Font = new System.Drawing.Font("Calibri", 9F);
@@ -212,7 +239,7 @@ namespace QM
 			this.labelTopics.Location = new System.Drawing.Point(26, 176);
 			this.labelTopics.Name = "labelTopics";
 			this.labelTopics.Size = new System.Drawing.Size(37, 14);
-			this.labelTopics.TabIndex = 12;
+			this.labelTopics.TabIndex = 14;
 			this.labelTopics.Text = "Topics:";
 			// 
 			// buttonAddTopic
@@ -224,7 +251,7 @@ namespace QM
 			this.buttonAddTopic.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.buttonAddTopic.Name = "buttonAddTopic";
 			this.buttonAddTopic.Size = new System.Drawing.Size(70, 22);
-			this.buttonAddTopic.TabIndex = 13;
+			this.buttonAddTopic.TabIndex = 15;
 			this.buttonAddTopic.Text = "Add Topic";
 			this.buttonAddTopic.Click += new System.EventHandler(this.buttonAddTopic_Click);
 			// 
@@ -235,7 +262,7 @@ namespace QM
 			this.panelTopics.Location = new System.Drawing.Point(26, 198);
 			this.panelTopics.Name = "panelTopics";
 			this.panelTopics.Size = new System.Drawing.Size(227, 210);
-			this.panelTopics.TabIndex = 14;
+			this.panelTopics.TabIndex = 16;
 			// 
 			// labelAttendees
 			// 
@@ -244,7 +271,7 @@ namespace QM
 			this.labelAttendees.Location = new System.Drawing.Point(264, 176);
 			this.labelAttendees.Name = "labelAttendees";
 			this.labelAttendees.Size = new System.Drawing.Size(56, 14);
-			this.labelAttendees.TabIndex = 15;
+			this.labelAttendees.TabIndex = 17;
 			this.labelAttendees.Text = "Attendees:";
 			// 
 			// buttonAddAttendee
@@ -256,7 +283,7 @@ namespace QM
 			this.buttonAddAttendee.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.buttonAddAttendee.Name = "buttonAddAttendee";
 			this.buttonAddAttendee.Size = new System.Drawing.Size(90, 22);
-			this.buttonAddAttendee.TabIndex = 16;
+			this.buttonAddAttendee.TabIndex = 18;
 			this.buttonAddAttendee.Text = "Add Attendee";
 			this.buttonAddAttendee.Click += new System.EventHandler(this.buttonAddAttendee_Click);
 			// 
@@ -267,7 +294,7 @@ namespace QM
 			this.panelAttendees.Location = new System.Drawing.Point(264, 198);
 			this.panelAttendees.Name = "panelAttendees";
 			this.panelAttendees.Size = new System.Drawing.Size(220, 210);
-			this.panelAttendees.TabIndex = 17;
+			this.panelAttendees.TabIndex = 19;
 			// 
 			// buttonOK
 			// 
@@ -279,7 +306,7 @@ namespace QM
 			this.buttonOK.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.buttonOK.Name = "buttonOK";
 			this.buttonOK.Size = new System.Drawing.Size(78, 28);
-			this.buttonOK.TabIndex = 18;
+			this.buttonOK.TabIndex = 20;
 			this.buttonOK.Text = "OK";
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
@@ -293,7 +320,7 @@ namespace QM
 			this.buttonCancel.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.buttonCancel.Name = "buttonCancel";
 			this.buttonCancel.Size = new System.Drawing.Size(78, 28);
-			this.buttonCancel.TabIndex = 19;
+			this.buttonCancel.TabIndex = 21;
 			this.buttonCancel.Text = "Cancel";
 			this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
 			// 
@@ -310,6 +337,8 @@ namespace QM
 			this.Controls.Add(this.panelTopics);
 			this.Controls.Add(this.buttonAddTopic);
 			this.Controls.Add(this.labelTopics);
+			this.Controls.Add(this.comboPresenter);
+			this.Controls.Add(this.labelPresenter);
 			this.Controls.Add(this.comboScheduledFor);
 			this.Controls.Add(this.labelScheduledFor);
 			this.Controls.Add(this.comboPriority);
@@ -335,6 +364,7 @@ namespace QM
 			((System.ComponentModel.ISupportInitialize)(this.comboMeetingType.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.comboPriority.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.comboScheduledFor.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.comboPresenter.Properties)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -35,7 +35,7 @@ namespace QM
 			dateMeeting.DateTime = meeting.MEETINGDATE;
 			textLocation.Text = meeting.LOCATION;
 
-			// Meetings hold their type by name, their priority by number and the user by ID.
+			// Meetings hold their type by name, their priority by number and the user and presenter by ID.
 			List<MEETINGTYPES> types = uiData.db.MeetingTypes.GetMeetingTypes();
 			comboMeetingType.Properties.Items.AddRange(types);
 			comboMeetingType.SelectedItem = types.FirstOrDefault(x => x.MEETINGTYPE == meeting.MEETINGTYPE);
@@ -46,6 +46,10 @@ namespace QM
 			List<ACTUSERS> users = uiData.db.ActUsers.GetActUsers();
 			comboScheduledFor.Properties.Items.AddRange(users);
 			comboScheduledFor.SelectedItem = users.FirstOrDefault(x => x.USERID == meeting.SCHEDULEDFOR);
+
+			List<CONTACTS> presenters = uiData.db.Presenters.GetPresenters();
+			comboPresenter.Properties.Items.AddRange(presenters);
+			comboPresenter.SelectedItem = presenters.FirstOrDefault(x => x.CONTACTID == meeting.PRESENTERID);
 
 			GetTopicButtons();
 			GetAttendeeButtons();
@@ -163,6 +167,8 @@ namespace QM
 				meeting.PRIORITY = priority.PRIORITYTYPE;
 			if (comboScheduledFor.SelectedItem is ACTUSERS user)
 				meeting.SCHEDULEDFOR = user.USERID;
+			if (comboPresenter.SelectedItem is CONTACTS meetingPresenter)
+				meeting.PRESENTERID = meetingPresenter.CONTACTID;
 
 			// The stored topics, presenters and attendees are replaced by the lists; a removed
 			// topic takes its follow-ups with it. The caller then inserts or updates the meeting.

@@ -204,7 +204,7 @@ namespace QM
 		{
 			CurrentFollowupButton = (FollowupButton)sender;
 
-			if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)
+			if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Close)
 			{
 				// No is the default button, so pressing Enter does not delete.
 				if (DialogResult.No == MessageBox.Show("Are you sure you want to delete the selected\r\nfollowup for: " + CurrentFollowupButton.TopicFollowup.ASSIGNEENAME + " ?", AppInfo.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))

@@ -57,8 +57,8 @@ namespace QM.Tests
             }
         }
 
-        // Choosing a type narrows the grid, Enter in the search box finds by name, and
-        // "-All Meeting Types-" shows every type.
+        // Choosing a type narrows the grid, Enter in the search box (or its search button) finds by name,
+        // "-All Meeting Types-" shows every type, and the box's × clears the search.
         [Fact]
         public void MeetingTypeFilterAndSearchNarrowTheGrid()
         {
@@ -87,6 +87,12 @@ namespace QM.Tests
                 Assert.Equal(3, grid.RowCount);
                 app.Call("textSearch_KeyUp", search, new KeyEventArgs(Keys.Return));
                 Assert.Equal(new[] { "Board budget", "Budget review" }, rows().Select(x => x.NAME).OrderBy(x => x));
+
+                search.PerformClick(search.Properties.Buttons[1]);
+                Assert.Equal(("", 3), (search.Text, grid.RowCount));
+                search.Text = "plan";
+                search.PerformClick(search.Properties.Buttons[0]);
+                Assert.Equal("Planning", rows().Single().NAME);
             }
         }
     }

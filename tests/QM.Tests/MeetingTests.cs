@@ -150,6 +150,28 @@ namespace QM.Tests
             Assert.Equal(new[] { ("Topic 1", "second", "Bob Hill") }, topics.Select(x => (x.TOPICTITLE, x.TOPICNOTES, x.Presenters.Single().NAME)));
         }
 
+        // A follow-up's × (in the topic opened from the meeting) asks first: No keeps it, Yes deletes it.
+        [Fact]
+        public void FollowupCloseButtonDeletesAfterYesOnly()
+        {
+            var m = Seed("Weekly", "first");
+            var topic = db.MeetingTopics.GetTopicsForMeeting(m.MEETINGID).Single();
+            db.InsertEntity(new TOPICFOLLOWUP(topic.MEETINGTOPICID, "Bob Hill", contacts[1].CONTACTID, "Call", DateTime.Today));
+            foreach (var reply in new[] { "No", "Yes" })
+            {
+                Select(m);
+                var messages = Modal.Run(() => app.Call("gridViewMeetings_DoubleClick", null, null), f =>
+                {
+                    bool meeting = f is FormMeeting;
+                    var button = (ButtonEdit)Modal.Field<Control>(f, meeting ? "panelTopics" : "panelFollowups").Controls[0];
+                    button.PerformClick(button.Properties.Buttons[meeting ? 1 : 0]);
+                    Modal.Click(f, meeting ? "buttonCancel_Click" : "buttonClose_Click");
+                }, reply);
+                Assert.Equal(new[] { "Are you sure you want to delete the selected\r\nfollowup for: Bob Hill ?" }, messages);
+                Assert.Equal(reply == "No" ? 1 : 0, db.TopicFollowups.GetFollowupsForTopic(topic.MEETINGTOPICID).Count);
+            }
+        }
+
         [Fact]
         public void CloneMeetingWithAndWithoutTopicNotes()
         {

@@ -75,6 +75,22 @@ namespace QM.Tests
                 AssertAgenda(string.Join("\n", pdf.GetPages().Select(p => p.Text)));
         }
 
+        // The presenter chosen in the meeting's editor heads the agenda.
+        [Fact]
+        public void ExportNamesThePresenterChosenInTheMeeting()
+        {
+            app.Db.InsertEntity(new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Bob Ray", CREATEDATE = DateTime.Today, EDITDATE = DateTime.Today });
+            // Editing hides and shows FormMain; its first Show would run the Load, whose licence check the tests begin behind.
+            app.Form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), app.Form, "FormMain_Load");
+            Modal.Run(() => app.Call("gridViewMeetings_DoubleClick", null, null), f =>
+            {
+                Modal.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "comboPresenter").SelectedIndex = 0;
+                Modal.Click(f, "buttonOK_Click");
+            });
+            using (var pdf = PdfDocument.Open(Export("buttonExportToPDF_Click", "agenda.pdf")))
+                Assert.Contains("Presenter: Bob Ray", string.Join("\n", pdf.GetPages().Select(p => p.Text)));
+        }
+
         [Fact]
         public void ExportToWordWritesTheAgenda()
         {
