@@ -59,24 +59,28 @@ namespace QM.Tests
 			}
 		}
 
+		// Under Mono user32's RegisterHotKey is missing: the key is saved, not registered, and the
+		// window still starts with it and closes.
 		[Fact]
-		public void HotKeyChosenInPreferencesIsSavedAndHandedToTheWindowsApi()
+		public void HotKeyChosenInPreferencesIsSavedAndTheWindowStartsAndClosesWithIt()
 		{
 			using (var main = new BehindLicence())
 			{
 				main.Start();
-				var error = Record.Exception(() => Modal.Run(main.Form.ShowPreferences, form =>
+				Modal.Run(main.Form.ShowPreferences, form =>
 				{
 					Get<ComboBoxEdit>(form, "comboHotKey").SelectedItem = Keys.F9;
 					Get<ComboBoxEdit>(form, "comboHotKeyModifier").SelectedItem = KeyModifiers.Control;
 					Modal.Click(form, "buttonOK_Click");
-				}));
+				});
 				Assert.Equal(((int)Keys.F9).ToString(), main.Db.Settings.GetSetting("HOTKEY", "").VALUE);
 				Assert.Equal(((int)KeyModifiers.Control).ToString(), main.Db.Settings.GetSetting("HOTKEYMODIFIER", "").VALUE);
-				// After OK the key is registered again through user32's RegisterHotKey, which Mono lacks.
-				Assert.IsType<EntryPointNotFoundException>(error);
-				// The hot-key window lives on in the process; the other tests expect none.
-				typeof(HotKeyManager).GetField("window", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+				main.Db.Dispose();
+				main.Form.Dispose();
+
+				main.Start();
+				Assert.NotEqual(-1, (int)main.Get("intHotKeyID"));
+				main.Call("FormMain_FormClosing", main.Form, new FormClosingEventArgs(CloseReason.UserClosing, false));
 			}
 		}
 

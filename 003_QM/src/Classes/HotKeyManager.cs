@@ -22,7 +22,9 @@ namespace QM.Classes
                 window = new MessageWindow();
 
             int id = ++lastID;
-            NativeMethods.RegisterHotKey(window.Handle, id, (uint)modifiers, (uint)key);
+            // user32 is Windows' own: where its entry points are missing (Mono elsewhere) the key is simply not registered
+            try { NativeMethods.RegisterHotKey(window.Handle, id, (uint)modifiers, (uint)key); }
+            catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { }
             return id;
         }
 
@@ -30,7 +32,8 @@ namespace QM.Classes
         {
             // no window means no hot key was ever registered
             if (window != null)
-                NativeMethods.UnregisterHotKey(window.Handle, id);
+                try { NativeMethods.UnregisterHotKey(window.Handle, id); }
+                catch (Exception e) when (e is EntryPointNotFoundException || e is DllNotFoundException) { }
         }
 
         private class MessageWindow : NativeWindow
