@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using AWAI.Framework.Entity;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using LinqToDB;
 using Newtonsoft.Json;
 using QM.Enums;
 using QM.Models;
@@ -138,6 +139,7 @@ namespace QM.Tests
             var sent = db.Meetings.GetMeeting(meeting.MEETINGID);
             Assert.Equal(activity.ID, sent.ACTACTIVITYID);
             Assert.Equal(ActStatus.Linked, sent.ACTACTIVITYSTATUS);
+            Assert.Equal(new[] { Ann }, db.Database.GetTable<MEETINGACTUSERS>().Where(x => x.MEETINGID == meeting.MEETINGID).Select(x => x.ACTUSERID));
             Assert.Equal(new[] { "ann@example.com", "bob@example.com" }, sink.Recipients.OrderBy(x => x));
         }
 

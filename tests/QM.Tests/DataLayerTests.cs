@@ -124,6 +124,21 @@ namespace QM.Tests
             db.Dispose();
         }
 
+        // A duplicate fails alone (the contacts refresh relies on it): the next new row of that table is written.
+        [Fact]
+        public void DuplicateInsertFailsAndTheNextNewRowIsStored()
+        {
+            var db = NewDatabase(out _);
+            var bob = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Bob" };
+            Assert.False(db.InsertEntity(bob).IsError);
+            Assert.Contains("UNIQUE constraint failed: CONTACTS.CONTACTID", db.InsertEntity(bob).ErrorMessage);
+            var cy = new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Cy" };
+            var inserted = db.InsertEntity(cy);
+            Assert.False(inserted.IsError, inserted.ErrorMessage);
+            Assert.Equal("Cy", db.Contacts.GetContactByID(cy.CONTACTID).NAME);
+            db.Dispose();
+        }
+
         [Fact]
         public void PasswordBackupRestoresWithFlagAndData()
         {

@@ -43,6 +43,17 @@ namespace QM.Models
             var connection = (SQLiteConnection)Connection;
             // FTS5 is built into the system's SQLite library, so no extension is loaded.
             connection.EnableExtensions(true);
+            AddInterceptor(new DropFailedCommand());
+        }
+
+        /// <summary>
+        /// The connection reuses one command; System.Data.SQLite leaves a failed statement un-reset, so the next
+        /// statement of the same text failed to bind ("bad parameter or other API misuse"). A failed command is dropped.
+        /// </summary>
+        private sealed class DropFailedCommand : LinqToDB.Interceptors.ExceptionInterceptor
+        {
+            public override void ProcessException(LinqToDB.Interceptors.ExceptionEventData eventData, System.Exception exception) =>
+                ((LinqToDB.Data.DataConnection)eventData.DataContext).DisposeCommand();
         }
     }
 }
