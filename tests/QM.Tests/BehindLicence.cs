@@ -24,6 +24,8 @@ namespace QM.Tests
         internal FormMain Start()
         {
             Form = new FormMain(new string[0]);
+            // A job that hides and shows FormMain would run the Load on its first Show, licence check included.
+            Form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "FormMain_Load");
             Call("SetMenuLength");
             if (!Form.InitialLoad()) throw new InvalidOperationException("InitialLoad failed");
             Call("LoadIcons");

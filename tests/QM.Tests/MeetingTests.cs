@@ -24,9 +24,6 @@ namespace QM.Tests
         public MeetingTests()
         {
             main = app.Start();
-            // The jobs hide and show FormMain; its first Show would run the Load, whose licence
-            // check the tests begin behind.
-            main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FormMain_Load");
             db = app.Db;
             foreach (var name in new[] { "Ann Lee", "Bob Hill", "Cy Park" })
             {

@@ -80,8 +80,6 @@ namespace QM.Tests
         public void ExportNamesThePresenterChosenInTheMeeting()
         {
             app.Db.InsertEntity(new CONTACTS { CONTACTID = Guid.NewGuid(), NAME = "Bob Ray", CREATEDATE = DateTime.Today, EDITDATE = DateTime.Today });
-            // Editing hides and shows FormMain; its first Show would run the Load, whose licence check the tests begin behind.
-            app.Form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), app.Form, "FormMain_Load");
             Modal.Run(() => app.Call("gridViewMeetings_DoubleClick", null, null), f =>
             {
                 Modal.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "comboPresenter").SelectedIndex = 0;
