@@ -184,10 +184,10 @@ namespace QM.Utils
             
             try
             {
-                // AllowCurrencySymbol alone permits no sign, decimal point, group separator or
-                // spaces, so "-3" or "1.5" returns zero. DBNull's ToString is empty, so DBNull
-                // also returns zero.
-                return (decimal.Parse(valueIn.ToString(), NumberStyles.AllowCurrencySymbol));
+                // Currency permits a currency symbol, sign, decimal point, group separators and
+                // spaces, so "-3" and "1.5" read as themselves. DBNull's ToString is empty, so
+                // DBNull returns zero.
+                return (decimal.Parse(valueIn.ToString(), NumberStyles.Currency));
                 
             }
             catch (Exception ex)
@@ -477,13 +477,15 @@ namespace QM.Utils
 
             try
             {
-                return (DateTime.ParseExact(valueIn.ToString(), dtExtFormat, System.Globalization.CultureInfo.CurrentCulture));
+                // The caller's format comes before the culture's own pattern, so a value valid
+                // both ways is read as the caller asked.
+                return (DateTime.ParseExact(valueIn.ToString(), dateFormat, System.Globalization.CultureInfo.CurrentCulture));
             }
             catch { }
 
             try
             {
-                return (DateTime.ParseExact(valueIn.ToString(), dateFormat, System.Globalization.CultureInfo.CurrentCulture));
+                return (DateTime.ParseExact(valueIn.ToString(), dtExtFormat, System.Globalization.CultureInfo.CurrentCulture));
             }
             catch { }
 
@@ -572,15 +574,24 @@ namespace QM.Utils
             }
             catch { }
 
-            // When no pattern matches the result is today's date, the same as for null. Callers
-            // cannot tell this from real input.
-            return (DateTime.Today);
+            // When no pattern matches, the value is not a date; only null gives today's date.
+            throw new FormatException("String was not recognized as a valid DateTime.");
 
         }
 
         public static DateTime GetDateValueExact(Object valueIn, string dateFormat, System.Globalization.CultureInfo culture)
         {
-            return(GetDateValueExact(valueIn,  dateFormat));
+            // The overload above reads with the thread's culture, so that is the given one meanwhile.
+            CultureInfo threadCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = culture;
+            try
+            {
+                return(GetDateValueExact(valueIn,  dateFormat));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = threadCulture;
+            }
         }
 
         public static Guid GuidOnes = Guid.Parse("11111111-1111-1111-1111-111111111111");
