@@ -117,10 +117,8 @@ namespace QM
 
 		private void GetFollowupButtons(bool isClearCurrent)
 		{
-			if (topicButton == null || topicButton.Topic == null)
-				return;
-
-			listFollowups = uiData.db.TopicFollowups.GetFollowupsForTopic(topicButton.Topic.MEETINGTOPICID);
+			// A new topic's follow-ups are saved under TopicID too, before the topic itself.
+			listFollowups = uiData.db.TopicFollowups.GetFollowupsForTopic(TopicID);
 
 			if (listFollowups.Count == 0)
 				return;
@@ -159,6 +157,11 @@ namespace QM
 		private void buttonSave_Click(object sender, EventArgs e)
 		{
 			object selectedTopic = comboTopic.SelectedItem;
+			if (selectedTopic == null || (selectedTopic as string)?.Trim() == "")
+			{
+				MessageBox.Show("Please choose or enter a topic.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 			// If the typed text matches no list item, SelectedItem holds that string. It is
 			// compared trimmed and case-insensitively with stored titles, and a new topic is
 			// created only when none matches.
