@@ -52,10 +52,12 @@ namespace TormeBex.ReportDesigner
 
         
         public void HandleCommand(ReportCommand command, object[] args) {
+            Save(command);
         }
 
         public bool CanHandleCommand(ReportCommand command, ref bool useNextHandler) {
-            return true;
+            useNextHandler = !CanHandleCommand(command);
+            return !useNextHandler;
         }
     }
 }

@@ -52,6 +52,15 @@ namespace QM.Tests
             Assert.Contains("Exported", File.ReadAllText(layoutPath));
         }
 
+        // The designer's other commands are left to its next handler.
+        [Fact]
+        public void OtherCommandsGoToTheNextHandler()
+        {
+            bool useNextHandler = false;
+            Assert.False(new SaveCommandHandler(panel, folder).CanHandleCommand(ReportCommand.Exit, ref useNextHandler));
+            Assert.True(useNextHandler);
+        }
+
         [Fact]
         public void NothingIsSavedWhenNoReportIsOpen()
         {
