@@ -394,9 +394,14 @@ namespace QM
 
 			ACTACTIVITYTYPES activeType = (ACTACTIVITYTYPES)comboActivityType.SelectedItem;
 			// Changing the priority saves at once to the defaults row of the selected type; OK and
-			// Cancel do not affect it.
+			// Cancel do not affect it. A type with no row gets one, with the colour shown for it.
 			ACTACTIVITYDEFAULTS typeDefault = dB.ActActivityDefaults.GetActivityTypeDefault(activeType.ACTIVITYTYPEID);
 			MEETINGPRIORITY priorityType = (MEETINGPRIORITY)comboPriority.SelectedItem;
+			if(typeDefault == null)
+			{
+				dB.InsertEntity(new ACTACTIVITYDEFAULTS { ACTIVITYTYPEID = activeType.ACTIVITYTYPEID, PRIORITY = priorityType.PRIORITYTYPE, COLOR = defaultColorCode });
+				return;
+			}
 			typeDefault.PRIORITY = priorityType.PRIORITYTYPE;
 			dB.UpdateEntity(typeDefault);
 		}
@@ -409,6 +414,12 @@ namespace QM
 			ACTACTIVITYTYPES activeType = (ACTACTIVITYTYPES)comboActivityType.SelectedItem;
 			ACTACTIVITYDEFAULTS typeDefault = dB.ActActivityDefaults.GetActivityTypeDefault(activeType.ACTIVITYTYPEID);
 			int color = ((ColorEdit)colorPicker).Color.ToArgb();
+			// A type with no row gets one, with the priority shown for it (PRIORITYTYPE 0).
+			if(typeDefault == null)
+			{
+				dB.InsertEntity(new ACTACTIVITYDEFAULTS { ACTIVITYTYPEID = activeType.ACTIVITYTYPEID, PRIORITY = 0, COLOR = color });
+				return;
+			}
 			typeDefault.COLOR = color;
 			dB.UpdateEntity(typeDefault);
 		}
@@ -470,6 +481,7 @@ namespace QM
 				buttonStopService.Visible = false;
 				labelSyncServiceNotFound.Visible = true;
 			}
+			sc.Dispose();
        
 		}
 
@@ -489,7 +501,8 @@ namespace QM
 
 				CheckServiceStatus(); ;
 
-			} catch (Exception)	{
+			} catch (Exception ex)	{
+				MessageBox.Show(ex.Message, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -507,7 +520,8 @@ namespace QM
 				
 				CheckServiceStatus();
 
-			} catch (Exception)	{
+			} catch (Exception ex)	{
+				MessageBox.Show(ex.Message, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		
 		}
@@ -547,7 +561,8 @@ namespace QM
 					return null;
 				}
 
-				return profileKey.GetValue("ProfileImagePath") as string;
+				using (profileKey)
+					return profileKey.GetValue("ProfileImagePath") as string;
 			}
 			catch
 			{
@@ -597,6 +612,10 @@ namespace QM
 			catch (Exception ex)
 			{
 				string message = ex.Message;
+				// A file that exists but cannot be read (locked by the service, say) keeps its
+				// interval and is not rewritten here.
+				if (File.Exists(dir + "QMFASYNC.BIN"))
+					return;
 			}
 
 			int iTimes = Parser.GetIntValue(times);
@@ -609,8 +628,8 @@ namespace QM
 				case (1*60*60*1000): comboSyncSchedule.SelectedIndex = 2; break;
 				case (2*60*60*1000): comboSyncSchedule.SelectedIndex = 1; break;
 				case (3*60*60*1000): comboSyncSchedule.SelectedIndex = 0; break;
-				// Any other value, including an unreadable or missing file (which leaves times
-				// empty and parses to 0), resets the combo to three hours and rewrites the file
+				// Any other value, including a missing file (which leaves times empty and parses
+				// to 0), resets the combo to three hours and rewrites the file
 				// with 10,800,000.
 				default:
 					comboSyncSchedule.SelectedIndex = 0;
@@ -749,7 +768,7 @@ namespace QM
 				MessageBox.Show("Authentication timed out, could not complete.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
-			// An error callback with no earlier sign-in leaves no tokens to store.
+			// An error callback leaves no tokens to store.
 			if (oAuthTokens == null)
 				return;
 

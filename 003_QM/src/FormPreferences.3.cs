@@ -43,8 +43,8 @@ namespace QM
             }
             else if (oAuthTokens != null)
             {
-                // Reached after an error callback as well, because that path also clears
-                // isOAuthActive; oAuthTokens then holds what an earlier sign-in left, if any.
+                // Not reached after an error callback, because that path clears oAuthTokens as
+                // well as isOAuthActive.
                 string encryptedAccessToken = crypto.EncryptStringAES(oAuthTokens.AccessToken);
                 // The expiry is kept as a tick count so the test-send code can rebuild it with new
                 // DateTime(ticks); the DateTime kind is not stored.
@@ -59,7 +59,7 @@ namespace QM
 
         /// <summary>
         /// Both branches clear isOAuthActive so the wait loop in buttonAuthorizeOffice365_Click
-        /// stops; only the success branch replaces oAuthTokens.
+        /// stops; the error branch clears oAuthTokens, so no earlier sign-in's tokens are saved.
         /// </summary>
         private void OAuthFramework_OnOAuthCompleted(object sender, KQC.OAuth.Events.OAuthCompletedEventArgs e)
         {
@@ -70,6 +70,7 @@ namespace QM
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
                 isOAuthActive = false;
+                oAuthTokens = null;
             }
             else
             {

@@ -192,13 +192,14 @@ namespace QM {
                             allGroups.AddRange(groupList);
                         }
 
-                        // Groups are sorted by name before being added to the combo; items already
-                        // in the combo are not removed first, so repeated downloads add to them.
+                        // Groups are sorted by name and replace the items already in the combo, so
+                        // repeated downloads do not add them again.
+                        comboGroupName.Properties.Items.Clear();
                         comboGroupName.Properties.Items.AddRange(allGroups.OrderBy(x => x.GROUPNAME).ToList());
                     }
 
                     SplashScreenManager.CloseForm(false);
-                    MessageBox.Show("Connected to Act! Web API server successfully.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Connected to Act! Web API server successfully.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch (Exception ex) {
@@ -355,10 +356,11 @@ namespace QM {
                             }
                             allGroups.AddRange(groupList);
                         }
+                        comboGroupName.Properties.Items.Clear();
                         comboGroupName.Properties.Items.AddRange(allGroups.OrderBy(x => x.GROUPNAME).ToList());
                     }
 
-                    MessageBox.Show("Connected to Act! Web API server successfully.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Connected to Act! Web API server successfully.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch (Exception ex) {
@@ -513,9 +515,10 @@ namespace QM {
                         allGroups.AddRange(groupList);
                     }
 
+                    comboGroupName.Properties.Items.Clear();
                     comboGroupName.Properties.Items.AddRange(allGroups.OrderBy(x => x.GROUPNAME).ToList());
                 }
-                MessageBox.Show("Connected to the Act! via local SDK.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Connected to the Act! via local SDK.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             // update the record count
@@ -529,6 +532,7 @@ namespace QM {
 
             // On cancel the pad path is left as it was.
             if (DialogResult.Cancel == dlg.ShowDialog()) {
+                dlg.Dispose();
                 return;
             }
             textSDKPad.Text = dlg.FileName;

@@ -59,6 +59,30 @@ namespace QM.Tests
 			}
 		}
 
+		// A type with no defaults row shows priority Low and black; changing either stores a row for it.
+		[Fact]
+		public void ChangingPriorityOrColourOfATypeWithNoDefaultsStoresThem()
+		{
+			using (var main = new BehindLicence())
+			{
+				main.Start();
+				main.Db.Settings.SaveSetting("ACTCONNECTION", "1");
+				main.Db.InsertEntity(new ACTACTIVITYTYPES { ACTIVITYTYPEID = 5, NAME = "Call" });
+				main.Db.InsertEntity(new ACTACTIVITYTYPES { ACTIVITYTYPEID = 6, NAME = "Meeting" });
+				Modal.Run(main.Form.ShowPreferences, form =>
+				{
+					Get<ComboBoxEdit>(form, "comboPriority").SelectedIndex = 2;
+					Get<ComboBoxEdit>(form, "comboActivityType").SelectedIndex = 1;
+					Get<ColorPickEdit>(form, "colorPicker").Color = Color.Red;
+					Modal.Click(form, "buttonCancel_Click");
+				});
+				var call = main.Db.ActActivityDefaults.GetActivityTypeDefault(5);
+				var meeting = main.Db.ActActivityDefaults.GetActivityTypeDefault(6);
+				Assert.Equal((2, Color.Black.ToArgb()), (call.PRIORITY, call.COLOR));
+				Assert.Equal((0, Color.Red.ToArgb()), (meeting.PRIORITY, meeting.COLOR));
+			}
+		}
+
 		// Under Mono user32's RegisterHotKey is missing: the key is saved, not registered, and the
 		// window still starts with it and closes.
 		[Fact]
@@ -124,6 +148,24 @@ namespace QM.Tests
 				});
 				Assert.Equal(2, messages.Count(m => m.StartsWith("Error authenticating: ")));
 				Assert.Equal("", main.Db.Settings.GetSetting("OFFICE365TOKEN", "").VALUE);
+				Assert.Equal("", main.Db.Settings.GetSetting("GMAILTOKEN", "").VALUE);
+			}
+		}
+
+		// Tokens an earlier sign-in left in the form (here Office 365's) are not stored for a later one that fails.
+		[Fact]
+		public void AFailedGmailSignInAfterAnEarlierSignInStoresNoTokens()
+		{
+			using (var main = new BehindLicence())
+			{
+				main.Start();
+				Modal.Run(main.Form.ShowPreferences, form =>
+				{
+					typeof(FormPreferences).GetField("oAuthTokens", BindingFlags.Instance | BindingFlags.NonPublic)
+						.SetValue(form, new KQC.OAuth.OAuthTokens { AccessToken = "office", RefreshToken = "office-refresh", ExpiryTime = DateTime.Today });
+					Modal.Click(form, "buttonAuthorizeGmail_Click");
+					Modal.Click(form, "buttonCancel_Click");
+				});
 				Assert.Equal("", main.Db.Settings.GetSetting("GMAILTOKEN", "").VALUE);
 			}
 		}
