@@ -5,8 +5,8 @@ namespace QM.Languages
     using DevExpress.Utils.Filtering.Internal;
 
     /// <summary>
-    /// Filtering captions for the "French" language. Only three ids get text; all others get an
-    /// empty string.
+    /// Filtering captions for the "French" language. Three ids get their own text; all others get
+    /// the base text.
     /// </summary>
     public class CustomFrenchFiltering : FilteringLocalizer
     {
@@ -17,16 +17,22 @@ namespace QM.Languages
         }
 
         /// <summary>
-        /// Appends each requested id to a file first. A failure to open the file throws before any
-        /// caption is produced.
+        /// Appends each requested id to a file first. A failure to open the file only skips that
+        /// note; the caption is still produced.
         /// </summary>
         public override string GetLocalizedString(FilteringLocalizerStringId id)
         {
-            StreamWriter sw = new StreamWriter(@"d:\french_filtering.txt", true);
-            sw.WriteLine(id);
-            sw.Close();
-            // Starts empty so that ids not matched by the switch return "" rather than null.
-            string result = "";
+            try
+            {
+                StreamWriter sw = new StreamWriter(@"d:\french_filtering.txt", true);
+                sw.WriteLine(id);
+                sw.Close();
+            }
+            catch (System.Exception)
+            {
+            }
+            // Starts with the base text, which ids not matched by the switch return.
+            string result = base.GetLocalizedString(id);
             switch (id)
             {
                 case FilteringLocalizerStringId.CustomFromBetweenCaption:
@@ -104,19 +110,17 @@ namespace QM.Languages
                 case FilterUIElementLocalizerStringId.TextOperationDoesNotContain:
                     return "Ne contient pas";
                 case FilterUIElementLocalizerStringId.TextOperationIsNotBlank:
-                    return "Ne contient pas de données";
+                    return "Contient des données";
                 case FilterUIElementLocalizerStringId.FilterOperationCustom:
                     return "Filtre personnalisé";
                 case FilterUIElementLocalizerStringId.DateOperationexactDay:
                     return "Même jour que";
                 case FilterUIElementLocalizerStringId.DatePeriodAllDatesRange:
                     return "Toutes les dates de la période";
-                // This returns the same text as TextOperationIsNotBlank above, so the two menu
-                // entries look identical to the user.
                 case FilterUIElementLocalizerStringId.TextOperationNotContains:
-                    return "Ne contient pas de données";
+                    return "Ne contient pas";
                 case FilterUIElementLocalizerStringId.TextOperationNotEndsWith:
-                    return "Contient des données";
+                    return "Ne finit pas par";
                 case FilterUIElementLocalizerStringId.DateOperationDaysBefore:
                     return "Avant (jours)";
                 case FilterUIElementLocalizerStringId.DateOperationDaysAfter:

@@ -4,8 +4,8 @@ using System.IO;
 namespace QM.Languages
 {
     /// <summary>
-    /// Editor captions for the "French" language. Unlike the grid localizer, this one has no base
-    /// fallback.
+    /// Editor captions for the "French" language. Ids not listed below fall back to the base editor
+    /// localizer.
     /// </summary>
     public class FrenchEditorsLocalizer : Localizer
     {
@@ -16,34 +16,40 @@ namespace QM.Languages
 
         public override string GetLocalizedString(StringId id)
         {
-            // Appends the id to a file on every lookup. An I/O failure here stops the lookup.
-            StreamWriter sw = new StreamWriter(@"d:\french_editors.txt", true);
-            sw.WriteLine(id);
-            sw.Close();
+            // Appends the id to a file on every lookup. An I/O failure here only skips the note.
+            try
+            {
+                StreamWriter sw = new StreamWriter(@"d:\french_editors.txt", true);
+                sw.WriteLine(id);
+                sw.Close();
+            }
+            catch (System.Exception)
+            {
+            }
             switch (id)
             {
                 case StringId.TextEditMenuCut:
-                    return "Ausschneiden";
+                    return "Couper";
                 case StringId.PictureEditMenuCopy:
-                    return "Kopieren";
+                    return "Copier";
                 case StringId.PictureEditMenuPaste:
-                    return "Einfugen";
+                    return "Coller";
                 case StringId.PictureEditMenuDelete:
-                    return "Loschen";
+                    return "Supprimer";
                 case StringId.PictureEditMenuLoad:
-                    return "Laden";
+                    return "Charger";
                 case StringId.PictureEditMenuSave:
-                    return "Speichern";
+                    return "Enregistrer";
             }
             // Kept outside the switch. The {0} and {1} placeholders receive the current row and
-            // the row count, e.g. "Zeile 3 von 10".
+            // the row count, e.g. "Ligne 3 sur 10".
             if (id == StringId.NavigatorTextStringFormat)
             {
-                return "Zeile {0} von {1}";
+                return "Ligne {0} sur {1}";
             }
 
-            // Every id not handled above yields an empty caption, not the base text.
-            return "";
+            // Every id not handled above gets the base text.
+            return base.GetLocalizedString(id);
         }
     }
 }

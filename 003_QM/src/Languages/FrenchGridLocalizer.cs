@@ -24,44 +24,50 @@ namespace QM.Languages
         public override string GetLocalizedString(GridStringId id)
         {
             // Each call appends the requested id to a text file before any caption is chosen. If
-            // the file cannot be opened, the exception escapes and no caption is returned.
-            StreamWriter sw = new StreamWriter(@"d:\french_grid.txt",true);
-            sw.WriteLine(id);
-            sw.Close();
+            // the file cannot be opened, the id is not noted and the caption is still returned.
+            try
+            {
+                StreamWriter sw = new StreamWriter(@"d:\french_grid.txt",true);
+                sw.WriteLine(id);
+                sw.Close();
+            }
+            catch (System.Exception)
+            {
+            }
             switch (id)
             {
                 case GridStringId.GridGroupPanelText:
-                    return "Ziehen Sie eine Spaltenüberschrift in diesen Bereich, um nach dieser zu gruppieren";
+                    return "Faites glisser un en-tête de colonne ici pour grouper par cette colonne";
                 case GridStringId.MenuColumnClearSorting:
-                    return "Sortierung entfernen";
+                    return "Effacer le tri";
                 case GridStringId.MenuColumnGroupBox:
-                    return "Gruppierungsfeld ausblenden";
+                    return "Masquer la zone de groupement";
                 case GridStringId.MenuColumnRemoveColumn:
-                    return "Spalte entfernen";
+                    return "Supprimer la colonne";
                 case GridStringId.MenuColumnFilterEditor:
-                    return "Filter &bearbeiten";
+                    return "&Modifier le filtre";
                 case GridStringId.MenuColumnFindFilterShow:
-                    return "Suche einblenden";
+                    return "Afficher la recherche";
                 case GridStringId.MenuColumnAutoFilterRowShow:
-                    return "Zeige Auto Filterzeile";
+                    return "Afficher la ligne de filtre automatique";
                 case GridStringId.MenuColumnSortAscending:
-                    return "Aufsteigend sortieren";
+                    return "Tri croissant";
                 case GridStringId.MenuColumnSortDescending:
-                    return "Absteigend sortieren";
+                    return "Tri décroissant";
                 case GridStringId.MenuColumnGroup:
-                    return "Gruppieren fur dieses Feld";
+                    return "Grouper par ce champ";
                 case GridStringId.MenuColumnUnGroup:
-                    return "Gruppierung aufheben";
+                    return "Dégrouper";
                 case GridStringId.MenuColumnColumnCustomization:
-                    return "Laufzeit benutzerdefinierte Spalte";
+                    return "Personnaliser les colonnes";
                 case GridStringId.MenuColumnBestFit:
-                    return "Optimale Breite";
+                    return "Largeur optimale";
                 case GridStringId.MenuColumnFilter:
-                    return "Kann gruppieren";
+                    return "Peut grouper";
                 case GridStringId.MenuColumnClearFilter:
-                    return "Filter aufheben";
+                    return "Effacer le filtre";
                 case GridStringId.MenuColumnBestFitAllColumns:
-                    return "Optimale Breite (alle Spalten)";
+                    return "Largeur optimale (toutes les colonnes)";
             }
             // Any id without a case here gets the base class text, so the grid never gets a null
             // caption from this override.
