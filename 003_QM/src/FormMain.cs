@@ -295,25 +295,25 @@ namespace QM
 		{
 			AppInfo.AppName = "TormeBex for Act!";
 
-			buttonSendToAct.Text = "Send to Act!";
-			buttonLinktivitySync.Text = "Sync\r\nLinktivity";
+			buttonSendToAct.Text = resMan.GetString("SendToAct");
+			buttonLinktivitySync.Text = resMan.GetString("SyncLinktivity");
 
 
-			buttonClearMeeting.Text = "Clear Meeting";
-			buttonDeleteMeeting.Text = "Delete Meeting";
-			buttonFilters.Text = "Filters";
+			buttonClearMeeting.Text = resMan.GetString("ClearMeeting");
+			buttonDeleteMeeting.Text = resMan.GetString("DeleteMeeting");
+			buttonFilters.Text = resMan.GetString("Filters");
 			buttonFilters.AppearanceDisabled.ForeColor = Color.FromArgb(192, 175, 165);
 
 			buttonFilter_ByType.Caption = "";
 
-			buttonExportToDoc.ToolTip = "Export to Word Doc";
-            buttonExportToExcel.ToolTip = "Export to Excel";
+			buttonExportToDoc.ToolTip = resMan.GetString("ExportToWordDoc");
+            buttonExportToExcel.ToolTip = resMan.GetString("ExportToExcel");
 
-            buttonExportToPDF.ToolTip = "Export to PDF";
+            buttonExportToPDF.ToolTip = resMan.GetString("ExportToPDF");
 
-            buttonAddMeeting.ToolTip = "Copy to Clipboard";
+            buttonAddMeeting.ToolTip = resMan.GetString("CopyToClipboard");
 
-			textSearch.Properties.NullValuePrompt = "Type here to search...";
+			textSearch.Properties.NullValuePrompt = resMan.GetString("TypeHereToSearch");
 		}
 
 		#endregion
