@@ -478,9 +478,11 @@ namespace QM
 
             FormSelectField form = new FormSelectField(headers);
 
-            // On cancel the form and reader are left open.
+            // On cancel the form and reader are closed too.
             if (DialogResult.Cancel == form.ShowDialog())
             {
+                form.Dispose();
+                reader.Close();
                 return;
             }
 
@@ -523,6 +525,8 @@ namespace QM
 
             if (DialogResult.Cancel == form.ShowDialog())
             {
+                form.Dispose();
+                reader.Close();
                 return;
             }
 
@@ -574,6 +578,8 @@ namespace QM
 
             if (DialogResult.Cancel == form.ShowDialog())
             {
+                form.Dispose();
+                reader.Close();
                 return;
             }
 
@@ -621,6 +627,8 @@ namespace QM
 
             if (DialogResult.Cancel == form.ShowDialog())
             {
+                form.Dispose();
+                reader.Close();
                 return;
             }
 
@@ -681,10 +689,10 @@ namespace QM
                 if (uiData.ActUsername != null && uiData.ActUsername != "")
                 {
                     // The user name is compared case-insensitively. FirstOrDefault returns null
-                    // when no user matches, and the next line reads USERID from it.
+                    // when no user matches, and the meeting is then scheduled for no one.
                     var user = uiData.db.ActUsers.GetActUsers().Where(x => x.USERNAME.ToLower() == uiData.ActUsername.ToLower()).FirstOrDefault();
 
-                    record.SCHEDULEDFOR = user.USERID;
+                    record.SCHEDULEDFOR = user?.USERID;
                 }
 
                 entities.Add(record);
@@ -741,7 +749,7 @@ namespace QM
 
         /// <summary>
         /// A null argument means the grid's focused row is edited. On OK, the change is saved and
-        /// the form is left undisposed.
+        /// the form is disposed.
         /// </summary>
         private void EditMeeting(MEETINGS editMeeting)
         {
@@ -762,6 +770,7 @@ namespace QM
             {
                 Show();
                 editMeeting = form.meeting;
+                form.Dispose();
                 uiData.db.UpdateEntity(editMeeting);
             }
         }

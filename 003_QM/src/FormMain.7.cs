@@ -44,6 +44,7 @@ namespace QM
         {
             FormMeeting frm = new FormMeeting(uiData, null);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         #endregion Open Database
@@ -142,11 +143,13 @@ namespace QM
             FormMeetingTypeEdit frm = new FormMeetingTypeEdit();
             if (frm.ShowDialog() == DialogResult.Cancel)
             {
+                frm.Dispose();
                 return;
             }
             MEETINGTYPES mt = new MEETINGTYPES();
             mt.MEETINGTYPEID = Guid.NewGuid();
             mt.MEETINGTYPE = frm.MeetingType;
+            frm.Dispose();
             uiData.db.InsertEntity(mt);
             // The new type is saved as the current setting before reloading, so InitMeetingTypes
             // selects it.
@@ -167,9 +170,11 @@ namespace QM
             FormMeetingTypeDelete frm = new FormMeetingTypeDelete(uiData.db, mtType);
             if (frm.ShowDialog() == DialogResult.Cancel)
             {
+                frm.Dispose();
                 return;
             }
             MEETINGTYPES mt = uiData.db.MeetingTypes.GetMeetingTypeByName(frm.MeetingType);
+            frm.Dispose();
 
             // Meetings are moved to the replacement type before the old type row is deleted, since
             // meetings hold only the type name and would otherwise point at a missing type.
@@ -289,6 +294,7 @@ namespace QM
             if (crud.IsError)
             {
                 MessageBox.Show("Error inserting new Meeting: " + crud.ErrorMessage, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             // Topics, presenters and attendees are read using the source meeting's ID and
             // re-inserted under the copy's ID; an insert error is shown but the loop continues, so
@@ -389,8 +395,8 @@ namespace QM
                 return;
             }
             // ACTCONNECTION selects the source: 1 is the web API, 2 the local SDK and 3 KAPI. With
-            // 0, answering Yes to the prompt still matches no case, and only the local list is
-            // reloaded.
+            // 0, answering Yes opens the preferences; if still 0 after them, no case matches and
+            // only the local list is reloaded.
             int method = Utils.Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "0").VALUE);
             if (method == 0)
             {
@@ -398,6 +404,8 @@ namespace QM
                 {
                     return;
                 }
+                ShowPreferences();
+                method = Utils.Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "0").VALUE);
             }
             switch (method)
             {

@@ -49,6 +49,7 @@ namespace QM
 
             // save the meeting
             var ret = uiData.db.InsertEntity(frm.meeting);
+            frm.Dispose();
 
             // An insert error is only reported; the tab still switches and the data refreshes.
             if (ret.IsError == true)

@@ -248,5 +248,17 @@ namespace QM.Tests
             var meeting = Grid().Single(x => x.NAME == "Kickoff");
             Assert.Equal(new[] { "Ann Lee", "Cy Park" }, db.Attendees.GetAttendeeNamesForMeeting(meeting.MEETINGID));
         }
+
+        // The configured Act! user name need not be among the Act! users; the import still runs.
+        [Fact]
+        public void ImportWithUnknownActUserCreatesTheMeetings()
+        {
+            var csv = Path.Combine(app.Dir, "meetings.csv");
+            File.WriteAllText(csv, "Name,Place\r\nAlpha,Here\r\nBeta,There\r\n");
+            main.uiData.ActUsername = "nobody";
+            Modal.Run(() => app.Call("ImportCSV", csv), f => { Text(f, "comboField", "Name"); Modal.Click(f, "buttonOK_Click"); });
+
+            Assert.Equal(new[] { "Alpha", "Beta" }, db.Meetings.GetMeetings().Select(x => x.NAME).OrderBy(x => x));
+        }
     }
 }
