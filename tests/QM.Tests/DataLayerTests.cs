@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Ionic.Zip;
@@ -24,6 +25,7 @@ namespace QM.Tests
         public void Dispose()
         {
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(AppInfo.RegPath, false);
+            AppInfo.QuickMeetPath = "QuickMeet";
             Directory.Delete(dir, true);
         }
 
@@ -200,6 +202,61 @@ namespace QM.Tests
             }
             db = Open(created.DatabasePath);
             Assert.Equal(AppInfo.AppVersionMinimumSchema, db.DBData.SCHEMAVERSION);
+            db.Dispose();
+        }
+
+        // An external connect (no public Database handle) upgrades the older file too.
+        [Fact]
+        public void ExternalConnectUpgradesOlderSchema()
+        {
+            var db = NewDatabase(out DBReturn created);
+            db.ExecuteSQL("DROP TABLE TOPICFOLLOWUP; UPDATE DBDATA SET SCHEMAVERSION = '1.0.0.14'");
+            db.Dispose();
+
+            db = new DB();
+            var ret = db.ConnectToDatabase(true, false, created.DatabasePath);
+            Assert.False(ret.IsError, ret.ErrorMessage);
+            db.Dispose();
+            db = Open(created.DatabasePath);
+            Assert.Equal(0, db.TopicFollowups.GetFollowupCount());
+            db.Dispose();
+        }
+
+        // With no path the file is seeded in the default QuickMeet folder under CommonDocuments
+        // (empty under Mono, so the test's folder stands in for it).
+        [Fact]
+        public void ConnectWithoutPathSeedsTheDefaultFolder()
+        {
+            AppInfo.QuickMeetPath = dir.TrimStart('/');
+            var db = new DB();
+            var ret = db.ConnectToDatabase(true, true);
+            Assert.False(ret.IsError, ret.ErrorMessage);
+            Assert.True(ret.InstallSupplementalFiles);
+            Assert.True(File.Exists(Path.Combine(dir, "Database", "QuickMeet.sqlite")));
+            Assert.Equal("Default", db.MeetingTypes.GetMeetingTypeByID(DefaultType).MEETINGTYPE);
+            db.Dispose();
+        }
+
+        [Fact]
+        public void EntityGuidsAreListedForTheEntitysTable()
+        {
+            var db = NewDatabase(out _);
+            Assert.Equal(new[] { db.DBData.DATABASEID }, db.GetEntityGuids(new DBDATA()));
+            Assert.Contains(db.Settings.GetSetting("MEETINGTYPE", "Default").SETTINGID, db.GetEntityGuids(new SETTINGS()));
+            db.Dispose();
+        }
+
+        [Fact]
+        public void UpdateEntitiesChangesTheExistingRows()
+        {
+            var db = NewDatabase(out _);
+            var budget = Meeting("Budget", "Default");
+            db.InsertEntity(budget);
+            budget.NAME = "Budget final";
+            var ret = db.UpdateEntities(new List<MutableEntity> { budget });
+            Assert.False(ret.IsError, ret.ErrorMessage);
+            Assert.Equal(1, ret.RowsAffected);
+            Assert.Equal("Budget final", db.Meetings.GetMeetings().Single().NAME);
             db.Dispose();
         }
 

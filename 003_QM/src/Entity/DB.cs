@@ -149,6 +149,8 @@ namespace QM.Entity
 				else
 				{
 					QuickMeet_Path = path + AppInfo.QuickMeetPath + "\\Database";
+					CheckFolder(QuickMeet_Path);
+					db = QuickMeet_Path + "\\QuickMeet.sqlite";
 					if (!File.Exists(db))
 					{
 						// A freshly seeded file tells the caller to install the supplemental files
@@ -196,7 +198,11 @@ namespace QM.Entity
 						DATABASEID = Guid.NewGuid(),
 						SCHEMAVERSION = GetVersionInfo()
 					};
-					InsertEntity(DBData);
+					CRUDReturn inserted = InsertEntity(DBData);
+					if (inserted.IsError)
+					{
+						throw new Exception(inserted.ErrorMessage);
+					}
 				}
 
 				rtn.DBData = DBData;
@@ -266,7 +272,7 @@ namespace QM.Entity
 									  "  [ASSIGNEEID] UNIQUEIDENTIFIER NOT NULL, " +
 									  "  [NOTES] VARCHAR(1073741823), " +
 									  "  [DUEDATE] DATETIME NOT NULL);  CREATE INDEX [main].[IDX_FOLLOWUP_PK] ON [TOPICFOLLOWUP]([FOLLOWUPID]);  CREATE INDEX [main].[IDX_FOLLOWUP_TOPICID] ON [TOPICFOLLOWUP]([TOPICID]);  RELEASE [sqlite_expert_apply_design_transaction];  PRAGMA [main].foreign_keys = 'on';  PRAGMA [main].legacy_alter_table = 'off';";
-				this.Database.Execute(schemaUpdate);
+				_database.Execute(schemaUpdate);
 				NeedsUpdate = true;
 			}
 
@@ -279,7 +285,7 @@ namespace QM.Entity
 				DBData = _database.DBData.FirstOrDefault();
 				DBData.SCHEMAVERSION = GetVersionInfo();
 
-				this.Database.Execute("UPDATE DBData SET SCHEMAVERSION = @version", new DataParameter("version", AppInfo.AppVersionMinimumSchema));
+				_database.Execute("UPDATE DBData SET SCHEMAVERSION = @version", new DataParameter("version", AppInfo.AppVersionMinimumSchema));
 			}
 		}
 
@@ -372,34 +378,42 @@ namespace QM.Entity
 			TormeBexDB temp = Database;
 			Database = _database;
 
-			DBDATA DBData = _database.DBData.FirstOrDefault();
-			if (DBData == null)
+			try
 			{
-				DBData = new DBDATA()
+				DBDATA DBData = _database.DBData.FirstOrDefault();
+				if (DBData == null)
 				{
-					CREATEDATE = DateTime.UtcNow,
-					DATABASEID = Guid.NewGuid(),
-					SCHEMAVERSION = GetVersionInfo()
-				};
-				InsertEntity(DBData);
-			}
+					DBData = new DBDATA()
+					{
+						CREATEDATE = DateTime.UtcNow,
+						DATABASEID = Guid.NewGuid(),
+						SCHEMAVERSION = GetVersionInfo()
+					};
+					InsertEntity(DBData);
+				}
 
-			rtn.DBData = DBData;
+				rtn.DBData = DBData;
+			}
+			catch (Exception ex)
+			{
+				rtn.IsError = true;
+				rtn.ErrorMessage = "Error opening database " + db + "\r\n\r\nError: " + ex.Message;
+			}
 			Database = temp;
 			_database.Close();
 			return rtn;
 		}
 
 		/// <summary>
-		/// Closes and disposes the public connection handle only. It does nothing when that handle
-		/// is null.
+		/// Closes and disposes the connection opened by ConnectToDatabase, also when the public
+		/// handle was cleared. It does nothing when no connection was opened.
 		/// </summary>
 		public void Dispose()
 		{
-			if (Database != null)
+			if (_database != null)
 			{
-				Database.Close();
-				Database.Dispose();
+				_database.Close();
+				_database.Dispose();
 			}
 		}
 
@@ -415,17 +429,17 @@ namespace QM.Entity
 				string etype = mutableEntity.GetType().Name;
 				switch (etype)
 				{
-					case "DBData":
+					case "DBDATA":
 						return Database.DBData.Select(x => x.DATABASEID).ToList();
-					case "ActActivities":
+					case "ACTACTIVITIES":
 						return Database.ActActivities.Select(x => x.TABLEID).ToList();
-					case "ActUsers":
+					case "ACTUSERS":
 						return Database.ActUsers.Select(x => x.USERID).ToList();
 					case "MEETINGS":
 						return Database.Meetings.Select(x => x.MEETINGID).ToList();
 					case "MEETINGTYPES":
 						return Database.MeetingTypes.Select(x => x.MEETINGTYPEID).ToList();
-					case "Setting":
+					case "SETTINGS":
 						return Database.Settings.Select(x => x.SETTINGID).ToList();
 					case "ActUser":
 						return Database.ActUsers.Select(x => x.USERID).ToList();
@@ -440,9 +454,9 @@ namespace QM.Entity
 		}
 
 		/// <summary>
-		/// Writes the list with BulkCopy, which adds rows rather than changing existing ones. The
-		/// first item's type picks the table, and all items must share it, otherwise the cast fails
-		/// and an error is returned.
+		/// Updates each row of the list by its key and sums the rows changed. The first item's type
+		/// picks the table, and all items must share it, otherwise the cast fails and an error is
+		/// returned.
 		/// </summary>
 		public CRUDReturn UpdateEntities(List<MutableEntity> mutableEntities)
 		{
@@ -468,31 +482,31 @@ namespace QM.Entity
 				{
 					case "ACTACTIVITIES":
 						var ACTACTIVITIES = mutableEntities.ConvertAll(x => { return (ACTACTIVITIES)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ACTACTIVITIES).RowsCopied;
+						rtn.RowsAffected = ACTACTIVITIES.Sum(x => Database.Update(x));
 						break;
 					case "ACTACTIVITYTYPES":
 						var ACTACTIVITYTYPES = mutableEntities.ConvertAll(x => { return (ACTACTIVITYTYPES)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ACTACTIVITYTYPES).RowsCopied;
+						rtn.RowsAffected = ACTACTIVITYTYPES.Sum(x => Database.Update(x));
 						break;
 					case "ACTCONNECTION":
 						var ACTCONNECTION = mutableEntities.ConvertAll(x => { return (ACTCONNECTION)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ACTCONNECTION).RowsCopied;
+						rtn.RowsAffected = ACTCONNECTION.Sum(x => Database.Update(x));
 						break;
 					case "ACTUSERS":
 						var ACTUSERS = mutableEntities.ConvertAll(x => { return (ACTUSERS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ACTUSERS).RowsCopied;
+						rtn.RowsAffected = ACTUSERS.Sum(x => Database.Update(x));
 						break;
 					case "DBDATA":
 						var DBDATA = mutableEntities.ConvertAll(x => { return (DBDATA)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(DBDATA).RowsCopied;
+						rtn.RowsAffected = DBDATA.Sum(x => Database.Update(x));
 						break;
 					case "MEETINGS":
 						var MEETINGS = mutableEntities.ConvertAll(x => { return (MEETINGS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(MEETINGS).RowsCopied;
+						rtn.RowsAffected = MEETINGS.Sum(x => Database.Update(x));
 						break;
 					case "SETTINGS":
 						var SETTINGS = mutableEntities.ConvertAll(x => { return (SETTINGS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(SETTINGS).RowsCopied;
+						rtn.RowsAffected = SETTINGS.Sum(x => Database.Update(x));
 						break;
 				}
 			}
@@ -1271,7 +1285,7 @@ namespace QM.Entity
 					}
 				}
 
-				var responseResult = InsertMeeting(quickMeetData);
+				var responseResult = await InsertMeeting(quickMeetData);
 			}
 			catch (Exception ex)
 			{
@@ -1403,7 +1417,7 @@ namespace QM.Entity
 					}
 				}
 
-				var responseResult = UpdateMeeting(quickMeetData);
+				var responseResult = await UpdateMeeting(quickMeetData);
 			}
 			catch (Exception ex)
 			{
@@ -1486,6 +1500,7 @@ namespace QM.Entity
 					};
 
 					quickMeetData.TormeBexTopics.Add(tormeBexTopics);
+					meetingTopicIDs.Add(tormeBexTopics.MEETINGTOPICID);
 
 					/* followups */
 					List<TOPICFOLLOWUP> followups = _database.TopicFollowup.Where(x => x.TOPICID == meetingTopic.MEETINGTOPICID).ToList();

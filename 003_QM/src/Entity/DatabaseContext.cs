@@ -20,7 +20,7 @@ namespace QM.Entity
         public DatabaseContext(string pathLiteDB, bool isLite) : base(new SQLiteConnection($"Data Source={pathLiteDB};Version=3;BinaryGUID=True;"), true)
         {
             // Disables initializers so EF never tries to create or migrate the SQLite schema.
-            System.Data.Entity.Database.SetInitializer<DbContext>(null);
+            System.Data.Entity.Database.SetInitializer<DatabaseContext>(null);
             Configuration.LazyLoadingEnabled = false;
         }
 
