@@ -153,14 +153,13 @@ namespace QM
         {
             var rows = new List<Models.CONTACTS>();//create a list (pretty much like an array..) that we will add the contacts to
 
-            // Rows are read from the view's layout info rather than from contactsAll, so only rows
-            // the view has laid out are taken, after any auto-filter has been applied. An empty
-            // view moves nothing.
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewAll.GetViewInfo()).RowsInfo)//iterate through the contact grid to get all contacts
+            // Rows are read from the view rather than from contactsAll, so every row the view holds
+            // after any auto-filter has been applied is taken, on screen or scrolled out of it. An
+            // empty view moves nothing.
+            for (int handle = 0; handle < gridViewAll.RowCount; handle++)//iterate through the contact grid to get all contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
-                // IsDataRow drops the auto-filter row and any other non-data handles in RowsInfo,
-                // so every entry cast to Models.CONTACTS is a real record.
+                // IsDataRow drops any non-data handle, so every entry cast to Models.CONTACTS is a
+                // real record.
                 if (gridViewAll.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewAll.GetRow(handle));//Add the current contact to the iterated list
@@ -190,11 +189,10 @@ namespace QM
         {
             var rows = new List<Models.CONTACTS>();//create a list of contact that we will add to
 
-            // Rows are gathered from the To view's layout, so the auto-filter in this grid decides
+            // Rows are gathered from the To view, so the auto-filter in this grid decides
             // which contacts go back to the full list.
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewSelectedTo.GetViewInfo()).RowsInfo)//iterate through the to selection for contacts
+            for (int handle = 0; handle < gridViewSelectedTo.RowCount; handle++)//iterate through the to selection for contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewSelectedTo.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewSelectedTo.GetRow(handle));//Add the current contact to the iterated list
@@ -336,16 +334,15 @@ namespace QM
         }
 
         /// <summary>
-        /// This takes the rows the full-list view has laid out and moves them into CC, as the To
+        /// This takes the rows the full-list view holds and moves them into CC, as the To
         /// version does.
         /// </summary>
         private void buttonAddAllCC_Click(object sender, System.EventArgs e)
         {
             var rows = new List<Models.CONTACTS>();//create a list (pretty much like an array..) that we will add the contacts to
 
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewAll.GetViewInfo()).RowsInfo)//iterate through the contact grid to get all contacts
+            for (int handle = 0; handle < gridViewAll.RowCount; handle++)//iterate through the contact grid to get all contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewAll.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewAll.GetRow(handle));//Add the current contact to the iterated list
@@ -370,15 +367,14 @@ namespace QM
 
         #region Remove From Grid
         /// <summary>
-        /// This returns the rows the CC view has laid out to the full list.
+        /// This returns the rows the CC view holds to the full list.
         /// </summary>
         private void buttonRemoveAllCC_Click(object sender, System.EventArgs e)
         {
             var rows = new List<Models.CONTACTS>();//create a list of contact that we will add to
 
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewSelectedCC.GetViewInfo()).RowsInfo)//iterate through the cc selection for contacts
+            for (int handle = 0; handle < gridViewSelectedCC.RowCount; handle++)//iterate through the cc selection for contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewSelectedCC.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewSelectedCC.GetRow(handle));//Add the current contact to the iterated list
@@ -486,15 +482,14 @@ namespace QM
             gridViewSelectedBCC.RefreshData();// Refresh the Grid
         }
         /// <summary>
-        /// This takes the rows the full-list view has laid out and moves them into BCC.
+        /// This takes the rows the full-list view holds and moves them into BCC.
         /// </summary>
         private void buttonAddAllBCC_Click(object sender, System.EventArgs e)
         {
             var rows = new List<Models.CONTACTS>();//create a list (pretty much like an array..) that we will add the contacts to
 
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewAll.GetViewInfo()).RowsInfo)//iterate through the contact grid to get all contacts
+            for (int handle = 0; handle < gridViewAll.RowCount; handle++)//iterate through the contact grid to get all contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewAll.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewAll.GetRow(handle));//Add the current contact to the iterated list
@@ -519,15 +514,14 @@ namespace QM
 
         #region Remove From Grid
         /// <summary>
-        /// This returns the rows the BCC view has laid out to the full list.
+        /// This returns the rows the BCC view holds to the full list.
         /// </summary>
         private void buttonRemoveAllBCC_Click(object sender, System.EventArgs e)
         {
             var rows = new List<Models.CONTACTS>();//create a list of contact that we will add to
 
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewSelectedBCC.GetViewInfo()).RowsInfo)//iterate through the bcc selection for contacts
+            for (int handle = 0; handle < gridViewSelectedBCC.RowCount; handle++)//iterate through the bcc selection for contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewSelectedBCC.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewSelectedBCC.GetRow(handle));//Add the current contact to the iterated list

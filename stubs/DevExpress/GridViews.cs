@@ -403,12 +403,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             info.InColumnHeader = hit.Type == DataGridViewHitTestType.ColumnHeader;
             return info;
         }
-        /// <summary>The layout: one entry per shown data row.</summary>
+        /// <summary>The layout: one entry per data row drawn on screen; rows scrolled out of view have none.</summary>
         public GridViewInfo GetViewInfo()
         {
             var info = new GridViewInfo();
             if (OptionsView.ShowAutoFilterRow) info.RowsInfo.Add(new GridRowInfo(GridControl.AutoFilterRowHandle));
-            for (int i = 0; i < RowCount; i++) info.RowsInfo.Add(new GridRowInfo(i));
+            var g = Grid;
+            if (g == null || g.Rows.Count != RowCount) return info;
+            int first = Math.Max(0, g.FirstDisplayedScrollingRowIndex);
+            for (int i = first; i < Math.Min(RowCount, first + g.DisplayedRowCount(true)); i++) info.RowsInfo.Add(new GridRowInfo(i));
             return info;
         }
         protected override void OnGridMouseUp(MouseEventArgs e)

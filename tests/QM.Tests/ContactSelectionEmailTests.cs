@@ -57,6 +57,28 @@ namespace QM.Tests
             }
         }
 
+        // Add All and Remove All move every contact of a list longer than its grid shows, not only the rows on screen.
+        [Fact]
+        public void AddAllAndRemoveAllMoveTheRowsScrolledOutOfView()
+        {
+            var contacts = Enumerable.Range(0, 40).Select(i => Contact("Name " + i.ToString("00"))).ToList();
+            using (var form = new FormContactSelectionEmail(contacts.ToList(), "Weekly"))
+            {
+                form.Show();
+                Application.DoEvents();
+                var all = Field<GridView>(form, "gridViewAll");
+                foreach (var list in new[] { "To", "CC", "BCC" })
+                {
+                    var selected = Field<GridView>(form, "gridViewSelected" + list);
+                    Click(form, "buttonAddAll" + list);
+                    Application.DoEvents();
+                    Assert.Equal(new[] { 0, 40 }, new[] { all.RowCount, selected.RowCount });
+                    Click(form, "buttonRemoveAll" + list);
+                    Assert.Equal(new[] { 40, 0 }, new[] { all.RowCount, selected.RowCount });
+                }
+            }
+        }
+
         // Add All takes the rows the list shows: with a search typed in the list's filter row, only those move.
         [Fact]
         public void AddAllMovesOnlyTheContactsTheSearchShows()
