@@ -88,6 +88,12 @@ namespace QM
                 case "Create": /* Create new Act! contact */
 
                     CreateNewContact();
+                    // A contact the CRM did not create leaves SelectedContact null, and the dialog
+                    // stays open.
+                    if (SelectedContact == null)
+                    {
+                        return;
+                    }
                     break;
             }
 
@@ -149,7 +155,12 @@ namespace QM
                     string apiDatasourceUri = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     aDatabase = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
                     awaiFramework = new AWAI.Framework.AWAIFramework(apiDatasourceUri, aDatabase, aUserName, aPassword);
-                    awaiFramework.LogIn();
+                    if (!awaiFramework.LogIn())
+                    {
+                        DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                        System.Windows.Forms.MessageBox.Show("Error logging into Act!, please check your credentials.", AppInfo.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        return;
+                    }
                     break;
 
                 // The SDK route makes no connection here; the PAD file, user name and password all
@@ -162,7 +173,12 @@ namespace QM
                     apiDatasourceUri = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     aDatabase = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
                     kapiFramework = new AWAI.Framework.KAPIFramework(apiDatasourceUri, aDatabase, aUserName, aPassword);
-                    kapiFramework.LogIn();
+                    if (!kapiFramework.LogIn())
+                    {
+                        DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                        System.Windows.Forms.MessageBox.Show("Error logging into Act! via KAPI, please check your credentials.", AppInfo.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        return;
+                    }
                     break;
             }
 
@@ -220,8 +236,8 @@ namespace QM
 
                     NewContactReturn nc = af.CreateContact(creatActCont);
 
-                    // On an SDK error the message is shown and SelectedContact stays as it was,
-                    // yet Apply still sets DialogResult to OK.
+                    // On an SDK error the message is shown and SelectedContact stays as it was, so
+                    // Apply keeps the dialog open.
                     if (nc.IsError)
                     {
                         System.Windows.Forms.MessageBox.Show("Error inserting contact:\r\n\r\n" + nc.ErrorMessage, AppInfo.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -284,6 +300,7 @@ namespace QM
             buttonCreateNewContact.Appearance.BackColor = Color.White;
             panelSearchContacts.Visible = true;
             buttonSelectExistingContact.Appearance.BackColor = Color.Gray;
+            buttonApply.Enabled = currentContactDataSearch != null;
         }
 
         private void buttonCreateNewContact_Click(object sender, EventArgs e)
@@ -294,6 +311,7 @@ namespace QM
             buttonSelectExistingContact.Appearance.BackColor = Color.White;
             panelAddContact.Visible = true;
             buttonCreateNewContact.Appearance.BackColor = Color.Gray;
+            buttonApply.Enabled = textFullname.Text.Length > 0;
 
         }
 
@@ -350,6 +368,12 @@ namespace QM
 
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Logging into Act!");
                     bool loggedIn = awaiFramework.LogIn();
+                    if (!loggedIn)
+                    {
+                        DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                        System.Windows.Forms.MessageBox.Show("Error logging into Act!, please check your credentials.", AppInfo.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        return;
+                    }
 
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Searching Contacts...");
 
@@ -399,8 +423,7 @@ namespace QM
 
                     List<AWAI.Framework.Classes.Contact> contacts = awaiFramework.GetContacts(filterCriterias);
 
-                    // With no AWAI results, neither the grid nor contactListReturn is reset, so
-                    // the earlier results stay visible and selectable.
+                    // With no AWAI results the grid is cleared, and with it the focused row.
                     if (contacts != null && contacts.Count > 0)
                     {
                         contactListReturn = new ActFramework.ContactListReturn();
@@ -432,6 +455,9 @@ namespace QM
                         // order the server returned, and Apply matches by CONTACTID.
                         gridControlContacts.DataSource = listContactDataSearch.OrderBy(x => x.CONTACTDATA).ToList();
                     }
+                    else {
+                        gridControlContacts.DataSource = null;
+                    }
 
                     break;
 
@@ -451,9 +477,11 @@ namespace QM
                     listContactDataSearch = new List<Classes.ContactDataSearch>();
 
                     // On error the splash form is closed before the message box, and the method
-                    // returns at once, so the CloseForm at the end does not run.
+                    // returns at once, so the CloseForm at the end does not run. The grid is
+                    // cleared, because contactListReturn no longer holds its contacts.
                     if (contactListReturn.IsError)
                     {
+                        gridControlContacts.DataSource = null;
                         DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
                         System.Windows.Forms.MessageBox.Show("Error getting Contacts:\r\n\r\n" + contactListReturn.ErrorMessage, AppInfo.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         return;
@@ -553,8 +581,8 @@ namespace QM
                             gridControlContacts.DataSource = listContactDataSearch;
                         }
                         else {
-                            // With no KAPI results the grid is cleared, but contactListReturn
-                            // still holds the contacts from the previous search.
+                            // With no KAPI results the grid is cleared, and with it the focused row;
+                            // contactListReturn still holds the contacts from the previous search.
                             gridControlContacts.DataSource = null;
                         }
                     }
@@ -572,16 +600,17 @@ namespace QM
         private void gridViewContacts_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             // A negative handle means no data row is focused, such as a group row or an empty
-            // grid, so the current selection is kept.
+            // grid, so there is no contact to apply.
             if(gridViewContacts.FocusedRowHandle < 0)
             {
+                currentContactDataSearch = null;
+                buttonApply.Enabled = false;
                 return;
             }
 
             currentContactDataSearch = (QM.Classes.ContactDataSearch)gridViewContacts.GetFocusedRow();
 
-            // Apply is only ever enabled here, never disabled; after a search with no results, the
-            // last focused row can still be applied.
+            // Apply is enabled here and disabled above when no row is focused.
             if (currentContactDataSearch != null)
             {
                 buttonApply.Enabled = true;
@@ -590,8 +619,8 @@ namespace QM
 
         private void textFullname_TextChanged(object sender, EventArgs e)
         {
-            // In Create mode a full name is the one field Apply requires; this handler also
-            // enables Apply when the user is in Search mode.
+            // In Create mode a full name is the one field Apply requires; switching pages sets
+            // Apply again for the page shown.
             buttonApply.Enabled = textFullname.Text.Length > 0;
         }
 
