@@ -55,6 +55,7 @@ namespace QM
         private List<Models.CONTACTS> contactsSelectedCC;
         private List<Models.CONTACTS> contactsSelectedBCC;
         List<Models.CONTACTS> listContacts;
+        private Font filterRowFont;//the filter rows' placeholder font, made on the first draw and kept for the later ones
         #endregion
 
         #region Form Load Code
@@ -263,9 +264,9 @@ namespace QM
                 // draw pass only. Data rows keep the skin's look.
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.BackColor = Color.FromArgb(253, 234, 218);
-                // A new 9-point font is created on every draw of a filter-row cell, using the
-                // current font's family.
-                e.Appearance.Font = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular);
+                // A 9-point font in the current font's family is made on the first draw of a
+                // filter-row cell and kept for every later draw.
+                e.Appearance.Font = filterRowFont ?? (filterRowFont = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular));
                 e.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
                 // Every cell of the filter row is drawn with this placeholder text.
                 e.DisplayText = "Type here to search...";
@@ -280,7 +281,7 @@ namespace QM
                 // This uses the same placeholder styling as the full-list grid.
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.BackColor = Color.FromArgb(253, 234, 218);
-                e.Appearance.Font = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular);
+                e.Appearance.Font = filterRowFont ?? (filterRowFont = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular));
                 e.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
                 e.DisplayText = "Type here to search...";
             }
@@ -440,7 +441,7 @@ namespace QM
                 // This uses the same placeholder styling as the full-list grid.
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.BackColor = Color.FromArgb(253, 234, 218);
-                e.Appearance.Font = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular);
+                e.Appearance.Font = filterRowFont ?? (filterRowFont = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular));
                 e.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
                 e.DisplayText = "Type here to search...";
             }
@@ -587,7 +588,7 @@ namespace QM
                 // This uses the same placeholder styling as the full-list grid.
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.BackColor = Color.FromArgb(253, 234, 218);
-                e.Appearance.Font = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular);
+                e.Appearance.Font = filterRowFont ?? (filterRowFont = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular));
                 e.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
                 e.DisplayText = "Type here to search...";
             }
