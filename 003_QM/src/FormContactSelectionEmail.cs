@@ -55,6 +55,7 @@ namespace QM
         private List<Models.CONTACTS> contactsSelectedCC;
         private List<Models.CONTACTS> contactsSelectedBCC;
         List<Models.CONTACTS> listContacts;
+        private Font filterRowFont;//the filter rows' placeholder font, made on the first draw and kept for the later ones
         #endregion
 
         #region Form Load Code
@@ -153,14 +154,13 @@ namespace QM
         {
             var rows = new List<Models.CONTACTS>();//create a list (pretty much like an array..) that we will add the contacts to
 
-            // Rows are read from the view's layout info rather than from contactsAll, so only rows
-            // the view has laid out are taken, after any auto-filter has been applied. An empty
-            // view moves nothing.
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewAll.GetViewInfo()).RowsInfo)//iterate through the contact grid to get all contacts
+            // Rows are read from the view rather than from contactsAll, so every row the view holds
+            // after any auto-filter has been applied is taken, on screen or scrolled out of it. An
+            // empty view moves nothing.
+            for (int handle = 0; handle < gridViewAll.RowCount; handle++)//iterate through the contact grid to get all contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
-                // IsDataRow drops the auto-filter row and any other non-data handles in RowsInfo,
-                // so every entry cast to Models.CONTACTS is a real record.
+                // IsDataRow drops any non-data handle, so every entry cast to Models.CONTACTS is a
+                // real record.
                 if (gridViewAll.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewAll.GetRow(handle));//Add the current contact to the iterated list
@@ -190,11 +190,10 @@ namespace QM
         {
             var rows = new List<Models.CONTACTS>();//create a list of contact that we will add to
 
-            // Rows are gathered from the To view's layout, so the auto-filter in this grid decides
+            // Rows are gathered from the To view, so the auto-filter in this grid decides
             // which contacts go back to the full list.
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewSelectedTo.GetViewInfo()).RowsInfo)//iterate through the to selection for contacts
+            for (int handle = 0; handle < gridViewSelectedTo.RowCount; handle++)//iterate through the to selection for contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewSelectedTo.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewSelectedTo.GetRow(handle));//Add the current contact to the iterated list
@@ -265,9 +264,9 @@ namespace QM
                 // draw pass only. Data rows keep the skin's look.
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.BackColor = Color.FromArgb(253, 234, 218);
-                // A new 9-point font is created on every draw of a filter-row cell, using the
-                // current font's family.
-                e.Appearance.Font = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular);
+                // A 9-point font in the current font's family is made on the first draw of a
+                // filter-row cell and kept for every later draw.
+                e.Appearance.Font = filterRowFont ?? (filterRowFont = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular));
                 e.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
                 // Every cell of the filter row is drawn with this placeholder text.
                 e.DisplayText = "Type here to search...";
@@ -282,7 +281,7 @@ namespace QM
                 // This uses the same placeholder styling as the full-list grid.
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.BackColor = Color.FromArgb(253, 234, 218);
-                e.Appearance.Font = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular);
+                e.Appearance.Font = filterRowFont ?? (filterRowFont = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular));
                 e.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
                 e.DisplayText = "Type here to search...";
             }
@@ -336,16 +335,15 @@ namespace QM
         }
 
         /// <summary>
-        /// This takes the rows the full-list view has laid out and moves them into CC, as the To
+        /// This takes the rows the full-list view holds and moves them into CC, as the To
         /// version does.
         /// </summary>
         private void buttonAddAllCC_Click(object sender, System.EventArgs e)
         {
             var rows = new List<Models.CONTACTS>();//create a list (pretty much like an array..) that we will add the contacts to
 
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewAll.GetViewInfo()).RowsInfo)//iterate through the contact grid to get all contacts
+            for (int handle = 0; handle < gridViewAll.RowCount; handle++)//iterate through the contact grid to get all contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewAll.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewAll.GetRow(handle));//Add the current contact to the iterated list
@@ -370,15 +368,14 @@ namespace QM
 
         #region Remove From Grid
         /// <summary>
-        /// This returns the rows the CC view has laid out to the full list.
+        /// This returns the rows the CC view holds to the full list.
         /// </summary>
         private void buttonRemoveAllCC_Click(object sender, System.EventArgs e)
         {
             var rows = new List<Models.CONTACTS>();//create a list of contact that we will add to
 
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewSelectedCC.GetViewInfo()).RowsInfo)//iterate through the cc selection for contacts
+            for (int handle = 0; handle < gridViewSelectedCC.RowCount; handle++)//iterate through the cc selection for contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewSelectedCC.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewSelectedCC.GetRow(handle));//Add the current contact to the iterated list
@@ -444,7 +441,7 @@ namespace QM
                 // This uses the same placeholder styling as the full-list grid.
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.BackColor = Color.FromArgb(253, 234, 218);
-                e.Appearance.Font = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular);
+                e.Appearance.Font = filterRowFont ?? (filterRowFont = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular));
                 e.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
                 e.DisplayText = "Type here to search...";
             }
@@ -486,15 +483,14 @@ namespace QM
             gridViewSelectedBCC.RefreshData();// Refresh the Grid
         }
         /// <summary>
-        /// This takes the rows the full-list view has laid out and moves them into BCC.
+        /// This takes the rows the full-list view holds and moves them into BCC.
         /// </summary>
         private void buttonAddAllBCC_Click(object sender, System.EventArgs e)
         {
             var rows = new List<Models.CONTACTS>();//create a list (pretty much like an array..) that we will add the contacts to
 
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewAll.GetViewInfo()).RowsInfo)//iterate through the contact grid to get all contacts
+            for (int handle = 0; handle < gridViewAll.RowCount; handle++)//iterate through the contact grid to get all contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewAll.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewAll.GetRow(handle));//Add the current contact to the iterated list
@@ -519,15 +515,14 @@ namespace QM
 
         #region Remove From Grid
         /// <summary>
-        /// This returns the rows the BCC view has laid out to the full list.
+        /// This returns the rows the BCC view holds to the full list.
         /// </summary>
         private void buttonRemoveAllBCC_Click(object sender, System.EventArgs e)
         {
             var rows = new List<Models.CONTACTS>();//create a list of contact that we will add to
 
-            foreach (GridRowInfo row in ((GridViewInfo)gridViewSelectedBCC.GetViewInfo()).RowsInfo)//iterate through the bcc selection for contacts
+            for (int handle = 0; handle < gridViewSelectedBCC.RowCount; handle++)//iterate through the bcc selection for contacts
             {
-                var handle = row.RowHandle;//get the row's "handle" so we can get the contact record
                 if (gridViewSelectedBCC.IsDataRow(handle))//check to see that the row is a valid contact record
                 {
                     rows.Add((Models.CONTACTS)gridViewSelectedBCC.GetRow(handle));//Add the current contact to the iterated list
@@ -593,7 +588,7 @@ namespace QM
                 // This uses the same placeholder styling as the full-list grid.
                 e.Appearance.ForeColor = Color.Gray;
                 e.Appearance.BackColor = Color.FromArgb(253, 234, 218);
-                e.Appearance.Font = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular);
+                e.Appearance.Font = filterRowFont ?? (filterRowFont = new Font(e.Appearance.Font.Name, 9, FontStyle.Regular));
                 e.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
                 e.DisplayText = "Type here to search...";
             }
