@@ -204,8 +204,8 @@ namespace QM
 		}
 
 		/// <summary>
-		/// The null default and the empty string both mean no search; type and user filters are
-		/// applied in memory after the query.
+		/// The null default and the empty string both mean no search; type, priority and user
+		/// filters are applied in memory after the query.
 		/// </summary>
 		internal void RefreshData(string search = null)
 		{
@@ -222,6 +222,10 @@ namespace QM
 			if (this.filterTypes != null && this.filterTypes.Count > 0)
 			{
 				this.tormeBexList = this.tormeBexList.Where(x => this.filterTypes.Contains(x.ACTACTIVITYTYPEID)).ToList();
+			}
+			if (this.filterPriorities != null && this.filterPriorities.Count > 0)
+			{
+				this.tormeBexList = this.tormeBexList.Where(x => this.filterPriorities.Contains(x.PRIORITY)).ToList();
 			}
 			if (this.filterUsers != null && this.filterUsers.Count > 0)
 			{
@@ -273,9 +277,11 @@ namespace QM
 			}
 
 
+			// A failure is shown here and comes back as an empty path, which callers treat as no database.
 			if (ret.IsError)
 			{
-				return "Error: " + ret.ErrorMessage;
+				MessageBox.Show("Error creating database:\r\n\r\n" + ret.ErrorMessage, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return "";
 			}
 			else
 			{

@@ -84,9 +84,10 @@ namespace QM
                             string strGuid = guid.ToString();
                             activities = API.GetActivitiesWithFilter("externalid+eq+'" + strGuid + "'");
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            if (activities == null)
+                            // Only an activity Act! reports missing is dropped; a failed lookup keeps the meeting.
+                            if (ex is KeyNotFoundException)
                             {
                                 MEETINGS x = uiData.db.Meetings.GetMeetingByActivityID(guid);
                                 if (x != null)
@@ -169,9 +170,10 @@ namespace QM
                         {
                             activities = API2.GetActivityById(guid);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            if (activities == null)
+                            // Only an activity Act! reports missing is dropped; a failed lookup keeps the meeting.
+                            if (ex is KeyNotFoundException)
                             {
                                 MEETINGS x = uiData.db.Meetings.GetMeetingByActivityID(guid);
                                 if (x != null)
@@ -399,6 +401,7 @@ namespace QM
             FormBackup frm = new FormBackup();
             if (System.Windows.Forms.DialogResult.Cancel == frm.ShowDialog())
             {
+                frm.Dispose();
                 return;
             }
 
@@ -427,6 +430,7 @@ namespace QM
             FormRestore frm = new FormRestore(uiData);
             if (System.Windows.Forms.DialogResult.Cancel == frm.ShowDialog())
             {
+                frm.Dispose();
                 return;
             }
 
@@ -655,7 +659,7 @@ namespace QM
             if (uiData.ActUsername != null && uiData.ActUsername != "")
             {
                 ACTUSERS act = uiData.db.ActUsers.GetActUsers().Where(x => x.USERNAME.ToLower() == uiData.ActUsername.ToLower()).FirstOrDefault();
-                m.SCHEDULEDFOR = act.USERID;
+                m.SCHEDULEDFOR = act?.USERID ?? Guid.Empty;
             }
 
             return m;

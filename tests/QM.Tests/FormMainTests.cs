@@ -57,6 +57,59 @@ namespace QM.Tests
             }
         }
 
+        // A database that cannot be made where the stored path points is reported and the start stops; the
+        // error text is not taken for a database path.
+        [Fact]
+        public void FailedDatabaseCreationIsShownAndStopsTheStart()
+        {
+            using (var app = new BehindLicence())
+            {
+                File.WriteAllText(Path.Combine(app.Dir, "blocker"), "");
+                QM.Utils.Registry.SetRegistry(AppInfo.RegPath, "DBLITEPATH", Path.Combine(app.Dir, "blocker", "QuickMeet.sqlite"));
+                app.Form = new FormMain(new string[0]);
+                bool loaded = true;
+                var messages = Modal.Run(() => loaded = app.Form.InitialLoad());
+                Assert.False(loaded);
+                Assert.Contains("Error creating directory", messages.Single());
+                Assert.DoesNotContain("Error loading database", messages.Single());
+            }
+        }
+
+        // A stored priority filter shows only the meetings of the chosen priorities.
+        [Fact]
+        public void StoredPriorityFilterNarrowsTheGrid()
+        {
+            using (var app = new BehindLicence())
+            {
+                QM.Utils.Registry.SetRegistry(AppInfo.RegPath, "FILTERBYPRIORITY", "true");
+                QM.Utils.Registry.SetRegistry(AppInfo.RegPath, "IDS_PRIORITIES", "1");
+                var form = app.Start();
+                var low = Meeting("Low", "Default");
+                var high = Meeting("High", "Default");
+                high.PRIORITY = 1;
+                app.Db.InsertEntity(low);
+                app.Db.InsertEntity(high);
+                form.RefreshData();
+                var grid = (GridView)app.Get("gridViewMeetings");
+                Assert.Equal("High", ((MEETINGS)grid.GetRow(0)).NAME);
+                Assert.Equal(1, grid.RowCount);
+            }
+        }
+
+        // A new meeting opens for a configured CRM user name that matches no stored CRM user.
+        [Fact]
+        public void AddMeetingWithAnUnknownCrmUserOpensTheMeeting()
+        {
+            using (var app = new BehindLicence())
+            {
+                var form = app.Start();
+                form.uiData.ActUsername = "nobody";
+                FormMeeting opened = null;
+                Modal.Run(() => app.Call("AddMeeting"), f => { opened = (FormMeeting)f; f.DialogResult = DialogResult.Cancel; });
+                Assert.Equal(Guid.Empty, opened.meeting.SCHEDULEDFOR);
+            }
+        }
+
         // Choosing a type narrows the grid, Enter in the search box (or its search button) finds by name,
         // "-All Meeting Types-" shows every type, and the box's × clears the search.
         [Fact]
