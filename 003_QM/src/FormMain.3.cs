@@ -268,9 +268,11 @@ namespace QM
                                 }
                             }
                             string nameUpdate = contactName.ToString();
-
+                            if (nameUpdate.Length > 2)
+                            {
                                 nameUpdate = nameUpdate.Substring(0, nameUpdate.Length - 2) + "]";
                                 mt.NAME = mt.NAME + nameUpdate;
+                            }
 
                             actActivity.ScheduledByID = currentUser.ID;
                             actActivity.ScheduledBy = currentUser.FullName;
@@ -317,7 +319,7 @@ namespace QM
                         break;
 
                     case 2:
-                        SplashScreenManager.Default.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Connecting To Act!");
+                        SplashScreenManager.Default?.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Connecting To Act!");
                         ActFramework.QMeetInfo qmINFO = new ActFramework.QMeetInfo();
                         qmINFO.PadFile = actPadFile;
                         qmINFO.Username = actUsername;
@@ -344,6 +346,7 @@ namespace QM
                         // Every contact, including the scheduling user, is passed to the SDK as a
                         // schedule-with ID.
                         qmINFO.ScheduleWithIDs = new List<Guid>();
+                        int queuedEmails = emailPackages.Count;
                         foreach (CONTACTS contact in contactList)
                         {
                             qmINFO.ScheduleWithIDs.Add(contact.CONTACTID);
@@ -375,7 +378,7 @@ namespace QM
 
                         // If the SDK reports an error, the splash is closed and the message is
                         // shown, and the loop moves on to the next meeting. In that case the link
-                        // and the user record are not saved.
+                        // and the user record are not saved, and its e-mails are dropped.
                         ActFramework.NewQuickMeetReturn newQuickReturn = new ActFramework.Framework().SendQMeetToAct(qmINFO);
                         // The link and the meeting-user record are only written on success.
                         if (newQuickReturn.IsError == false)
@@ -394,6 +397,7 @@ namespace QM
                         {
                             SplashScreenManager.CloseForm(false);
                             MessageBox.Show("Error sending to Act!:\r\n\r\n" + newQuickReturn.ErrorMessage, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            emailPackages.RemoveRange(queuedEmails, emailPackages.Count - queuedEmails);
                         }
                         break;
 
@@ -483,12 +487,14 @@ namespace QM
                                 }
                             }
                             var nameUpdate = contactName.ToString();
-
+                            if (nameUpdate.Length > 2)
+                            {
                                 nameUpdate = contactName.ToString();
                                 // Trims the trailing ", " and closes the bracket, the same way as
                                 // in the web API case.
                                 nameUpdate = nameUpdate.Substring(0, nameUpdate.Length - 2) + "]";
                                 mt.NAME = mt.NAME + nameUpdate;
+                            }
 
                             kapiactActivity.ScheduledByID = kapicurrentUser.ID;
                             kapiactActivity.ScheduledBy = Parser.GetString(kapicurrentUser.Fields["CONTACT"]);

@@ -119,6 +119,16 @@ namespace QM.Tests
             return meeting;
         }
 
+        // Task e-mails on, sent by SMTP to a sink.
+        private EmailTests.SmtpSink EmailOn()
+        {
+            var sink = new EmailTests.SmtpSink();
+            foreach (var setting in new Dictionary<string, string> { ["EMAILWITHUSERS"] = "True", ["SMTPOPTION"] = "0", ["SMTPSERVER"] = "127.0.0.1", ["SMTPPORT"] = sink.Port.ToString(),
+                ["SMTPTIMEOUT"] = "10", ["SMTPUSESSL"] = "False", ["SMTPUSEAUTH"] = "False", ["SMTPFROMNAME"] = "Ann", ["SMTPFROMEMAIL"] = "ann@example.com" })
+                main.uiData.db.Settings.SaveSetting(setting.Key, setting.Value);
+            return sink;
+        }
+
         // Send to CRM with e-mails on: the meeting becomes an activity for the user with the attendee and the
         // user's own record, keeps the activity id, and each of them gets the task e-mail.
         [Theory, InlineData(1), InlineData(2), InlineData(3)]
@@ -126,10 +136,7 @@ namespace QM.Tests
         {
             Connect(route);
             var db = main.uiData.db;
-            var sink = new EmailTests.SmtpSink();
-            foreach (var setting in new Dictionary<string, string> { ["EMAILWITHUSERS"] = "True", ["SMTPOPTION"] = "0", ["SMTPSERVER"] = "127.0.0.1", ["SMTPPORT"] = sink.Port.ToString(),
-                ["SMTPTIMEOUT"] = "10", ["SMTPUSESSL"] = "False", ["SMTPUSEAUTH"] = "False", ["SMTPFROMNAME"] = "Ann", ["SMTPFROMEMAIL"] = "ann@example.com" })
-                db.Settings.SaveSetting(setting.Key, setting.Value);
+            var sink = EmailOn();
             var meeting = MeetingWithBob();
             Modal.Run(() => Modal.Call(main, "SendToAct"));
 
@@ -162,17 +169,29 @@ namespace QM.Tests
             Assert.Equal(new[] { Ann }, activities.Single(a => a.Subject == "Standup").ContactIDs);
         }
 
-        // On the SDK route a refused logon is shown and the meeting stays unsent.
+        // On the SDK route a refused logon is shown for each selected meeting, the meetings stay unsent and
+        // no task e-mail goes out for them.
         [Fact]
         public void SendToCrmShowsTheSdkErrorAndLeavesTheMeetingUnlinked()
         {
             Connect(2);
             File.WriteAllText(crmFile, File.ReadAllText(crmFile).Replace("\"secret\"", "\"changed\""));
+            var sink = EmailOn();
             var meeting = MeetingWithBob();
+            var other = new MEETINGS { MEETINGID = Guid.NewGuid(), NAME = "Standup", MEETINGTYPE = "Default", MEETINGDATE = DateTime.Today.AddDays(2), DURATION = 15,
+                CREATEDATE = DateTime.Now, EDITDATE = DateTime.Now, ACTACTIVITYTYPEID = 1, ACTACTIVITYTYPENAME = "Call" };
+            main.uiData.db.InsertEntity(other);
+            main.RefreshData();
+            var grid = Modal.Field<DevExpress.XtraGrid.Views.Grid.GridView>(main, "gridViewMeetings");
+            grid.SelectRow(0);
+            grid.SelectRow(1);
 
-            Assert.Contains("Error sending to Act!:\r\n\r\nInvalid user name or password.", Modal.Run(() => Modal.Call(main, "SendToAct")));
+            var messages = Modal.Run(() => Modal.Call(main, "SendToAct"));
+            Assert.Equal(2, messages.Count(x => x == "Error sending to Act!:\r\n\r\nInvalid user name or password."));
             Assert.Empty(Crm().Activities);
             Assert.Equal(ActStatus.None, main.uiData.db.Meetings.GetMeeting(meeting.MEETINGID).ACTACTIVITYSTATUS);
+            Assert.Equal(ActStatus.None, main.uiData.db.Meetings.GetMeeting(other.MEETINGID).ACTACTIVITYSTATUS);
+            Assert.Empty(sink.Recipients);
         }
 
         // The CRM contacts tab: Refresh brings the linked group's contacts; "Create Meeting" on two of them opens
