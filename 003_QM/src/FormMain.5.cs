@@ -362,7 +362,8 @@ namespace QM
             // Queries from three hours before the last sync time, so server edits made shortly
             // before the previous sync are fetched again; meetings whose EDITDATE matches the
             // local copy are skipped below, which keeps the overlap from producing duplicates.
-            var listTormeBex = await uiData.db.GetTormeBexAsync(dateLastSync.AddMinutes(-180)); //go back just in case, for now go back 3 hours
+            // A sync date within three hours of the minimum date queries from the minimum date.
+            var listTormeBex = await uiData.db.GetTormeBexAsync(dateLastSync > DateTime.MinValue.AddMinutes(180) ? dateLastSync.AddMinutes(-180) : DateTime.MinValue); //go back just in case, for now go back 3 hours
             var localMeetingIDLIST = uiData.db.Meetings.GetMeetingIDs();
 
             if (listTormeBex != null)

@@ -134,6 +134,20 @@ namespace QM.Tests
             }
         }
 
+        // The first sync, with no sync date stored yet, runs to its end and stores the date.
+        [Fact]
+        public void FirstSyncWithoutSyncDateStoresIt()
+        {
+            UsePump();
+            using (var app = new BehindLicence())
+            {
+                app.Start();
+                SignIn(app.Db, true).Settings.SaveSetting("LINKTIVITY_SYNCDATE", "");
+                Modal.Click(app.Form, "buttonLinktivitySync_Click");
+                WaitFor(() => app.Db.Settings.GetSetting("LINKTIVITY_SYNCDATE", "").VALUE != "0");
+            }
+        }
+
         [Fact]
         public async Task LoginTestAnswersRightAndWrongPassword()
         {
