@@ -150,7 +150,7 @@ namespace QM
                 //get attendees
                 List<MEETINGATTENDEES> attendees = uiData.db.MeetingAttendees.GetAttendeesForMeeting(mt.MEETINGID);
                 List<CONTACTS> contactList = uiData.db.Contacts.GetContactListByID(attendees.Select(x => x.CONTACTID).ToList());
-                var currentact = uiData.db.ActUsers.GetActUserByName(uiData.ActUsername);
+                var currentact = uiData.db.ActUsers.GetActUserByName(actUsername);
                 var actcontact = uiData.db.Contacts.GetContactByID(currentact.USERID);
                 // The scheduling user's own contact is appended to the attendees. After this Add
                 // the list holds at least one entry, so the attendee branches below are the ones

@@ -55,10 +55,11 @@ namespace QM.Tests
 
         private CrmData Crm() => JsonConvert.DeserializeObject<CrmData>(File.ReadAllText(crmFile));
 
-        // Tools › Preferences, CRM page: the route and the logon, Test Connection, then work, then OK.
-        private List<string> Preferences(int route, string password, Action<FormPreferences> work = null)
+        // Tools › Preferences (or the CRM page another job opens): the route and the logon, Test Connection,
+        // then work, then OK.
+        private List<string> Preferences(int route, string password, Action<FormPreferences> work = null, Action job = null)
         {
-            return Modal.Run(main.ShowPreferences, form =>
+            return Modal.Run(job ?? main.ShowPreferences, form =>
             {
                 Modal.Field<ComboBoxEdit>(form, "comboConnectVia").SelectedIndex = route;
                 Modal.Field<TextEdit>(form, "textWebURL").Text = "http://127.0.0.1/";
@@ -148,6 +149,16 @@ namespace QM.Tests
             Assert.Equal(ActStatus.Linked, sent.ACTACTIVITYSTATUS);
             Assert.Equal(new[] { Ann }, db.Database.GetTable<MEETINGACTUSERS>().Where(x => x.MEETINGID == meeting.MEETINGID).Select(x => x.ACTUSERID));
             Assert.Equal(new[] { "ann@example.com", "bob@example.com" }, sink.Recipients.OrderBy(x => x));
+        }
+
+        // Send to CRM before any connection is set: the offered CRM page is filled in and the meeting is sent.
+        [Fact]
+        public void SendToCrmAfterSettingTheConnectionUpFromItsOffer()
+        {
+            WriteCrm(1);
+            var meeting = MeetingWithBob();
+            Preferences(1, "secret", job: () => Modal.Call(main, "SendToAct"));
+            Assert.Equal(ActStatus.Linked, main.uiData.db.Meetings.GetMeeting(meeting.MEETINGID).ACTACTIVITYSTATUS);
         }
 
         // Several selected meetings: each is sent with its own attendees.
