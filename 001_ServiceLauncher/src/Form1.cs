@@ -49,9 +49,11 @@ namespace ServiceLauncher
                 // throws another exception type, not caught here.
                 sc.Start();
                 sc.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0, 0, 30));
-            } catch (InvalidOperationException)
+            } catch (InvalidOperationException ex)
             {
-                // Service isn't installed.
+                // A service that isn't installed (1060) is passed over; any other failure is shown.
+                if ((ex.InnerException as System.ComponentModel.Win32Exception)?.NativeErrorCode != 1060)
+                    MessageBox.Show(ex.Message, "TormeBexService", MessageBoxButtons.OK, MessageBoxIcon.Error);
             } 
         }
 
@@ -62,9 +64,11 @@ namespace ServiceLauncher
                 var sc = new ServiceController("TormeBexService");
                 sc.Stop();
                 sc.WaitForStatus(ServiceControllerStatus.Stopped, new TimeSpan(0, 0, 30));
-            } catch (InvalidOperationException)
+            } catch (InvalidOperationException ex)
             {
-                // Service not installed
+                // Service not installed (1060) is passed over; any other failure is shown.
+                if ((ex.InnerException as System.ComponentModel.Win32Exception)?.NativeErrorCode != 1060)
+                    MessageBox.Show(ex.Message, "TormeBexService", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

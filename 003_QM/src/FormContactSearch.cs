@@ -87,7 +87,8 @@ namespace QM
 
                 case "Create": /* Create new Act! contact */
 
-                    CreateNewContact();
+                    try { CreateNewContact(); }
+                    finally { DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false); }
                     // A contact the CRM did not create leaves SelectedContact null, and the dialog
                     // stays open.
                     if (SelectedContact == null)
@@ -317,7 +318,9 @@ namespace QM
 
         private void buttonSearch_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            Search();
+            // A logon or search that throws still closes the wait form Search opened.
+            try { Search(); }
+            finally { DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false); }
         }
 
         private void Search()

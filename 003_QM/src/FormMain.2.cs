@@ -336,7 +336,9 @@ namespace QM
 
 		private void buttonSendToAct_Click(object sender, EventArgs e)
 		{
-			this.SendToAct();
+			// A logon or send that throws still closes the wait form SendToAct opened.
+			try { this.SendToAct(); }
+			finally { DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false); }
 		}
 		#endregion
 

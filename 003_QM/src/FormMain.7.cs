@@ -512,9 +512,9 @@ namespace QM
             }
             if (logon == false)
             {
-                // ldr is never assigned in this method, so the "?." yields null and the message
-                // ends after "Error: ".
-                MessageBox.Show(resMan.GetString("ErrorConnectingToTheActWebServer") + "\r\n\r\n" + resMan.GetString("Error") + ": " + ldr?.ErrorMessage, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // LogIn gives no reason of its own, so the message asks for the credentials to be
+                // checked.
+                MessageBox.Show(resMan.GetString("ErrorConnectingToTheActWebServer") + "\r\n\r\n" + resMan.GetString("Error") + ": " + resMan.GetString("CheckYourActCredentials"), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             List<AWAI.Framework.Classes.Contact> contacts = fw.GetContactsForGroup(Utils.Parser.GetGuid(groupID));
@@ -573,7 +573,7 @@ namespace QM
             }
             if (logon == false)
             {
-                MessageBox.Show(resMan.GetString("ErrorConnectingToTheActWebServer") + "\r\n\r\n" + resMan.GetString("Error") + ": " + ldr?.ErrorMessage, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(resMan.GetString("ErrorConnectingToTheActWebServer") + "\r\n\r\n" + resMan.GetString("Error") + ": " + resMan.GetString("CheckYourActCredentials"), AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // Only these field keys are requested; each one missing from a contact becomes an

@@ -139,24 +139,28 @@ namespace QM
 
 			isLinktivityValid = Parser.GetBoolValue( dB.Settings.GetSetting("LINKTIVITY_ISVALID", "False").VALUE );
 
-			// Stored as DateTime ticks. When the setting is absent, the fallback is today minus
-			// one month in ticks. A stored value that parses to 0 gives DateTime.MinValue, which
-			// is replaced and saved again.
-			dateRefresh_Act.DateTime = new DateTime(Parser.GetLongValue( dB.Settings.GetSetting("ACT_LASTEDITDATE", DateTime.Today.AddMonths(-1).Ticks.ToString()).VALUE ));
+			// Stored as UTC DateTime ticks and shown in local time. When the setting is absent,
+			// the fallback is today minus one month. A stored value that parses to 0 gives
+			// DateTime.MinValue, which is replaced and saved again.
+			dateRefresh_Act.DateTime = new DateTime(Parser.GetLongValue( dB.Settings.GetSetting("ACT_LASTEDITDATE", DateTime.Today.AddMonths(-1).ToUniversalTime().Ticks.ToString()).VALUE ));
 			if( dateRefresh_Act.DateTime == DateTime.MinValue)
 			{
 				dateRefresh_Act.DateTime = DateTime.Today.AddMonths(-1);
-				dB.Settings.SaveSetting("ACT_LASTEDITDATE", dateRefresh_Act.DateTime.Ticks.ToString());
+				dB.Settings.SaveSetting("ACT_LASTEDITDATE", dateRefresh_Act.DateTime.ToUniversalTime().Ticks.ToString());
 			}
+			else
+				dateRefresh_Act.DateTime = dateRefresh_Act.DateTime.ToLocalTime();
 
 
-			dateRefresh_Linktivity.DateTime = new DateTime(Parser.GetLongValue(dB.Settings.GetSetting("LINKTIVITY_SYNCDATE", DateTime.Today.AddMonths(-1).Ticks.ToString()).VALUE));
+			dateRefresh_Linktivity.DateTime = new DateTime(Parser.GetLongValue(dB.Settings.GetSetting("LINKTIVITY_SYNCDATE", DateTime.Today.AddMonths(-1).ToUniversalTime().Ticks.ToString()).VALUE));
 			if(dateRefresh_Linktivity.DateTime == DateTime.MinValue)
 			{
 				dateRefresh_Linktivity.DateTime = DateTime.Today.AddMonths(-1);
-				dB.Settings.SaveSetting("LINKTIVITY_SYNCDATE", dateRefresh_Linktivity.DateTime.Ticks.ToString());
+				dB.Settings.SaveSetting("LINKTIVITY_SYNCDATE", dateRefresh_Linktivity.DateTime.ToUniversalTime().Ticks.ToString());
 
 			}
+			else
+				dateRefresh_Linktivity.DateTime = dateRefresh_Linktivity.DateTime.ToLocalTime();
 
 			// With no CRM connection the activity-type controls are disabled and a single "-None-"
 			// item with id -1 is shown. Returning here skips loading priorities and activity
@@ -359,8 +363,7 @@ namespace QM
 		private void buttonSetSync_Linktivity_Click(object sender, EventArgs e)
 		{
 			// Keeps only the calendar date, then converts that local midnight to UTC before
-			// storing the ticks. GetSettings loads the ticks back without converting them to local
-			// time.
+			// storing the ticks. GetSettings converts the ticks back to local time.
 			DateTime dt = new DateTime(dateRefresh_Linktivity.DateTime.Year, dateRefresh_Linktivity.DateTime.Month, dateRefresh_Linktivity.DateTime.Day);
 			DateTime date = dt.ToUniversalTime();
 			dB.Settings.SaveSetting("LINKTIVITY_SYNCDATE", date.Ticks.ToString());

@@ -128,6 +128,7 @@ namespace QM
 			if (isClearCurrent)
 			{
 				this.panelFollowups.Controls.Clear();
+				listFollowupButtons.ForEach(x => x.Dispose());
 				listFollowupButtons.Clear();
 			}
 
@@ -234,6 +235,7 @@ namespace QM
 			TOPICFOLLOWUP topicFollowup = uiData.db.TopicFollowups.GetFollowupByFollowupID(followupButton.TopicFollowup.FOLLOWUPID);
 			uiData.db.DeleteEntity(topicFollowup, true);
 			this.listFollowupButtons.Remove(followupButton);
+			followupButton.Dispose();
 
 			this.panelFollowups.SuspendLayout();
 

@@ -1033,7 +1033,7 @@ namespace QM.Entity
 
 
 		/// <summary>
-		/// Blocks on Result inside the using block, so the response arrives before the client is
+		/// Awaits the response inside the using block, so it arrives before the client is
 		/// disposed.
 		/// </summary>
 		private async Task<HttpResponseMessage> UpdateMeeting(Linktivity_QuickMeetData quickMeetData)
@@ -1042,16 +1042,16 @@ namespace QM.Entity
 			using (HttpClient client = new HttpClient())
 			{
 				client.Timeout = TimeSpan.FromMinutes(60);
-				Task<HttpResponseMessage> response = client.PostAsJsonAsync(AppInfo.LinktivityURL + "api/TormeBexApi/UpdateMeeting", quickMeetData);
-				if (response.Result.IsSuccessStatusCode)
+				HttpResponseMessage response = await client.PostAsJsonAsync(AppInfo.LinktivityURL + "api/TormeBexApi/UpdateMeeting", quickMeetData);
+				if (response.IsSuccessStatusCode)
 				{
-					Console.WriteLine(response.Result.Headers.Location);
+					Console.WriteLine(response.Headers.Location);
 				}
-				return response.Result;
+				return response;
 			}
 		}
 		/// <summary>
-		/// Blocks on Result inside the using block, so the response arrives before the client is
+		/// Awaits the response inside the using block, so it arrives before the client is
 		/// disposed.
 		/// </summary>
 		private async Task<HttpResponseMessage> InsertMeeting(Linktivity_QuickMeetData quickMeetData)
@@ -1060,12 +1060,12 @@ namespace QM.Entity
 			using (HttpClient client = new HttpClient())
 			{
 				client.Timeout = TimeSpan.FromMinutes(60);
-				Task<HttpResponseMessage> response = client.PostAsJsonAsync(AppInfo.LinktivityURL + "api/TormeBexApi/InsertMeeting", quickMeetData);
-				if (response.Result.IsSuccessStatusCode)
+				HttpResponseMessage response = await client.PostAsJsonAsync(AppInfo.LinktivityURL + "api/TormeBexApi/InsertMeeting", quickMeetData);
+				if (response.IsSuccessStatusCode)
 				{
-					Console.WriteLine(response.Result.Headers.Location);
+					Console.WriteLine(response.Headers.Location);
 				}
-				return response.Result;
+				return response;
 			}
 		}
 		#endregion
