@@ -488,7 +488,6 @@ namespace QM
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(typeof(LoadingForm));
             DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption(resMan.GetString("ConnectingToAct"));
             ActFramework.Framework actFW = new ActFramework.Framework();
-            LogonReturn ldr = null;
             string actUrl = uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE;
             string actDatabase = uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE;
             string username = uiData.db.Settings.GetSetting("ACT_USERNAME", "").VALUE;
@@ -549,7 +548,6 @@ namespace QM
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(typeof(LoadingForm));
             DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormCaption(resMan.GetString("ConnectingToAct"));
             ActFramework.Framework actFW = new ActFramework.Framework();
-            LogonReturn ldr = null;
             string actUrl = uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE;
             string actDatabase = uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE;
             string username = uiData.db.Settings.GetSetting("ACT_USERNAME", "").VALUE;
