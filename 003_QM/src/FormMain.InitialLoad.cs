@@ -104,8 +104,8 @@ namespace QM
 				// not parse come back as -1 and are dropped, so "3;x;5" yields [3, 5].
 				if (idList.Contains(";"))
 				{
-					string[] remos = idList.Split(delimArray, StringSplitOptions.RemoveEmptyEntries);
-					foreach (var item in remos)
+					string[] priorityIds = idList.Split(delimArray, StringSplitOptions.RemoveEmptyEntries);
+					foreach (var item in priorityIds)
 					{
 						int prioId = Parser.GetIntValue(item, -1);
 						if (prioId != -1) { this.filterPriorities.Add(prioId); }
@@ -126,8 +126,8 @@ namespace QM
 				string idList = Registry.GetRegistry(AppInfo.RegPath, "IDS_TYPES", "");
 				if (idList.Contains(";"))
 				{
-					string[] remos = idList.Split(delimArray, StringSplitOptions.RemoveEmptyEntries);
-					foreach (var item in remos)
+					string[] typeIds = idList.Split(delimArray, StringSplitOptions.RemoveEmptyEntries);
+					foreach (var item in typeIds)
 					{
 						int typeId = Parser.GetIntValue(item, -1);
 						if (typeId != -1) { this.filterTypes.Add(typeId); }
@@ -148,8 +148,8 @@ namespace QM
 				string idList = Registry.GetRegistry(AppInfo.RegPath, "IDS_USERS", "");
 				if (idList.Contains(";"))
 				{
-					string[] remos = idList.Split(delimArray, StringSplitOptions.RemoveEmptyEntries);
-					foreach (var item in remos)
+					string[] userIds = idList.Split(delimArray, StringSplitOptions.RemoveEmptyEntries);
+					foreach (var item in userIds)
 					{
 						// Entries that do not parse come back as Guid.Empty and are skipped.
 						Guid userId = Parser.GetGuid(item);
@@ -165,8 +165,8 @@ namespace QM
 
 			// Filter settings are read before loading so that the first RefreshData below already
 			// applies them.
-			bool doLoad = LoadDatabase(dbPath, IsSetup);
-			if (doLoad)
+			bool isLoaded = LoadDatabase(dbPath, IsSetup);
+			if (isLoaded)
 			{
 				//// Initial create of meeting types, UI DataBinding
 				this.InitMeetingTypes();
@@ -180,7 +180,7 @@ namespace QM
 				var settingRow = uiData.db.Settings.GetSetting("ACT_USERNAME", "");
 				if (settingRow != null)
 				{
-					uiData.ActUsername = Parser.GetString(((SETTINGS)settingRow).VALUE);
+					uiData.ActUsername = Parser.GetString(settingRow.VALUE);
 				}
 				else
 				{
@@ -188,7 +188,7 @@ namespace QM
 				}
 				this.GetDefaultPriorityColors();
 			}
-			return doLoad;
+			return isLoaded;
 		}
 
 		private void GetMeetingData()
