@@ -41,7 +41,7 @@ namespace QM
             // ACTCONNECTION picks the transport used below: 1 is the web API, 2 is the SDK, 3 is
             // the newer API. Zero means nothing is configured yet.
             int actConnType = Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "").VALUE);
-            if (actConnType == 0)
+            if (actConnType == (int)ConnectType.None)
             {
                 if (DialogResult.No == MessageBox.Show("You aren't currently configured to communicate to Act!\r\n\r\nWould you like to configure a connection to Act! now?",
                     AppInfo.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)) { return; }
@@ -55,7 +55,7 @@ namespace QM
                 // Read the setting again because the preferences dialog may have just saved a
                 // connection. If it is still zero, stop without sending.
                 actConnType = Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "").VALUE);
-                if (actConnType == 0) { return; }
+                if (actConnType == (int)ConnectType.None) { return; }
             }
 
             List<MEETINGS> selectedMeetings = new List<MEETINGS>();
@@ -90,7 +90,7 @@ namespace QM
                 if (frmPrefs.ShowDialog() == DialogResult.Cancel) { GetDefaultPriorityColors(); return; }
                 GetDefaultPriorityColors();
                 actConnType = Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "").VALUE);
-                if (actConnType == 0) { return; }
+                if (actConnType == (int)ConnectType.None) { return; }
             }
 
             // Close any splash form that is still open, so ShowForm starts from a state where none
@@ -120,18 +120,18 @@ namespace QM
             switch (actConnType)
             {
                 // Needs ACTAPI_URL and ACTAPI_DATABASE to be set.
-                case 1: //api
+                case (int)ConnectType.WebAPI: //api
                     string actAPIURL = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     actAPIDb = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
                     db = new AWAIFramework(actAPIURL, actAPIDb, actUsername, actPassword, null);
                     SplashScreenManager.Default.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Connecting to Act!");
                     db.LogIn();
                     break;
-                case 2: //sdk
+                case (int)ConnectType.ActSDK: //sdk
                     // Needs the ACTSDK_PADFILE setting to be set.
                     actPadFile = Parser.GetString(uiData.db.Settings.GetSetting("ACTSDK_PADFILE", "").VALUE);
                     break;
-                case 3: //kapi
+                case (int)ConnectType.KAPI: //kapi
                     // Uses the same ACTAPI_URL and ACTAPI_DATABASE settings as the web API case.
                     string actKAPIURL = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     actAPIDb = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
@@ -169,7 +169,7 @@ namespace QM
 
                 switch (actConnType)
                 {
-                    case 1:
+                    case (int)ConnectType.WebAPI:
                         Activity actActivity = new Activity();
                         actActivity.Subject = mt.NAME;
                         actActivity.ActivityTypeId = mt.ACTACTIVITYTYPEID;
@@ -251,12 +251,12 @@ namespace QM
                                     {
                                         sb.Append(contact2.NAME + ", ");
                                     }
-                                    string xx = sb.ToString();
+                                    string scheduledWith = sb.ToString();
                                     // This drops the trailing ", ". The contact list is never
                                     // empty here, so the string is always at least two characters
                                     // long.
-                                    xx = xx.Substring(0, xx.Length - 2);
-                                    email.Body += "Scheduled with: " + xx + "\r\n";
+                                    scheduledWith = scheduledWith.Substring(0, scheduledWith.Length - 2);
+                                    email.Body += "Scheduled with: " + scheduledWith + "\r\n";
 
                                     // Every recipient of this meeting gets the same "Scheduled
                                     // with" list. Only the To fields differ.
@@ -318,7 +318,7 @@ namespace QM
 
                         break;
 
-                    case 2:
+                    case (int)ConnectType.ActSDK:
                         SplashScreenManager.Default?.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Connecting To Act!");
                         ActFramework.QMeetInfo qmINFO = new ActFramework.QMeetInfo();
                         qmINFO.PadFile = actPadFile;
@@ -333,8 +333,8 @@ namespace QM
                         qmINFO.QMeet.ACTIVITYTYPEID = mt.ACTACTIVITYTYPEID;
                         ActFramework.ActUsers u = new ActFramework.ActUsers();
                         u.DISPLAYNAME = actUser.DISPLAYNAME;
-                        // If the display name is empty, the user name is used instead. Line 285
-                        // applies the same fallback to actUser, so the email text below uses it
+                        // If the display name is empty, the user name is used instead. A few lines down
+                        // the same fallback is applied to actUser, so the email text below uses it
                         // too.
                         if (u.DISPLAYNAME == null || u.DISPLAYNAME == "") { u.DISPLAYNAME = actUser.USERNAME; }
                         u.USEREMAIL = actUser.USEREMAIL;
@@ -364,9 +364,9 @@ namespace QM
                                 {
                                     sb.Append(contact2.NAME + ", ");
                                 }
-                                string xx = sb.ToString();
-                                xx = xx.Substring(0, xx.Length - 2);
-                                email.Body += "Scheduled with: " + xx + "\r\n";
+                                string scheduledWith = sb.ToString();
+                                scheduledWith = scheduledWith.Substring(0, scheduledWith.Length - 2);
+                                email.Body += "Scheduled with: " + scheduledWith + "\r\n";
 
                                 email.Body += "Scheduled for: " + actUser.DISPLAYNAME;
 
@@ -401,7 +401,7 @@ namespace QM
                         }
                         break;
 
-                    case 3:
+                    case (int)ConnectType.KAPI:
                         KAPI.Classes.Activities.Activity kapiactActivity = new KAPI.Classes.Activities.Activity();
                         kapiactActivity.Subject = mt.NAME;
                         kapiactActivity.ActivityTypeId = mt.ACTACTIVITYTYPEID;
@@ -476,9 +476,9 @@ namespace QM
                                     {
                                         sb.Append(contact2.NAME + ", ");
                                     }
-                                    string xx = sb.ToString();
-                                    xx = xx.Substring(0, xx.Length - 2);
-                                    email.Body += "Scheduled with: " + xx + "\r\n";
+                                    string scheduledWith = sb.ToString();
+                                    scheduledWith = scheduledWith.Substring(0, scheduledWith.Length - 2);
+                                    email.Body += "Scheduled with: " + scheduledWith + "\r\n";
 
                                     email.Body += "Scheduled for: " + actUser.DISPLAYNAME;
                                     email.To_Name = currContact.NAME;
@@ -500,7 +500,7 @@ namespace QM
                             kapiactActivity.ScheduledBy = Parser.GetString(kapicurrentUser.Fields["CONTACT"]);
                             kapiactActivity.ScheduledByID = kapicurrentUser.ID;
                             // Scheduled-for is set to the current user here, then replaced with
-                            // the configured Act! user at line 447, once the activity exists.
+                            // the configured Act! user once the activity exists.
                             kapiactActivity.ScheduledForID = kapicurrentUser.ID;
                             kapiactActivity.AccessorID = kapicurrentUser.ID;
 
@@ -560,7 +560,7 @@ namespace QM
         private void SendTaskEmails(List<EmailPackage> emailPackages)
         {
             Emailer emailer = new Emailer();
-            List<string> userNameAdded = new List<string>();
+            List<string> handledAddresses = new List<string>();
 
             //now send email to users
             foreach (EmailPackage package in emailPackages)
@@ -569,11 +569,11 @@ namespace QM
                 {
                     // Addresses are compared in lower case, so differences in letter case do not
                     // produce a second email.
-                    if (userNameAdded.Contains(package.To_Email.ToLower()))
+                    if (handledAddresses.Contains(package.To_Email.ToLower()))
                         continue;
                     // The address is recorded before sending. If the send throws, later packages
                     // for that address are still skipped.
-                    userNameAdded.Add(package.To_Email.ToLower());
+                    handledAddresses.Add(package.To_Email.ToLower());
                     // A failure here is swallowed, so one bad address does not stop the rest of
                     // the batch.
                     emailer.SendEmail(package);
