@@ -470,13 +470,13 @@ namespace QM
 			this.Width = Parser.GetIntValue(Parser.GetString(uiData.db.Settings.GetSetting("WNDW", "740").VALUE));
 			this.Height = Parser.GetIntValue(Parser.GetString(uiData.db.Settings.GetSetting("WNDH", "662").VALUE));
 
-			int windowTop = Parser.GetIntValue(uiData.db.Settings.GetSetting("WNDT", "0").VALUE);
-			int windowLeft = Parser.GetIntValue(uiData.db.Settings.GetSetting("WNDL", "0").VALUE);
+			int windowX = Parser.GetIntValue(uiData.db.Settings.GetSetting("WNDT", "0").VALUE);
+			int windowY = Parser.GetIntValue(uiData.db.Settings.GetSetting("WNDL", "0").VALUE);
 
 			// WNDT holds Location.X and WNDL holds Location.Y, because SaveWindowSettings writes
 			// them that way. The first value read is used as X, so the round trip keeps the window
 			// in place. Swapping either side alone would mirror the position.
-			this.Location = new Point(windowTop, windowLeft);
+			this.Location = new Point(windowX, windowY);
 
 			// set minimum width/height sizes
 			if (this.Width < 670)
