@@ -22,7 +22,7 @@ namespace QM
         {
             #region ACT DB
             int actConnection = Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "").VALUE);
-            if (actConnection == 0)
+            if (actConnection == (int)ConnectType.None)
             {
                 if (System.Windows.Forms.DialogResult.No == System.Windows.Forms.MessageBox.Show("You aren't currently configured to communicate to Act!\r\n\r\n" +
                         "Would you like to configure a connection to Act! now?", AppInfo.AppName,
@@ -38,7 +38,7 @@ namespace QM
                 }
                 GetDefaultPriorityColors();
                 actConnection = Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "").VALUE);
-                if (actConnection == 0)
+                if (actConnection == (int)ConnectType.None)
                     return;
             }
 
@@ -58,9 +58,9 @@ namespace QM
             string Password = crypto.DecryptStringAES(Parser.GetString(uiData.db.Settings.GetSetting("ACT_PASSWORD", "").VALUE));
             switch (actConnection)
             {
-                case 0:
+                case (int)ConnectType.None:
                     return;
-                case 1: // API
+                case (int)ConnectType.WebAPI: // API
                     AWAI.Framework.AWAIFramework API = null;
                     string ServerURL = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     Database = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
@@ -110,7 +110,7 @@ namespace QM
                         }
                     }
                     break;
-                case 2: // SDK
+                case (int)ConnectType.ActSDK: // SDK
                     PadFile = Parser.GetString(uiData.db.Settings.GetSetting("ACTSDK_PADFILE", "").VALUE);
 
                     ActFramework.QMeetInfo qminfo = new ActFramework.QMeetInfo();
@@ -147,7 +147,7 @@ namespace QM
                     }
 
                     break;
-                case 3: // KAPI
+                case (int)ConnectType.KAPI: // KAPI
                     AWAI.Framework.KAPIFramework API2 = null;
                     string ServerURL2 = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     Database = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
@@ -234,12 +234,12 @@ namespace QM
             ep.crypto = crypto;
             switch (Parser.GetIntValue(uiData.db.Settings.GetSetting("SMTPOPTION", "0").VALUE))
             {
-                case 0: // SMTP
+                case (int)EmailSendMode.SMTP: // SMTP
                     ep.EmailSendMode = EmailSendMode.SMTP;
                     ep.From_Email = uiData.db.Settings.GetSetting("SMTPFROMEMAIL", "").VALUE;
                     ep.From_Name = uiData.db.Settings.GetSetting("SMTPFROMNAME", "").VALUE;
                     break;
-                case 1: // Office 365
+                case (int)EmailSendMode.OFFICE365: // Office 365
                     ep.EmailSendMode = EmailSendMode.OFFICE365;
                     ep.From_Email = uiData.db.Settings.GetSetting("OFFICE365EMAIL", "").VALUE;
                     ep.From_Name = uiData.db.Settings.GetSetting("OFFICE365NAME", "").VALUE;
@@ -250,7 +250,7 @@ namespace QM
                     DateTime dt = new DateTime(datetime);
                     ep.OAuthExpiration_Office365 = dt;
                     break;
-                case 2: // GMAIL
+                case (int)EmailSendMode.GMAIL: // GMAIL
                     ep.EmailSendMode = EmailSendMode.GMAIL;
                     ep.From_Email = uiData.db.Settings.GetSetting("GMAILEMAIL", "").VALUE;
                     ep.From_Name = uiData.db.Settings.GetSetting("GMAILNAME", "").VALUE;
