@@ -247,8 +247,7 @@ namespace QM
                     ep.OAuthRefresh_Office365 = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365REFRESH", "").VALUE);
                     ep.OAuthEmailAddress_Office365 = uiData.db.Settings.GetSetting("OFFICE365EMAIL", "").VALUE;
                     long datetime = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365EXPIRATION", "").VALUE));
-                    DateTime dt = new DateTime(datetime);
-                    ep.OAuthExpiration_Office365 = dt;
+                    ep.OAuthExpiration_Office365 = new DateTime(datetime);
                     break;
                 case (int)EmailSendMode.GMAIL: // GMAIL
                     ep.EmailSendMode = EmailSendMode.GMAIL;
@@ -258,8 +257,7 @@ namespace QM
                     ep.OAuthRefresh_Gmail = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILREFRESH", "").VALUE);
                     ep.OAuthEmailAddress_Gmail = uiData.db.Settings.GetSetting("GMAILEMAIL", "").VALUE;
                     long datetime2 = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILEXPIRATION", "").VALUE));
-                    DateTime dt2 = new DateTime(datetime2);
-                    ep.OAuthExpiration_Gmail = dt2;
+                    ep.OAuthExpiration_Gmail = new DateTime(datetime2);
                     break;
             }
 
@@ -442,9 +440,7 @@ namespace QM
         {
             Assembly assembly = Assembly.GetExecutingAssembly();
             FileVersionInfo fileVersionInfo = FileVersionInfo.GetVersionInfo(assembly.Location);
-            string version = fileVersionInfo.FileVersion;
-
-            return version;
+            return fileVersionInfo.FileVersion;
         }
 
         private void CheckForUpdates(bool isAuto)
@@ -511,8 +507,7 @@ namespace QM
             isShowAllCleared = buttonFilter_ShowAllCleared.Checked;
             if (ActiveTabPage == tabpageMeetings)
             {
-                string text = textSearch.Text;
-                RefreshData(text);
+                RefreshData(textSearch.Text);
             }
         }
 
