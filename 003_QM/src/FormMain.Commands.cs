@@ -246,8 +246,8 @@ namespace QM
                     ep.OAuthToken_Office365 = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365TOKEN", "").VALUE);
                     ep.OAuthRefresh_Office365 = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365REFRESH", "").VALUE);
                     ep.OAuthEmailAddress_Office365 = uiData.db.Settings.GetSetting("OFFICE365EMAIL", "").VALUE;
-                    long datetime = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365EXPIRATION", "").VALUE));
-                    ep.OAuthExpiration_Office365 = new DateTime(datetime);
+                    long office365ExpiryTicks = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365EXPIRATION", "").VALUE));
+                    ep.OAuthExpiration_Office365 = new DateTime(office365ExpiryTicks);
                     break;
                 case (int)EmailSendMode.GMAIL: // GMAIL
                     ep.EmailSendMode = EmailSendMode.GMAIL;
@@ -256,8 +256,8 @@ namespace QM
                     ep.OAuthToken_Gmail = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILTOKEN", "").VALUE);
                     ep.OAuthRefresh_Gmail = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILREFRESH", "").VALUE);
                     ep.OAuthEmailAddress_Gmail = uiData.db.Settings.GetSetting("GMAILEMAIL", "").VALUE;
-                    long datetime2 = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILEXPIRATION", "").VALUE));
-                    ep.OAuthExpiration_Gmail = new DateTime(datetime2);
+                    long gmailExpiryTicks = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILEXPIRATION", "").VALUE));
+                    ep.OAuthExpiration_Gmail = new DateTime(gmailExpiryTicks);
                     break;
             }
 
