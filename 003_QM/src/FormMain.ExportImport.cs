@@ -188,11 +188,11 @@ namespace QM
 
             row["Presenters"] = String.Join(", ", presenterNames.OrderBy(x => x).ToArray());
 
-            CONTACTS presenter1 = uiData.db.Contacts.GetContactByID(meeting.PRESENTERID);
+            CONTACTS meetingPresenter = uiData.db.Contacts.GetContactByID(meeting.PRESENTERID);
 
-            if (presenter1 != null)
+            if (meetingPresenter != null)
             {
-                row["Presenter"] = presenter1.NAME;
+                row["Presenter"] = meetingPresenter.NAME;
             }
             else
             {
@@ -660,13 +660,13 @@ namespace QM
 
         /// <summary>
         /// Builds one MEETINGS record per imported name and inserts them in batches. Every record
-        /// gets the same timestamp, taken once from local time despite the variable name, as
+        /// gets the same timestamp, taken once from local time, as
         /// create, edit and meeting date. Empty names are inserted as they are; duplicates are not
         /// filtered.
         /// </summary>
         private void CreateImportRecords(List<string> tasks)
         {
-            DateTime utcNow = DateTime.Now;
+            DateTime now = DateTime.Now;
             var entities = new List<MEETINGS>();
 
             var n = -1;
@@ -676,10 +676,10 @@ namespace QM
 
                 MEETINGS record = new MEETINGS();
                 record.MEETINGID = Guid.NewGuid();
-                record.CREATEDATE = utcNow;
-                record.EDITDATE = utcNow;
+                record.CREATEDATE = now;
+                record.EDITDATE = now;
                 record.NAME = item;
-                record.MEETINGDATE = utcNow;
+                record.MEETINGDATE = now;
                 record.ISCLEARED = false;
                 record.ACTACTIVITYID = Guid.Empty;
                 record.ACTACTIVITYSTATUS = ActStatus.None;
