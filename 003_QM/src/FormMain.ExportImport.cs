@@ -290,15 +290,15 @@ namespace QM
 
                     switch (smtpOption)
                     {
-                        case 0:
+                        case (int)EmailSendMode.SMTP:
                             SendPDFEmail(EmailSendMode.SMTP, fileName, emailContactsTo, emailContactsCC, emailContactsBCC, emailSubject);
                             break;
 
-                        case 1:
+                        case (int)EmailSendMode.OFFICE365:
                             SendPDFEmail(EmailSendMode.OFFICE365, fileName, emailContactsTo, emailContactsCC, emailContactsBCC, emailSubject);
                             break;
 
-                        case 2:
+                        case (int)EmailSendMode.GMAIL:
                             SendPDFEmail(EmailSendMode.GMAIL, fileName, emailContactsTo, emailContactsCC, emailContactsBCC, emailSubject);
                             break;
                     }
