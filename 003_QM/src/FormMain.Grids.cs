@@ -398,7 +398,7 @@ namespace QM
             // 0, answering Yes opens the preferences; if still 0 after them, no case matches and
             // only the local list is reloaded.
             int method = Utils.Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "0").VALUE);
-            if (method == 0)
+            if (method == (int)Utils.ConnectType.None)
             {
                 if (DialogResult.No == MessageBox.Show(resMan.GetString("YouArentCurrentlyConfiguredToCommunicateToAct") + "\r\n\r\n" + resMan.GetString("WouldYouLikeToConfigureAConnectionToActNow"), AppInfo.AppName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
                 {
@@ -409,13 +409,13 @@ namespace QM
             }
             switch (method)
             {
-                case 1:
+                case (int)Utils.ConnectType.WebAPI:
                     GetContacts_WEBAPI(groupID);
                     break;
-                case 2:
+                case (int)Utils.ConnectType.ActSDK:
                     GetContacts_SDK(groupID);
                     break;
-                case 3:
+                case (int)Utils.ConnectType.KAPI:
                     GetContacts_KAPI(groupID);
                     break;
             }
