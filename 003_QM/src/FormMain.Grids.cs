@@ -117,11 +117,11 @@ namespace QM
             MEETINGTYPES currentMeetingType = uiData.db.MeetingTypes.GetMeetingTypeByID(mtid);
             // The list is ordered as the "All" pseudo-entry, then the default type, then every
             // other type; the default is filtered out of the rest so it is not listed twice.
-            List<MEETINGTYPES> temp = uiData.db.MeetingTypes.GetMeetingTypes().Where(x => x.MEETINGTYPE != meetingtypeLocalized).ToList();
+            List<MEETINGTYPES> otherTypes = uiData.db.MeetingTypes.GetMeetingTypes().Where(x => x.MEETINGTYPE != meetingtypeLocalized).ToList();
             List<MEETINGTYPES> types = new List<MEETINGTYPES>();
             types.Add(AllMeetingTypes);
             types.Add(uiData.db.MeetingTypes.GetMeetingTypeByName(meetingtypeLocalized));
-            types.AddRange(temp);
+            types.AddRange(otherTypes);
             comboMeetingTypes.Properties.Items.Clear();
             comboMeetingTypes.Properties.Items.AddRange(types);
 
@@ -341,10 +341,10 @@ namespace QM
                 MEETINGATTENDEES newa = new MEETINGATTENDEES();
                 newa.MEETINGID = cpy.MEETINGID;
                 newa.CONTACTID = a.CONTACTID;
-                CRUDReturn crudp = uiData.db.InsertEntity(newa);
-                if (crudp.IsError)
+                CRUDReturn cruda = uiData.db.InsertEntity(newa);
+                if (cruda.IsError)
                 {
-                    MessageBox.Show("Error inserting new Meeting Attendee: " + crudp.ErrorMessage, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Error inserting new Meeting Attendee: " + cruda.ErrorMessage, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // The copy opens for editing before the grid refresh, so edits made in that dialog
