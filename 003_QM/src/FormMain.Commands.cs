@@ -22,7 +22,7 @@ namespace QM
         {
             #region ACT DB
             int actConnection = Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "").VALUE);
-            if (actConnection == 0)
+            if (actConnection == (int)ConnectType.None)
             {
                 if (System.Windows.Forms.DialogResult.No == System.Windows.Forms.MessageBox.Show("You aren't currently configured to communicate to Act!\r\n\r\n" +
                         "Would you like to configure a connection to Act! now?", AppInfo.AppName,
@@ -38,7 +38,7 @@ namespace QM
                 }
                 GetDefaultPriorityColors();
                 actConnection = Parser.GetIntValue(uiData.db.Settings.GetSetting("ACTCONNECTION", "").VALUE);
-                if (actConnection == 0)
+                if (actConnection == (int)ConnectType.None)
                     return;
             }
 
@@ -58,9 +58,9 @@ namespace QM
             string Password = crypto.DecryptStringAES(Parser.GetString(uiData.db.Settings.GetSetting("ACT_PASSWORD", "").VALUE));
             switch (actConnection)
             {
-                case 0:
+                case (int)ConnectType.None:
                     return;
-                case 1: // API
+                case (int)ConnectType.WebAPI: // API
                     AWAI.Framework.AWAIFramework API = null;
                     string ServerURL = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     Database = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
@@ -110,7 +110,7 @@ namespace QM
                         }
                     }
                     break;
-                case 2: // SDK
+                case (int)ConnectType.ActSDK: // SDK
                     PadFile = Parser.GetString(uiData.db.Settings.GetSetting("ACTSDK_PADFILE", "").VALUE);
 
                     ActFramework.QMeetInfo qminfo = new ActFramework.QMeetInfo();
@@ -147,7 +147,7 @@ namespace QM
                     }
 
                     break;
-                case 3: // KAPI
+                case (int)ConnectType.KAPI: // KAPI
                     AWAI.Framework.KAPIFramework API2 = null;
                     string ServerURL2 = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     Database = Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
@@ -234,32 +234,30 @@ namespace QM
             ep.crypto = crypto;
             switch (Parser.GetIntValue(uiData.db.Settings.GetSetting("SMTPOPTION", "0").VALUE))
             {
-                case 0: // SMTP
+                case (int)EmailSendMode.SMTP: // SMTP
                     ep.EmailSendMode = EmailSendMode.SMTP;
                     ep.From_Email = uiData.db.Settings.GetSetting("SMTPFROMEMAIL", "").VALUE;
                     ep.From_Name = uiData.db.Settings.GetSetting("SMTPFROMNAME", "").VALUE;
                     break;
-                case 1: // Office 365
+                case (int)EmailSendMode.OFFICE365: // Office 365
                     ep.EmailSendMode = EmailSendMode.OFFICE365;
                     ep.From_Email = uiData.db.Settings.GetSetting("OFFICE365EMAIL", "").VALUE;
                     ep.From_Name = uiData.db.Settings.GetSetting("OFFICE365NAME", "").VALUE;
                     ep.OAuthToken_Office365 = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365TOKEN", "").VALUE);
                     ep.OAuthRefresh_Office365 = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365REFRESH", "").VALUE);
                     ep.OAuthEmailAddress_Office365 = uiData.db.Settings.GetSetting("OFFICE365EMAIL", "").VALUE;
-                    long datetime = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365EXPIRATION", "").VALUE));
-                    DateTime dt = new DateTime(datetime);
-                    ep.OAuthExpiration_Office365 = dt;
+                    long office365ExpiryTicks = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("OFFICE365EXPIRATION", "").VALUE));
+                    ep.OAuthExpiration_Office365 = new DateTime(office365ExpiryTicks);
                     break;
-                case 2: // GMAIL
+                case (int)EmailSendMode.GMAIL: // GMAIL
                     ep.EmailSendMode = EmailSendMode.GMAIL;
                     ep.From_Email = uiData.db.Settings.GetSetting("GMAILEMAIL", "").VALUE;
                     ep.From_Name = uiData.db.Settings.GetSetting("GMAILNAME", "").VALUE;
                     ep.OAuthToken_Gmail = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILTOKEN", "").VALUE);
                     ep.OAuthRefresh_Gmail = crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILREFRESH", "").VALUE);
                     ep.OAuthEmailAddress_Gmail = uiData.db.Settings.GetSetting("GMAILEMAIL", "").VALUE;
-                    long datetime2 = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILEXPIRATION", "").VALUE));
-                    DateTime dt2 = new DateTime(datetime2);
-                    ep.OAuthExpiration_Gmail = dt2;
+                    long gmailExpiryTicks = Parser.GetLongValue(crypto.DecryptStringAES(uiData.db.Settings.GetSetting("GMAILEXPIRATION", "").VALUE));
+                    ep.OAuthExpiration_Gmail = new DateTime(gmailExpiryTicks);
                     break;
             }
 
@@ -442,9 +440,7 @@ namespace QM
         {
             Assembly assembly = Assembly.GetExecutingAssembly();
             FileVersionInfo fileVersionInfo = FileVersionInfo.GetVersionInfo(assembly.Location);
-            string version = fileVersionInfo.FileVersion;
-
-            return version;
+            return fileVersionInfo.FileVersion;
         }
 
         private void CheckForUpdates(bool isAuto)
@@ -511,8 +507,7 @@ namespace QM
             isShowAllCleared = buttonFilter_ShowAllCleared.Checked;
             if (ActiveTabPage == tabpageMeetings)
             {
-                string text = textSearch.Text;
-                RefreshData(text);
+                RefreshData(textSearch.Text);
             }
         }
 
