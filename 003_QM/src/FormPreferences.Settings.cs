@@ -416,7 +416,7 @@ namespace QM
 
 			ACTACTIVITYTYPES activeType = (ACTACTIVITYTYPES)comboActivityType.SelectedItem;
 			ACTACTIVITYDEFAULTS typeDefault = dB.ActActivityDefaults.GetActivityTypeDefault(activeType.ACTIVITYTYPEID);
-			int color = ((ColorEdit)colorPicker).Color.ToArgb();
+			int color = colorPicker.Color.ToArgb();
 			// A type with no row gets one, with the priority shown for it (PRIORITYTYPE 0).
 			if(typeDefault == null)
 			{
