@@ -365,15 +365,13 @@ namespace QM
 			// Keeps only the calendar date, then converts that local midnight to UTC before
 			// storing the ticks. GetSettings converts the ticks back to local time.
 			DateTime dt = new DateTime(dateRefresh_Linktivity.DateTime.Year, dateRefresh_Linktivity.DateTime.Month, dateRefresh_Linktivity.DateTime.Day);
-			DateTime date = dt.ToUniversalTime();
-			dB.Settings.SaveSetting("LINKTIVITY_SYNCDATE", date.Ticks.ToString());
+			dB.Settings.SaveSetting("LINKTIVITY_SYNCDATE", dt.ToUniversalTime().Ticks.ToString());
 		}
 
 		private void buttonSetSync_Act_Click(object sender, EventArgs e)
 		{
 			DateTime dt = new DateTime(dateRefresh_Act.DateTime.Year, dateRefresh_Act.DateTime.Month, dateRefresh_Act.DateTime.Day);
-			DateTime date = dt.ToUniversalTime();
-			dB.Settings.SaveSetting("ACT_LASTEDITDATE",  date.Ticks.ToString());
+			dB.Settings.SaveSetting("ACT_LASTEDITDATE",  dt.ToUniversalTime().Ticks.ToString());
 		}
 
 		private void textSMTPServer_TextChanged(object sender, EventArgs e)
@@ -621,9 +619,7 @@ namespace QM
 					return;
 			}
 
-			int iTimes = Parser.GetIntValue(times);
-
-			switch (iTimes)
+			switch (Parser.GetIntValue(times))
 			{
 				// The file holds the interval in milliseconds. One hour is 1*60*60*1000 =
 				// 3,600,000. The combo order runs from longest to shortest, so index 0 is three
@@ -721,8 +717,7 @@ namespace QM
 			// Moving the sync date back to 1 Jan 2000 makes the next cloud sync, started with
 			// LinktivitySync(true), pull everything again into the tables that were just emptied.
 			DateTime dt = new DateTime(2000, 1, 1);
-			DateTime date = dt.ToUniversalTime();
-			dB.Settings.SaveSetting("LINKTIVITY_SYNCDATE", date.Ticks.ToString());
+			dB.Settings.SaveSetting("LINKTIVITY_SYNCDATE", dt.ToUniversalTime().Ticks.ToString());
 
 			mainForm.LinktivitySync( true );
 			MessageBox.Show("Reset all has completed.", AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
