@@ -173,8 +173,8 @@ namespace QM
 				comboPriority.Enabled = false;
 				colorPicker.Enabled = false;
 			
-				ACTACTIVITYTYPES colorType = new ACTACTIVITYTYPES() { ACTIVITYTYPEID = -1, NAME = "-None-"};
-				comboDefaultActivityType.Properties.Items.Add(colorType);
+				ACTACTIVITYTYPES noneType = new ACTACTIVITYTYPES() { ACTIVITYTYPEID = -1, NAME = "-None-"};
+				comboDefaultActivityType.Properties.Items.Add(noneType);
 				comboDefaultActivityType.SelectedIndex = 0;
 				return;
 			}
@@ -632,10 +632,10 @@ namespace QM
 				// with 10,800,000.
 				default:
 					comboSyncSchedule.SelectedIndex = 0;
-					System.IO.StreamWriter sr = new System.IO.StreamWriter(dir + "QMFASYNC.BIN");
-					sr.WriteLine( (3 * 60 * 60 * 1000).ToString() );
-					sr.Close();
-					sr.Dispose();
+					System.IO.StreamWriter sw = new System.IO.StreamWriter(dir + "QMFASYNC.BIN");
+					sw.WriteLine( (3 * 60 * 60 * 1000).ToString() );
+					sw.Close();
+					sw.Dispose();
 					break;
 			}
 		
@@ -664,10 +664,10 @@ namespace QM
 				case 2: times = (1 * 60 * 60 * 1000); break;
 			}
 
-			System.IO.StreamWriter sr = new System.IO.StreamWriter(dir + "QMFASYNC.BIN");
-			sr.WriteLine(times.ToString());
-			sr.Close();
-			sr.Dispose();
+			System.IO.StreamWriter sw = new System.IO.StreamWriter(dir + "QMFASYNC.BIN");
+			sw.WriteLine(times.ToString());
+			sw.Close();
+			sw.Dispose();
 		}
 
 		private void comboGroupName_ButtonClick(object sender, ButtonPressedEventArgs e)
