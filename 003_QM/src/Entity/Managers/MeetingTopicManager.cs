@@ -19,8 +19,7 @@ namespace QM.Entity.Managers
             foreach (MEETINGTOPICS topic in topics)
             {
                 //get presenters from topicpresenters
-                List<CONTACTS> presenters = _db.TopicPresenters.GetTopicPresentersForMeetingTopic(topic.MEETINGTOPICID);
-                topic.Presenters = presenters;
+                topic.Presenters = _db.TopicPresenters.GetTopicPresentersForMeetingTopic(topic.MEETINGTOPICID);
             }
 
             return topics;

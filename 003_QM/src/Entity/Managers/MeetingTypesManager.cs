@@ -15,11 +15,10 @@ namespace QM.Entity.Managers
             return _db.Database.MeetingTypes.Count();
         }
 
-        public MEETINGTYPES GetMeetingTypeByID(Guid MeetingID)
+        public MEETINGTYPES GetMeetingTypeByID(Guid meetingTypeID)
         {
-            // Despite the parameter name, this matches on MEETINGTYPEID; returns null when nothing
-            // matches.
-            return _db.Database.MeetingTypes.Where(x => x.MEETINGTYPEID == MeetingID).FirstOrDefault();
+            // Matches on MEETINGTYPEID; returns null when nothing matches.
+            return _db.Database.MeetingTypes.Where(x => x.MEETINGTYPEID == meetingTypeID).FirstOrDefault();
         }
 
         public MEETINGTYPES GetMeetingTypeByName(string MeetingType)

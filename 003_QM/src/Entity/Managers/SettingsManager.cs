@@ -18,16 +18,16 @@ namespace QM.Entity.Managers
         public SETTINGS GetSetting(string name, string defaultValue = "")
         {
             // A lookup never returns null, because a missing setting is created on the spot.
-            SETTINGS se = _db.Database.Settings.FirstOrDefault(x => x.NAME == name);
-            if (se == null)
+            SETTINGS setting = _db.Database.Settings.FirstOrDefault(x => x.NAME == name);
+            if (setting == null)
             {
                 // The setting is stored with the default value, so a later call returns that value
                 // even if a different default is passed.
-                se = new SETTINGS() { SETTINGID = Guid.NewGuid(), NAME = name, VALUE = defaultValue };
-                _db.InsertEntity(se);
+                setting = new SETTINGS() { SETTINGID = Guid.NewGuid(), NAME = name, VALUE = defaultValue };
+                _db.InsertEntity(setting);
             }
 
-            return (SETTINGS)se;
+            return setting;
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace QM.Entity.Managers
             else
             {
                 setting.VALUE = value;
-                _db.UpdateEntity((MutableEntity)setting);
+                _db.UpdateEntity(setting);
             }
         }
 

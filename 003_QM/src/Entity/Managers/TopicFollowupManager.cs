@@ -33,16 +33,16 @@ namespace QM.Entity.Managers
         {
             List<QM.Models.MEETINGTOPICS> meetingTopics = _db.Database.MeetingTopics.Where(x => x.MEETINGID == meetingID).OrderBy(x => x.TOPICORDER).ToList();
 
-            List<QM.Models.TOPICFOLLOWUP> rTopicfollowup = new List<Models.TOPICFOLLOWUP>();
+            List<QM.Models.TOPICFOLLOWUP> followups = new List<Models.TOPICFOLLOWUP>();
 
             foreach( var meetingTopic in meetingTopics )
             {
                 // Passes MEETINGTOPICID, so TOPICFOLLOWUP.TOPICID holds the meeting-topic link id
                 // rather than a topic id.
-                rTopicfollowup.AddRange( GetFollowupsForTopic( meetingTopic.MEETINGTOPICID ) );
+                followups.AddRange( GetFollowupsForTopic( meetingTopic.MEETINGTOPICID ) );
             }
 
-            return rTopicfollowup.OrderBy( x => x.ASSIGNEENAME ).ToList();
+            return followups.OrderBy( x => x.ASSIGNEENAME ).ToList();
         }
 
 
