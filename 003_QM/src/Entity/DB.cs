@@ -184,7 +184,7 @@ namespace QM.Entity
 				// cleared, but _database stays available to the sync code.
 				Database = _database;
 
-				DatabaseContext db2 = new DatabaseContext($"Data Source={db};");
+				DatabaseContext context = new DatabaseContext($"Data Source={db};");
 
 				// A file with no DBDATA row gets one, with a new database ID and the running
 				// assembly's file version as its schema version.
@@ -206,7 +206,7 @@ namespace QM.Entity
 				}
 
 				rtn.DBData = DBData;
-				rtn.DBData.dbContext = db2;
+				rtn.DBData.dbContext = context;
 				// Keeps only the text before the first dot, e.g. "team.v2.sqlite" gives "team".
 				CurrentDatabase = rtn.DatabaseFilename?.Split('.')[0];
 				CurrentDatabasePath = rtn.DatabasePath;
@@ -244,8 +244,8 @@ namespace QM.Entity
 				// automatically.
 				if (rtn.ErrorMessage.Contains(" at System."))
 				{
-					string[] em = rtn.ErrorMessage.Split(new string[] { " at System." }, StringSplitOptions.RemoveEmptyEntries);
-					rtn.ErrorMessage = em[0].Trim();
+					string[] messageParts = rtn.ErrorMessage.Split(new string[] { " at System." }, StringSplitOptions.RemoveEmptyEntries);
+					rtn.ErrorMessage = messageParts[0].Trim();
 					QM.Utils.Registry.SetRegistry(AppInfo.RegPath, "DBLITEPATH", "");
 				}
 
@@ -370,37 +370,36 @@ namespace QM.Entity
 			rtn.DatabaseFolder = DatabaseLocation;
 			rtn.DatabasePath = db;
 
-			string str = $"Data Source={db};Version=3;BinaryGUID=True;";
-			TormeBexDB _database = new TormeBexDB("SQLite", str);
+			TormeBexDB newDatabase = new TormeBexDB("SQLite", $"Data Source={db};Version=3;BinaryGUID=True;");
 			// Database is swapped to the new file for the duration of InsertEntity, which always
 			// writes through Database. It is restored afterwards, so the caller's open connection
 			// is left unchanged.
-			TormeBexDB temp = Database;
-			Database = _database;
+			TormeBexDB previousDatabase = Database;
+			Database = newDatabase;
 
 			try
 			{
-				DBDATA DBData = _database.DBData.FirstOrDefault();
-				if (DBData == null)
+				DBDATA dbData = newDatabase.DBData.FirstOrDefault();
+				if (dbData == null)
 				{
-					DBData = new DBDATA()
+					dbData = new DBDATA()
 					{
 						CREATEDATE = DateTime.UtcNow,
 						DATABASEID = Guid.NewGuid(),
 						SCHEMAVERSION = GetVersionInfo()
 					};
-					InsertEntity(DBData);
+					InsertEntity(dbData);
 				}
 
-				rtn.DBData = DBData;
+				rtn.DBData = dbData;
 			}
 			catch (Exception ex)
 			{
 				rtn.IsError = true;
 				rtn.ErrorMessage = "Error opening database " + db + "\r\n\r\nError: " + ex.Message;
 			}
-			Database = temp;
-			_database.Close();
+			Database = previousDatabase;
+			newDatabase.Close();
 			return rtn;
 		}
 
@@ -481,32 +480,25 @@ namespace QM.Entity
 				switch (etype)
 				{
 					case "ACTACTIVITIES":
-						var ACTACTIVITIES = mutableEntities.ConvertAll(x => { return (ACTACTIVITIES)x; });
-						rtn.RowsAffected = ACTACTIVITIES.Sum(x => Database.Update(x));
+						rtn.RowsAffected = mutableEntities.ConvertAll(x => { return (ACTACTIVITIES)x; }).Sum(x => Database.Update(x));
 						break;
 					case "ACTACTIVITYTYPES":
-						var ACTACTIVITYTYPES = mutableEntities.ConvertAll(x => { return (ACTACTIVITYTYPES)x; });
-						rtn.RowsAffected = ACTACTIVITYTYPES.Sum(x => Database.Update(x));
+						rtn.RowsAffected = mutableEntities.ConvertAll(x => { return (ACTACTIVITYTYPES)x; }).Sum(x => Database.Update(x));
 						break;
 					case "ACTCONNECTION":
-						var ACTCONNECTION = mutableEntities.ConvertAll(x => { return (ACTCONNECTION)x; });
-						rtn.RowsAffected = ACTCONNECTION.Sum(x => Database.Update(x));
+						rtn.RowsAffected = mutableEntities.ConvertAll(x => { return (ACTCONNECTION)x; }).Sum(x => Database.Update(x));
 						break;
 					case "ACTUSERS":
-						var ACTUSERS = mutableEntities.ConvertAll(x => { return (ACTUSERS)x; });
-						rtn.RowsAffected = ACTUSERS.Sum(x => Database.Update(x));
+						rtn.RowsAffected = mutableEntities.ConvertAll(x => { return (ACTUSERS)x; }).Sum(x => Database.Update(x));
 						break;
 					case "DBDATA":
-						var DBDATA = mutableEntities.ConvertAll(x => { return (DBDATA)x; });
-						rtn.RowsAffected = DBDATA.Sum(x => Database.Update(x));
+						rtn.RowsAffected = mutableEntities.ConvertAll(x => { return (DBDATA)x; }).Sum(x => Database.Update(x));
 						break;
 					case "MEETINGS":
-						var MEETINGS = mutableEntities.ConvertAll(x => { return (MEETINGS)x; });
-						rtn.RowsAffected = MEETINGS.Sum(x => Database.Update(x));
+						rtn.RowsAffected = mutableEntities.ConvertAll(x => { return (MEETINGS)x; }).Sum(x => Database.Update(x));
 						break;
 					case "SETTINGS":
-						var SETTINGS = mutableEntities.ConvertAll(x => { return (SETTINGS)x; });
-						rtn.RowsAffected = SETTINGS.Sum(x => Database.Update(x));
+						rtn.RowsAffected = mutableEntities.ConvertAll(x => { return (SETTINGS)x; }).Sum(x => Database.Update(x));
 						break;
 				}
 			}
@@ -546,79 +538,61 @@ namespace QM.Entity
 				switch (etype)
 				{
 					case "ACTACTIVITIES":
-						var ACTACTIVITIES = mutableEntities.ConvertAll(x => { return (ACTACTIVITIES)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ACTACTIVITIES).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (ACTACTIVITIES)x; })).RowsCopied;
 						break;
 					case "ACTACTIVITYDEFAULTS":
-						var ACTACTIVITYDEFAULTS = mutableEntities.ConvertAll(x => { return (ACTACTIVITYDEFAULTS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ACTACTIVITYDEFAULTS).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (ACTACTIVITYDEFAULTS)x; })).RowsCopied;
 						break;
 					case "ACTACTIVITYTYPES":
-						var ACTACTIVITYTYPES = mutableEntities.ConvertAll(x => { return (ACTACTIVITYTYPES)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ACTACTIVITYTYPES).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (ACTACTIVITYTYPES)x; })).RowsCopied;
 						break;
 					case "ACTHISTORYTYPES":
 						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (ACTHISTORYTYPES)x; })).RowsCopied;
 						break;
 					case "ACTCONNECTION":
-						var ACTCONNECTION = mutableEntities.ConvertAll(x => { return (ACTCONNECTION)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ACTCONNECTION).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (ACTCONNECTION)x; })).RowsCopied;
 						break;
 					case "ACTUSERS":
-						var ActUsers = mutableEntities.ConvertAll(x => { return (ACTUSERS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(ActUsers).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (ACTUSERS)x; })).RowsCopied;
 						break;
 					case "CONTACTS":
-						var Contacts = mutableEntities.ConvertAll(x => { return (CONTACTS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(Contacts).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (CONTACTS)x; })).RowsCopied;
 						break;
 					case "DBDATA":
-						var DBDATA = mutableEntities.ConvertAll(x => { return (DBDATA)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(DBDATA).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (DBDATA)x; })).RowsCopied;
 						break;
 					case "MEETINGACTUSERS":
-						var MEETINGACTUSERS = mutableEntities.ConvertAll(x => { return (MEETINGACTUSERS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(MEETINGACTUSERS).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (MEETINGACTUSERS)x; })).RowsCopied;
 						break;
 					case "MEETINGATTENDEES":
-						var MEETINGATTENDEES = mutableEntities.ConvertAll(x => { return (MEETINGATTENDEES)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(MEETINGATTENDEES).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (MEETINGATTENDEES)x; })).RowsCopied;
 						break;
 					case "MEETINGPRIORITY":
-						var MEETINGPRIORITY = mutableEntities.ConvertAll(x => { return (MEETINGPRIORITY)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(MEETINGPRIORITY).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (MEETINGPRIORITY)x; })).RowsCopied;
 						break;
 					case "MEETINGS":
-						var MEETINGS = mutableEntities.ConvertAll(x => { return (MEETINGS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(MEETINGS).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (MEETINGS)x; })).RowsCopied;
 						break;
 					case "MEETINGTOPICS":
-						var MEETINGTOPICS = mutableEntities.ConvertAll(x => { return (MEETINGTOPICS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(MEETINGTOPICS).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (MEETINGTOPICS)x; })).RowsCopied;
 						break;
 					case "MEETINGTYPES":
-						var MEETINGTYPES = mutableEntities.ConvertAll(x => { return (MEETINGTYPES)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(MEETINGTYPES).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (MEETINGTYPES)x; })).RowsCopied;
 						break;
 					case "SETTINGS":
-						var SETTINGS = mutableEntities.ConvertAll(x => { return (SETTINGS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(SETTINGS).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (SETTINGS)x; })).RowsCopied;
 						break;
 					case "TOPICFOLLOWUP":
-						var TOPICFOLLOWUP = mutableEntities.ConvertAll(x => { return (TOPICFOLLOWUP)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(TOPICFOLLOWUP).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (TOPICFOLLOWUP)x; })).RowsCopied;
 						break;
 					case "TOPICPRESENTERS":
-						var TOPICPRESENTERS = mutableEntities.ConvertAll(x => { return (TOPICPRESENTERS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(TOPICPRESENTERS).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (TOPICPRESENTERS)x; })).RowsCopied;
 						break;
 					case "TOPICS":
-						var TOPICS = mutableEntities.ConvertAll(x => { return (TOPICS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(TOPICS).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (TOPICS)x; })).RowsCopied;
 						break;
 					case "USERS":
-						var USERS = mutableEntities.ConvertAll(x => { return (USERS)x; });
-						rtn.RowsAffected = (int)Database.BulkCopy(USERS).RowsCopied;
+						rtn.RowsAffected = (int)Database.BulkCopy(mutableEntities.ConvertAll(x => { return (USERS)x; })).RowsCopied;
 						break;
 				}
 			}
@@ -664,8 +638,7 @@ namespace QM.Entity
 						rtn.RowsAffected = Database.Insert((ACTUSERS)mutableEntity);
 						break;
 					case "CONTACTS":
-						CONTACTS contacts = (CONTACTS)mutableEntity;
-						rtn.RowsAffected = Database.Insert(contacts);
+						rtn.RowsAffected = Database.Insert((CONTACTS)mutableEntity);
 						break;
 					case "DBDATA":
 						rtn.RowsAffected = Database.Insert((DBDATA)mutableEntity);
@@ -783,14 +756,14 @@ namespace QM.Entity
 						rtn.RowsAffected = Database.Delete((MEETINGPRIORITY)mutableEntity);
 						break;
 					case "MEETINGS":
-						MEETINGS mTemp = ((MEETINGS)mutableEntity);
-						rtn.RowsAffected = Database.Delete(mTemp);
+						MEETINGS meeting = ((MEETINGS)mutableEntity);
+						rtn.RowsAffected = Database.Delete(meeting);
 						// A meeting delete is sent to the cloud whenever a row was removed. There
 						// is no offline-setting check at this point, and the sync method still
 						// returns early when the link is not valid.
 						if (rtn.IsError == false && rtn.RowsAffected > 0)
 						{
-							Linktivity_DeleteMeeting(mTemp);
+							Linktivity_DeleteMeeting(meeting);
 						}
 						break;
 					case "MEETINGTOPICS":
@@ -882,15 +855,15 @@ namespace QM.Entity
 						rtn.RowsAffected = Database.Update((MEETINGPRIORITY)mutableEntity);
 						break;
 					case "MEETINGS":
-						MEETINGS mTemp = (MEETINGS)mutableEntity;
+						MEETINGS meeting = (MEETINGS)mutableEntity;
 						// EDITDATE is stamped in local time before saving. The sync step converts
 						// it to UTC.
-						mTemp.EDITDATE = DateTime.Now;
-						rtn.RowsAffected = Database.Update(mTemp);
+						meeting.EDITDATE = DateTime.Now;
+						rtn.RowsAffected = Database.Update(meeting);
 						// Unlike insert, the cloud update runs even when no local row matched.
 						if (Settings.GetSetting("LINKTIVITY_OFFLINE", "True").VALUE == "False")
 						{
-							Linktivity_UpdateMeeting(mTemp);
+							Linktivity_UpdateMeeting(meeting);
 						}
 						break;
 					case "MEETINGTOPICS":
@@ -958,10 +931,10 @@ namespace QM.Entity
 			List<Linktivity_QuickMeetData> res = await GetLatestMeetings(quickMeetData);
 			if (res != null)
 			{
-				foreach (Linktivity_QuickMeetData rtn in res)
+				foreach (Linktivity_QuickMeetData meetingData in res)
 				{
-					rtn.TormeBex.CREATEDATE = rtn.TormeBex.CREATEDATE.ToLocalTime();
-					rtn.TormeBex.EDITDATE = rtn.TormeBex.EDITDATE.ToLocalTime();
+					meetingData.TormeBex.CREATEDATE = meetingData.TormeBex.CREATEDATE.ToLocalTime();
+					meetingData.TormeBex.EDITDATE = meetingData.TormeBex.EDITDATE.ToLocalTime();
 				}
 			}
 			return res;
@@ -1007,9 +980,8 @@ namespace QM.Entity
 				HttpResponseMessage response = await client.PostAsJsonAsync(AppInfo.LinktivityURL + "api/TormeBexApi/GetLatestMeetings", quickMeetData);
 				if (response.IsSuccessStatusCode)
 				{
-					string x = await response.Content.ReadAsStringAsync();
-					List<Linktivity_QuickMeetData> res = JsonConvert.DeserializeObject<List<Linktivity_QuickMeetData>>(x);
-					return res;
+					string json = await response.Content.ReadAsStringAsync();
+					return JsonConvert.DeserializeObject<List<Linktivity_QuickMeetData>>(json);
 				}
 				return null;
 			}
@@ -1023,9 +995,8 @@ namespace QM.Entity
 				HttpResponseMessage response = await client.PostAsJsonAsync(AppInfo.LinktivityURL + "api/TormeBexApi/GetMeetingIDs", quickMeetData);
 				if (response.IsSuccessStatusCode)
 				{
-					string x = await response.Content.ReadAsStringAsync();
-					List<Guid> res = JsonConvert.DeserializeObject<List<Guid>>(x);
-					return res;
+					string json = await response.Content.ReadAsStringAsync();
+					return JsonConvert.DeserializeObject<List<Guid>>(json);
 				}
 				return null;
 			}
@@ -1254,7 +1225,7 @@ namespace QM.Entity
 						}
 						foreach (var followup in followups)
 						{
-							TormeBexTopicFollowups tempTf = new TormeBexTopicFollowups()
+							TormeBexTopicFollowups tormeBexFollowup = new TormeBexTopicFollowups()
 							{
 								ASSIGNEEID = followup.ASSIGNEEID,
 								ASSIGNEENAME = followup.ASSIGNEENAME,
@@ -1263,7 +1234,7 @@ namespace QM.Entity
 								NOTES = followup.NOTES,
 								TOPICID = followup.TOPICID
 							};
-							quickMeetData.TormeBexTopicFollowups.Add(tempTf);
+							quickMeetData.TormeBexTopicFollowups.Add(tormeBexFollowup);
 						}
 					}
 
@@ -1388,7 +1359,7 @@ namespace QM.Entity
 					{
 						foreach (var followup in followups)
 						{
-							TormeBexTopicFollowups tempTf = new TormeBexTopicFollowups()
+							TormeBexTopicFollowups tormeBexFollowup = new TormeBexTopicFollowups()
 							{
 								ASSIGNEEID = followup.ASSIGNEEID,
 								ASSIGNEENAME = followup.ASSIGNEENAME,
@@ -1397,7 +1368,7 @@ namespace QM.Entity
 								NOTES = followup.NOTES,
 								TOPICID = followup.TOPICID
 							};
-							quickMeetData.TormeBexTopicFollowups.Add(tempTf);
+							quickMeetData.TormeBexTopicFollowups.Add(tormeBexFollowup);
 						}
 					}
 				}
@@ -1512,7 +1483,7 @@ namespace QM.Entity
 						}
 						foreach (var followup in followups)
 						{
-							TormeBexTopicFollowups tempTf = new TormeBexTopicFollowups()
+							TormeBexTopicFollowups tormeBexFollowup = new TormeBexTopicFollowups()
 							{
 								ASSIGNEEID = followup.ASSIGNEEID,
 								ASSIGNEENAME = followup.ASSIGNEENAME,
@@ -1521,7 +1492,7 @@ namespace QM.Entity
 								NOTES = followup.NOTES,
 								TOPICID = followup.TOPICID
 							};
-							quickMeetData.TormeBexTopicFollowups.Add(tempTf);
+							quickMeetData.TormeBexTopicFollowups.Add(tormeBexFollowup);
 						}
 					}
 				}
