@@ -152,7 +152,7 @@ namespace QM
             // created.
             switch (iAct)
             {
-                case 1 /* via AWAI API */:
+                case (int)QM.Utils.ConnectType.WebAPI /* via AWAI API */:
                     string apiDatasourceUri = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     aDatabase = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
                     awaiFramework = new AWAI.Framework.AWAIFramework(apiDatasourceUri, aDatabase, aUserName, aPassword);
@@ -166,11 +166,11 @@ namespace QM
 
                 // The SDK route makes no connection here; the PAD file, user name and password all
                 // go with the create request below.
-                case 2 /* via ACT API */:
+                case (int)QM.Utils.ConnectType.ActSDK /* via ACT API */:
                     aPadFile = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTSDK_PADFILE", "").VALUE);                 
                     break;
 
-                case 3:
+                case (int)QM.Utils.ConnectType.KAPI:
                     apiDatasourceUri = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     aDatabase = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
                     kapiFramework = new AWAI.Framework.KAPIFramework(apiDatasourceUri, aDatabase, aUserName, aPassword);
@@ -187,7 +187,7 @@ namespace QM
 
             switch (iAct)
             {
-                case 1: /* AWAI API */
+                case (int)QM.Utils.ConnectType.WebAPI: /* AWAI API */
                     
                     AWAI.Framework.Classes.Contact c = new AWAI.Framework.Classes.Contact();
                     c.FullName = textFullname.Text;
@@ -212,7 +212,7 @@ namespace QM
                     awaiFramework = null;
                     break;
 
-                case 2: /* ACT API */
+                case (int)QM.Utils.ConnectType.ActSDK: /* ACT API */
 
                     ActContact ac = new ActContact();
 
@@ -252,7 +252,7 @@ namespace QM
 
                     break;
 
-                case 3: /* KAPI */
+                case (int)QM.Utils.ConnectType.KAPI: /* KAPI */
 
                     AWAI.Framework.Classes.KAPI.MutableEntityExtended kc = new AWAI.Framework.Classes.KAPI.MutableEntityExtended();
                     // KAPI fields use Act! column names such as CONTACT and E-MAIL. This is the
@@ -348,17 +348,17 @@ namespace QM
 
             switch(iAct)
             {
-                case 1 /* via AWAI API */:
+                case (int)QM.Utils.ConnectType.WebAPI /* via AWAI API */:
                     string apiDatasourceUri = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     aDatabase = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
                     awaiFramework = new AWAI.Framework.AWAIFramework(apiDatasourceUri, aDatabase, aUserName, aPassword);
                     break;
 
-                case 2 /* via ACT API */:
+                case (int)QM.Utils.ConnectType.ActSDK /* via ACT API */:
                     aPadFile = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTSDK_PADFILE", "").VALUE);
                     break;
 
-                case 3 /* via KAPI */:
+                case (int)QM.Utils.ConnectType.KAPI /* via KAPI */:
                     apiDatasourceUri = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_URL", "").VALUE);
                     aDatabase = QM.Utils.Parser.GetString(uiData.db.Settings.GetSetting("ACTAPI_DATABASE", "").VALUE);
                     kapiFramework = new AWAI.Framework.KAPIFramework(apiDatasourceUri, aDatabase, aUserName, aPassword);
@@ -367,7 +367,7 @@ namespace QM
 
             switch (iAct)
             {
-                case 1 /* AWAI API */:
+                case (int)QM.Utils.ConnectType.WebAPI /* AWAI API */:
 
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Logging into Act!");
                     bool loggedIn = awaiFramework.LogIn();
@@ -464,7 +464,7 @@ namespace QM
 
                     break;
 
-                case 2 /* ACT API */:
+                case (int)QM.Utils.ConnectType.ActSDK /* ACT API */:
 
                     Framework f = new Framework();
 
@@ -504,7 +504,7 @@ namespace QM
                     gridControlContacts.DataSource = listContactDataSearch;
                     break;
 
-                case 3: /* KAPI */
+                case (int)QM.Utils.ConnectType.KAPI: /* KAPI */
 
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Logging into Act!");
                     bool kLoggedIn = kapiFramework.LogIn();
