@@ -274,12 +274,12 @@ namespace QM
                         kc.Fields["PHONE"] = new AWAI.Framework.Classes.KAPI.Phones.PhoneNumber { RawNumber = textPhone.Text.Trim() };
                     }
                                         
-                    var kapiContact = kapiFramework.CreateContact(kc);
+                    var kapiContactID = kapiFramework.CreateContact(kc);
                     // An empty Guid from KAPI means no contact was created, so nothing is saved
                     // locally and SelectedContact is left unchanged.
-                    if (kapiContact != Guid.Empty)
+                    if (kapiContactID != Guid.Empty)
                     {
-                        contact.CONTACTID = kapiContact;
+                        contact.CONTACTID = kapiContactID;
                         uiData.db.InsertEntity(contact);
 
                         SelectedContact = contact;
@@ -370,8 +370,7 @@ namespace QM
                 case (int)QM.Utils.ConnectType.WebAPI /* AWAI API */:
 
                     DevExpress.XtraSplashScreen.SplashScreenManager.Default.SendCommand(LoadingForm.WaitFormCommand.SetCaption, "Logging into Act!");
-                    bool loggedIn = awaiFramework.LogIn();
-                    if (!loggedIn)
+                    if (!awaiFramework.LogIn())
                     {
                         DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
                         System.Windows.Forms.MessageBox.Show("Error logging into Act!, please check your credentials.", AppInfo.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
