@@ -93,8 +93,7 @@ namespace QM
 				List<CheckedListBoxItem> listTemp = new List<CheckedListBoxItem>();
 				foreach (CONTACTS contact in listPresenters)
 				{
-					CheckedListBoxItem item = new CheckedListBoxItem(contact, contact.NAME, CheckState.Unchecked);
-					listTemp.Add(item);
+					listTemp.Add(new CheckedListBoxItem(contact, contact.NAME, CheckState.Unchecked));
 				}
 
 				checkedComboPresenters.Properties.Items.AddRange(listTemp.ToArray());
@@ -197,7 +196,7 @@ namespace QM
 				form.Dispose();
 			else
 			{
-				TOPICFOLLOWUP topic = form.SelectedFollowup;
+				TOPICFOLLOWUP followup = form.SelectedFollowup;
 				form.Dispose();
 
 				GetFollowupButtons(true);
@@ -240,12 +239,12 @@ namespace QM
 			this.panelFollowups.SuspendLayout();
 
 			this.panelFollowups.Controls.Clear();
-			for (int y = 0; y < this.listFollowupButtons.Count; y++)
+			for (int i = 0; i < this.listFollowupButtons.Count; i++)
 			{
-				FollowupButton button = this.listFollowupButtons[y];
+				FollowupButton button = this.listFollowupButtons[i];
 				// The remaining buttons are laid out again from the top, so deleting one leaves no
 				// gap.
-				int btnY = y * 22 + 3;
+				int btnY = i * 22 + 3;
 				button.Location = new System.Drawing.Point(3, btnY);
 				this.panelFollowups.Controls.Add(button);
 			}
