@@ -39,9 +39,7 @@ namespace QM.Classes
             ICal.Events.Add(e);
             var cserializer = new CalendarSerializer();
 
-            string serializedCalendar = cserializer.SerializeToString(ICal);
-
-            return serializedCalendar;
+            return cserializer.SerializeToString(ICal);
         }
     }
 }

@@ -34,9 +34,7 @@ namespace QM.Classes
                 var response = await client.PostAsJsonAsync<LoginModel>(AppInfo.LinktivityURL + "api/TormeBexApi/Login", login);
                 if (response.IsSuccessStatusCode)
                 {
-                    var result= Newtonsoft.Json.JsonConvert.DeserializeObject<LoginReturn>(await response.Content.ReadAsStringAsync());
-                    
-                    return result;
+                    return Newtonsoft.Json.JsonConvert.DeserializeObject<LoginReturn>(await response.Content.ReadAsStringAsync());
                 }
                 else
                 {
