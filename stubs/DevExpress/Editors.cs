@@ -319,8 +319,7 @@ namespace DevExpress.XtraEditors
                 if (!b.Visible || IsOwnButton(b)) continue;
                 var button = new EditorButtonControl(b.Kind) { Dock = DockStyle.Right, Width = b.Width > 0 ? b.Width : 20, Text = b.ImageOptions.Image == null ? b.Glyph : "", Image = b.ImageOptions.Image, Enabled = b.Enabled, TabStop = false, FlatStyle = FlatStyle.Flat, Font = DefaultFont };
                 button.FlatAppearance.BorderSize = 0;
-                var eb = b;
-                button.Click += (s, e) => OnClickButton(eb);
+                button.Click += (s, e) => OnClickButton(b);
                 buttonPanel.Controls.Add(button);
                 width += button.Width;
             }

@@ -137,8 +137,7 @@ namespace DevExpress.XtraEditors
         /// <summary>EditValue becomes the checked values joined by the separator.</summary>
         public void RefreshEditValue()
         {
-            var sep = Properties.SeparatorChar + " ";
-            EditValue = string.Join(sep, Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value?.ToString()));
+            EditValue = string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value?.ToString()));
             ShowChecked();
         }
         internal void ShowChecked() => SetInnerText(string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.ToString())));

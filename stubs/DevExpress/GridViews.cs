@@ -126,8 +126,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var row = GetRow(rowHandle);
             if (row == null) return null;
-            var prop = TypeDescriptor.GetProperties(row)[fieldName];
-            return prop?.GetValue(row);
+            return TypeDescriptor.GetProperties(row)[fieldName]?.GetValue(row);
         }
         public int LocateByValue(string fieldName, object value)
         {

@@ -140,8 +140,7 @@ namespace DevExpress.XtraReports.UI
 
         static float[] Floats(string pair)
         {
-            var parts = (pair ?? "0,0").Split(',');
-            return parts.Select(p => float.Parse(p, CultureInfo.InvariantCulture)).ToArray();
+            return (pair ?? "0,0").Split(',').Select(p => float.Parse(p, CultureInfo.InvariantCulture)).ToArray();
         }
 
         /// <summary>
