@@ -137,7 +137,7 @@ namespace QM
 
                 dataRowTopic["Topic Title"] = meetingTopic.TOPICTITLE;
                 topicEndDateTime = topicStartDateTime.AddMinutes(meetingTopic.DURATION);
-                dataRowTopic["Topic Time"] = topicStartDateTime.ToShortTimeString() + " - " + topicEndDateTime.ToShortTimeString(); ;
+                dataRowTopic["Topic Time"] = topicStartDateTime.ToShortTimeString() + " - " + topicEndDateTime.ToShortTimeString();
                 // This must follow the end-time calculation; moving it earlier would give every
                 // topic a zero-length slot.
                 topicStartDateTime = topicEndDateTime;

@@ -500,7 +500,7 @@ namespace QM
 				// again; the service may still be changing state then.
 				processImage.WaitForExit(5000);
 
-				CheckServiceStatus(); ;
+				CheckServiceStatus();
 
 			} catch (Exception ex)	{
 				MessageBox.Show(ex.Message, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -610,9 +610,8 @@ namespace QM
 				sr.Close();
 				sr.Dispose();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string message = ex.Message;
 				// A file that exists but cannot be read (locked by the service, say) keeps its
 				// interval and is not rewritten here.
 				if (File.Exists(dir + "QMFASYNC.BIN"))

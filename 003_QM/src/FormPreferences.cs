@@ -144,7 +144,7 @@ namespace QM {
                                 defaultActivityType.ACTIVITYTYPEID = actActivityType.ACTIVITYTYPEID;
                                 // Types seen for the first time get this fixed colour and priority
                                 // zero until the user changes them.
-                                defaultActivityType.COLOR = -16777216;
+                                defaultActivityType.COLOR = defaultColorCode;
                                 defaultActivityType.PRIORITY = 0;
                                 newDefaults.Add(defaultActivityType);
                             }
@@ -311,7 +311,7 @@ namespace QM {
                             if (defaultActivityType == null) {
                                 defaultActivityType = new ACTACTIVITYDEFAULTS();
                                 defaultActivityType.ACTIVITYTYPEID = actActivityType.ACTIVITYTYPEID;
-                                defaultActivityType.COLOR = -16777216;
+                                defaultActivityType.COLOR = defaultColorCode;
                                 defaultActivityType.PRIORITY = 0;
                                 newDefaults.Add(defaultActivityType);
                             }

@@ -30,7 +30,6 @@ namespace QM.Classes
             using (HttpClient client = new HttpClient())
             {
                 client.Timeout = TimeSpan.FromMinutes(60);
-                string tmp = Newtonsoft.Json.JsonConvert.SerializeObject(login);
                 var response = await client.PostAsJsonAsync<LoginModel>(AppInfo.LinktivityURL + "api/TormeBexApi/Login", login);
                 if (response.IsSuccessStatusCode)
                 {

@@ -11,7 +11,7 @@ namespace QM.Models
 	{
 
         /// <summary>
-        /// The first four activity assignments are overwritten below; the values left after
+        /// The activity type and its name are overwritten below; the values left after
         /// construction are type 1 "Meeting" with activity priority 2.
         /// </summary>
         public MEETINGS()

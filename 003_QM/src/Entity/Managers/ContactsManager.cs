@@ -85,9 +85,9 @@ namespace QM.Entity.Managers
 
 
         /// <summary>
-        /// Despite its name this clears the entire contacts table, not the users table.
+        /// Clears the entire contacts table.
         /// </summary>
-        public void DeleteActUsers()
+        public void DeleteContacts()
         {
             _ = _db.Database.Contacts.Delete();
         }
